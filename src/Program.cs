@@ -2,7 +2,7 @@ namespace GeneradorPO;
 
 using System;
 using System.Windows.Forms;
-using GeneradorPO.Vista;
+using GeneradorPO.Recaudaciones;
 
 static class Program
 {

@@ -55,4 +55,16 @@ internal class Resources
             resourceCulture = value;
         }
     }
+
+    /// <summary>
+    ///   Looks up a localized resource of type System.Drawing.Bitmap.
+    /// </summary>
+    internal static global::System.Drawing.Bitmap folder
+    {
+        get
+        {
+            object obj = ResourceManager.GetObject("folder", resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+    }
 }

@@ -1,7 +1,4 @@
 using System;
-using GeneradorPO.Config;
-using GeneradorPO.DataBase;
-using GeneradorPO.Exceptions;
 using GeneradorPO.Utils;
 using System.Windows.Forms;
 

@@ -1,6 +1,5 @@
 using System;
 using GeneradorPO.Utils;
-using GeneradorPO.Configuraciones;
 
 namespace GeneradorPO.Recaudaciones
 {

@@ -224,7 +224,7 @@ namespace GeneradorPO.Recaudaciones
                             {
                                 // The CUIT check digit is validated only when the CUIT matches the
                                 // company's own. A mismatch reports just the mismatch.
-                                if ((Convert.ToInt64(Parametro.getCUITR())) !=
+                                if ((Convert.ToInt64(Parametro.getCUITP())) !=
                                     Convert.ToInt64(campo))
                                 {
                                     strErrores +=
@@ -396,14 +396,14 @@ namespace GeneradorPO.Recaudaciones
                         case 13:
                             try
                             {
-                                // A line shorter than 161 characters throws here, and that is
+                                // A line shorter than 162 characters throws here, and that is
                                 // reported as a wrong total record length. Any earlier field that
                                 // runs past the line's end throws instead to the outer catch,
                                 // which rethrows it.
-                                campo = sLine.Substring(158, 3);
+                                campo = sLine.Substring(159, 3);
                                 if (!(cTrans == 51 || cTrans == 53 || cTrans == 57 || cTrans == 61 || cTrans == 67))
                                 {
-                                    campo = sLine.Substring(158, 3);
+                                    campo = sLine.Substring(159, 3);
                                     if (campo.Trim() == "" || campo == null)
                                     {
                                         strErrores +=

@@ -265,8 +265,8 @@ namespace GeneradorPO.Recaudaciones
                 {
                     // An existing config file under the same name is deleted first because
                     // File.Copy refuses to overwrite.
-                    if (File.Exists(Inicio.getDirectorioInstalacion()  + @"\cfg\" + nuevoConvenio + ".xml")) File.Delete(Inicio.getDirectorioInstalacion() + @"\cfg\" + nuevoConvenio + ".xml");
-                    File.Copy(Inicio.getDirectorioInstalacion() + @"\cfg\MiConvenio.xml",Inicio.getDirectorioInstalacion()  + @"\cfg\" + nuevoConvenio + ".xml");
+                    if (File.Exists(frmPrincipal.getDirectorioInstalacion()  + @"\cfg\" + nuevoConvenio + ".xml")) File.Delete(frmPrincipal.getDirectorioInstalacion() + @"\cfg\" + nuevoConvenio + ".xml");
+                    File.Copy(frmPrincipal.getDirectorioInstalacion() + @"\cfg\MiConvenio.xml",frmPrincipal.getDirectorioInstalacion()  + @"\cfg\" + nuevoConvenio + ".xml");
                 }
                 catch (Exception)
                 {
@@ -282,7 +282,7 @@ namespace GeneradorPO.Recaudaciones
                     // The member number is zero-padded to seven digits, which matches the
                     // MaxLength of the text box.
                     Parametro.setAdherente(txtAdherente.Text.Trim().PadLeft(7, '0'));
-                    Parametro.setCBU(txtCBU.Text.Trim().PadLeft(7, '0'));
+                    Parametro.setCBU(txtCBU.Text.Trim());
                     Parametro.setCheckSum(chkCheckSum.Checked);
                     if (chkCheckSum.Checked) Parametro.setClaveCheckSum(txtKey.Text);
                     Parametro.setArchivoDeEntrada("");
@@ -299,10 +299,10 @@ namespace GeneradorPO.Recaudaciones
                     Parametro.setFechaUltCorriPO(Parametro.getFechaActual());
                     Parametro.setFechaUltCorriPC(Parametro.getFechaActual());
 
-                    Parametro.setDirectorioDeSalidaPB(Inicio.getDirectorioInstalacion() +  @"\Archivos Generados");
-                    Parametro.setDirectorioDeSalidaPO(Inicio.getDirectorioInstalacion() +  @"\Archivos Generados");
-                    Parametro.setDirectorioDeSalidaPC(Inicio.getDirectorioInstalacion() +  @"\Archivos Generados");
-                    Parametro.setDirectorioDeSalidaPA(Inicio.getDirectorioInstalacion() + @"\Archivos Generados");
+                    Parametro.setDirectorioDeSalidaPB(frmPrincipal.getDirectorioInstalacion() +  @"\Archivos Generados");
+                    Parametro.setDirectorioDeSalidaPO(frmPrincipal.getDirectorioInstalacion() +  @"\Archivos Generados");
+                    Parametro.setDirectorioDeSalidaPC(frmPrincipal.getDirectorioInstalacion() +  @"\Archivos Generados");
+                    Parametro.setDirectorioDeSalidaPA(frmPrincipal.getDirectorioInstalacion() + @"\Archivos Generados");
 
                     // When there was no previous agreement, or it was blank, the new agreement
                     // stays current.

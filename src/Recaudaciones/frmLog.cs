@@ -163,16 +163,13 @@ namespace GeneradorPO.Recaudaciones
                         // as it was read, and the stored value moves one ahead for the next run.
                         // For example, a stored "004" gives a name ending in "004.txt" and leaves
                         // "005" stored.
-                        int secu = int.Parse(secArchDiaria);
-                        secu++;
-                        Parametro.setSecuenciaDiariaPA(secu.ToString().PadLeft(3, '0'));
                         Parametro.setArchivoDeSalidaPA("PA" + Parametro.sacarletraConvenioP(Parametro.getConvenioActual()) + Parametro.getAdherente() + Parametro.getFechaActual() + secArchDiaria.PadLeft(3, '0') + ".txt");
                     }
                     else
                     {
                         // On the first run of a new day the sequence restarts at 1. The name and
-                        // the stored value are then both "001", and the new date is recorded so
-                        // that later runs today take the same-day branch.
+                        // the header then take "001", and the new date is recorded so that later
+                        // runs today take the same-day branch.
                         secArchDiaria = "1";
                         Parametro.setFechaUltCorriPA(fechaActual);
                         Parametro.setSecuenciaDiariaPA((secArchDiaria.PadLeft(3, '0')));
@@ -189,6 +186,9 @@ namespace GeneradorPO.Recaudaciones
                     log("------ Iniciando el proceso ------");
                     log("------ Generando archivo PA ------");
                     ArchivoPA archPA = new ArchivoPA(detalleAutorizados,detallePadron);
+                    // The header has just taken this file's daily sequence; the stored value now
+                    // moves one ahead for the next run.
+                    Parametro.setSecuenciaDiariaPA((int.Parse(Parametro.getSecuenciaDiariaPA()) + 1).ToString().PadLeft(3, '0'));
                     // The form is shown here so the progress lines are visible while the file is
                     // written.
                     this.Show();
@@ -247,9 +247,6 @@ namespace GeneradorPO.Recaudaciones
                     // the sequence restarts at "001".
                     if (fechaUltCorri.Equals(fechaActual))
                     {
-                        int secu = int.Parse(secArchDiaria);
-                        secu++;
-                        Parametro.setSecuenciaDiariaPO(secu.ToString().PadLeft(3, '0'));
                         Parametro.setArchivoDeSalidaPO("PO" + Parametro.sacarletraConvenioP(Parametro.getConvenioActual()) + Parametro.getAdherente() + Parametro.getFechaActual() + secArchDiaria.PadLeft(3, '0') + ".txt");
                     }
                     else
@@ -266,6 +263,9 @@ namespace GeneradorPO.Recaudaciones
                     log("------ Generando archivo PO ------");
                     // The total amount is passed to the writer and also logged below.
                     ArchivoPO archPO = new ArchivoPO(detalleOrdenes, suma);
+                    // The header has just taken this file's daily sequence; the stored value now
+                    // moves one ahead for the next run.
+                    Parametro.setSecuenciaDiariaPO((int.Parse(Parametro.getSecuenciaDiariaPO()) + 1).ToString().PadLeft(3, '0'));
                     this.Show();
                     try
                     {
@@ -315,9 +315,6 @@ namespace GeneradorPO.Recaudaciones
                     // the sequence restarts at "001".
                     if (fechaUltCorri.Equals(fechaActual))
                     {
-                        int secu = int.Parse(secArchDiaria);
-                        secu++;
-                        Parametro.setSecuenciaDiariaPC(secu.ToString().PadLeft(3, '0'));
                         Parametro.setArchivoDeSalidaPC("PC" + Parametro.sacarletraConvenioP(Parametro.getConvenioActual()) + Parametro.getAdherente() + Parametro.getFechaActual() + secArchDiaria.PadLeft(3, '0') + ".txt");
                     }
                     else
@@ -333,15 +330,16 @@ namespace GeneradorPO.Recaudaciones
                     #endregion
                     log("------ Generando archivo PC ------");
                     ArchivoPC archPC = new ArchivoPC(detalleComprobantes);
+                    // The header has just taken this file's daily sequence; the stored value now
+                    // moves one ahead for the next run.
+                    Parametro.setSecuenciaDiariaPC((int.Parse(Parametro.getSecuenciaDiariaPC()) + 1).ToString().PadLeft(3, '0'));
                     this.Show();
                     try {
                         archPC.escribirPC();
-                        // The path is built from getDirectorioDeSalidaPO and the PC file name. The
-                        // log line below uses the same path.
-                        if (Parametro.getCheckSum()) Parametro.aplicarCheckSum(Parametro.getDirectorioDeSalidaPO() + "\\" + Parametro.getArchivoDeSalidaPC());
+                        if (Parametro.getCheckSum()) Parametro.aplicarCheckSum(Parametro.getDirectorioDeSalidaPC() + "\\" + Parametro.getArchivoDeSalidaPC());
                         log("Cantidad de comprobantes: " + detalleComprobantes.Rows.Count);
                         log("Ruta del archivo generado: ");
-                        log(Parametro.getDirectorioDeSalidaPO() + "\\" + Parametro.getArchivoDeSalidaPC());
+                        log(Parametro.getDirectorioDeSalidaPC() + "\\" + Parametro.getArchivoDeSalidaPC());
                     }
                     catch (ExcepcionDeEscritura ex)
                     {

@@ -7,10 +7,11 @@ using System.Reflection;
 using System.Windows.Forms;
 using GeneradorPO.Excepciones;
 using GeneradorPO.Utils;
+using GeneradorPO.Vista;
 
 namespace GeneradorPO.Recaudaciones
 {
-	public partial class frmPrincipal2 : Form
+	public partial class frmPrincipal : Form
 	{
 		private IContainer components = null;
 
@@ -36,7 +37,7 @@ namespace GeneradorPO.Recaudaciones
 
 		private bool Borra = false;
 
-		public frmPrincipal2()
+		public frmPrincipal()
 		{
 			InitializeComponent();
 		}

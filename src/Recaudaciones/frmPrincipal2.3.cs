@@ -6,12 +6,13 @@ using System.Data;
 using System.Windows.Forms;
 using System.Xml;
 using GeneradorPO.Utils;
+using GeneradorPO.Vista;
 using System.IO;
 
 
 namespace GeneradorPO.Recaudaciones
 {
-    public partial class frmPrincipal2 : System.Windows.Forms.Form
+    public partial class frmPrincipal : System.Windows.Forms.Form
     {
         #region INTERFAZ
         #region Barra de menu
@@ -557,12 +558,12 @@ namespace GeneradorPO.Recaudaciones
                         try
                         {
                             DataRow dr = aTable.NewRow();
-                            // A configured CBU goes into column 32 when the orders grid shows
-                            // column 34.
+                            // A configured CBU goes into column 34 of a new order when the orders
+                            // grid shows column 34.
                             string cbu = Parametro.getCBU().Trim();//CBU
-                            if (dataGridViewOrdenes.Columns[34].Visible && !cbu.Equals(""))
+                            if (ordenPago && dataGridViewOrdenes.Columns[34].Visible && !cbu.Equals(""))
                             {
-                                dr[32] = cbu;
+                                dr[34] = cbu;
                             }
                             if (ordenPago)
                             {

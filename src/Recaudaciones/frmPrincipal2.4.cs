@@ -6,14 +6,12 @@ using System.Windows.Forms;
 using System.Globalization;
 using System.Drawing.Printing;
 using GeneradorPO.Utils;
-using GeneradorPO.Usuarios;
-using GeneradorPO.Comun;
 using GeneradorPO.Recaudaciones;
 
 
 namespace GeneradorPO.Recaudaciones
 {
-    public partial class frmPrincipal2 : Form
+    public partial class frmPrincipal : Form
     {
         /// <summary>
         /// Edits in column 16 pull beneficiary data from the register grid into the same order row,

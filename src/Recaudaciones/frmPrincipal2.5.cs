@@ -13,7 +13,7 @@ using GeneradorPO.Utils;
 
 namespace GeneradorPO.Recaudaciones
 {
-    public partial class frmPrincipal2 : Form
+    public partial class frmPrincipal : Form
     {
         private bool validarCeldaOrdenes(int fila, int columna)
         {
@@ -269,7 +269,7 @@ namespace GeneradorPO.Recaudaciones
                                     string nroOrd = this.dataGridViewOrdenes[1, fila].Value.ToString().Trim();
                                     // Removes every row of Tables[1] whose column 2 matches this
                                     // order number, compared after trimming.
-                                    for (int i = 0; i < this.dataSetPrincipal.Tables[1].Rows.Count; i++)
+                                    for (int i = this.dataSetPrincipal.Tables[1].Rows.Count - 1; i >= 0; i--)
                                         if (this.dataSetPrincipal.Tables[1].Rows[i][2].ToString().Trim().Equals(nroOrd))
                                             this.dataSetPrincipal.Tables[1].Rows.RemoveAt(i);
                                 }

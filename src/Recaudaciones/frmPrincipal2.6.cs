@@ -9,7 +9,7 @@ using GeneradorPO.Recaudaciones;
 
 namespace GeneradorPO.Recaudaciones
 {
-    public partial class frmPrincipal2 : Form
+    public partial class frmPrincipal : Form
     {
         #region Variables Globales
         /// <summary>
@@ -18,6 +18,11 @@ namespace GeneradorPO.Recaudaciones
         /// export folder and the file validator.
         /// </summary>
         private static string directorioInstalacion = Directory.GetCurrentDirectory();
+
+        public static string getDirectorioInstalacion()
+        {
+            return directorioInstalacion;
+        }
  
         #endregion
         private void frmPrincipal_FormClosing(object sender, FormClosingEventArgs e)
@@ -86,7 +91,7 @@ namespace GeneradorPO.Recaudaciones
         {
             // This removes every voucher in table 1 whose third column matches the reference after
             // trimming both sides.
-            for (int i = 0; i < this.dataSetPrincipal.Tables[1].Rows.Count; i++)
+            for (int i = this.dataSetPrincipal.Tables[1].Rows.Count - 1; i >= 0; i--)
             {
                 if (this.dataSetPrincipal.Tables[1].Rows[i][2].ToString().Trim().Equals(referencia.Trim()))
                 {

@@ -1,12 +1,12 @@
 namespace GeneradorPO.Recaudaciones
 {
-    public partial class frmPrincipal2 : global::System.Windows.Forms.Form
+    public partial class frmPrincipal : global::System.Windows.Forms.Form
     {
 
     private void InitializeComponent()
     {
       this.components = new global::System.ComponentModel.Container();
-      global::System.ComponentModel.ComponentResourceManager resources = new global::System.ComponentModel.ComponentResourceManager(typeof(frmPrincipal2));
+      global::System.ComponentModel.ComponentResourceManager resources = new global::System.ComponentModel.ComponentResourceManager(typeof(frmPrincipal));
       this.menuStrip1 = new global::System.Windows.Forms.MenuStrip();
       this.archivoToolStripMenuItem = new global::System.Windows.Forms.ToolStripMenuItem();
       this.nuevoToolStripMenuItem = new global::System.Windows.Forms.ToolStripMenuItem();

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace GeneradorPO.Recaudaciones
 {
-    public partial class frmPrincipal2 : Form
+    public partial class frmPrincipal : Form
     {
         private MenuStrip menuStrip1;
         private ToolStripMenuItem archivoToolStripMenuItem;

@@ -593,6 +593,11 @@ namespace GeneradorPO.Recaudaciones
             if (tabControl1.SelectedIndex == 0) //Base de deuda
             {
             }
+            else if (tabControl1.SelectedIndex == 2) //Pagos directos
+            {
+                Form opciones = new frmOpcionesPD();
+                opciones.ShowDialog();
+            }
         }
 
         private void CboTransaccion_Enter(object sender, EventArgs e)

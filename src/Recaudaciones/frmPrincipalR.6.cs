@@ -3,8 +3,6 @@ using System.Collections;
 using System.Data;
 using System.Windows.Forms;
 using GeneradorPO.Utils;
-using GeneradorPO.BDadators.SQLServer;
-using GeneradorPO.Archivador;
 namespace GeneradorPO.Recaudaciones
 {
 	public partial class frmPrincipalR : System.Windows.Forms.Form
@@ -164,18 +162,18 @@ namespace GeneradorPO.Recaudaciones
                                             {
                                                 grid2Paste[i, FilaActual].Value = System.Convert.ChangeType(split[j], grid2Paste[i, FilaActual].ValueType);
 
-                                                         // In the debits grid, the fifth character of the
+                                                         // In the debits grid, the fourth character of the
                                                          // column 6 value sets column 8: '1' gives "02" and
-                                                         // '0' gives "01". Values shorter than five
+                                                         // '0' gives "01". Values shorter than four
                                                          // characters leave column 8 unchanged.
                                                          if(Deb){
                                                              if (i == 6)
                                                              {
-                                                                 if (split[j].ToString().Length >= 5)
+                                                                 if (split[j].ToString().Length >= 4)
                                                                  {
-                                                                     if (split[j].Substring(4, 1) == "1")
+                                                                     if (split[j].Substring(3, 1) == "1")
                                                                          grid2Paste[8, FilaActual].Value = "02";
-                                                                     if (split[j].Substring(4, 1) == "0")
+                                                                     if (split[j].Substring(3, 1) == "0")
                                                                          grid2Paste[8, FilaActual].Value = "01";
                                                                  }
                                                              }
@@ -307,11 +305,11 @@ namespace GeneradorPO.Recaudaciones
                                             if(Deb){
                                                              if (j == 6)
                                                              {
-                                                                 if (split[i].ToString().Length >= 5)
+                                                                 if (split[i].ToString().Length >= 4)
                                                                  {
-                                                                     if (split[i].Substring(4, 1) == "1")
+                                                                     if (split[i].Substring(3, 1) == "1")
                                                                          dr[8] = "02";
-                                                                     if (split[i].Substring(4, 1) == "0")
+                                                                     if (split[i].Substring(3, 1) == "0")
                                                                          dr[8] = "01";
                                                                  }
                                                              }

@@ -681,17 +681,17 @@ namespace GeneradorPO.Recaudaciones
             // tipoRegDataGridViewTextBoxColumn
             // 
             this.tipoRegDataGridViewTextBoxColumn.DataPropertyName = "tipoReg";
-            this.tipoRegDataGridViewTextBoxColumn.DataSource = this.dataSetCombosR;
+            this.tipoRegDataGridViewTextBoxColumn.DataSource = this.TRegistro;
             dataGridViewCellStyle12.BackColor = System.Drawing.Color.LightGray;
             this.tipoRegDataGridViewTextBoxColumn.DefaultCellStyle = dataGridViewCellStyle12;
-            this.tipoRegDataGridViewTextBoxColumn.DisplayMember = "TipoRegistro.Descripcion";
+            this.tipoRegDataGridViewTextBoxColumn.DisplayMember = "Descripcion";
             this.tipoRegDataGridViewTextBoxColumn.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             resources.ApplyResources(this.tipoRegDataGridViewTextBoxColumn, "tipoRegDataGridViewTextBoxColumn");
             this.tipoRegDataGridViewTextBoxColumn.Name = "tipoRegDataGridViewTextBoxColumn";
             this.tipoRegDataGridViewTextBoxColumn.ReadOnly = true;
             this.tipoRegDataGridViewTextBoxColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.tipoRegDataGridViewTextBoxColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
-            this.tipoRegDataGridViewTextBoxColumn.ValueMember = "TipoRegistro.Codigo";
+            this.tipoRegDataGridViewTextBoxColumn.ValueMember = "Codigo";
             // 
             // dataSetCombosR
             // 
@@ -830,26 +830,26 @@ namespace GeneradorPO.Recaudaciones
             // tipoOpeDataGridViewTextBoxColumn
             // 
             this.tipoOpeDataGridViewTextBoxColumn.DataPropertyName = "tipoOpe";
-            this.tipoOpeDataGridViewTextBoxColumn.DataSource = this.dataSetCombosR;
-            this.tipoOpeDataGridViewTextBoxColumn.DisplayMember = "TipoOperacion.Descripcion";
+            this.tipoOpeDataGridViewTextBoxColumn.DataSource = this.TOperacion;
+            this.tipoOpeDataGridViewTextBoxColumn.DisplayMember = "Descripcion";
             this.tipoOpeDataGridViewTextBoxColumn.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             resources.ApplyResources(this.tipoOpeDataGridViewTextBoxColumn, "tipoOpeDataGridViewTextBoxColumn");
             this.tipoOpeDataGridViewTextBoxColumn.Name = "tipoOpeDataGridViewTextBoxColumn";
             this.tipoOpeDataGridViewTextBoxColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.tipoOpeDataGridViewTextBoxColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
-            this.tipoOpeDataGridViewTextBoxColumn.ValueMember = "TipoOperacion.Codigo";
+            this.tipoOpeDataGridViewTextBoxColumn.ValueMember = "Codigo";
             // 
             // letraDataGridViewTextBoxColumn
             // 
             this.letraDataGridViewTextBoxColumn.DataPropertyName = "letra";
-            this.letraDataGridViewTextBoxColumn.DataSource = this.dataSetCombosR;
-            this.letraDataGridViewTextBoxColumn.DisplayMember = "LetraCompr.Descripcion";
+            this.letraDataGridViewTextBoxColumn.DataSource = this.LCompr;
+            this.letraDataGridViewTextBoxColumn.DisplayMember = "Descripcion";
             this.letraDataGridViewTextBoxColumn.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             resources.ApplyResources(this.letraDataGridViewTextBoxColumn, "letraDataGridViewTextBoxColumn");
             this.letraDataGridViewTextBoxColumn.Name = "letraDataGridViewTextBoxColumn";
             this.letraDataGridViewTextBoxColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.letraDataGridViewTextBoxColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
-            this.letraDataGridViewTextBoxColumn.ValueMember = "LetraCompr.Codigo";
+            this.letraDataGridViewTextBoxColumn.ValueMember = "Codigo";
             // 
             // centroDataGridViewTextBoxColumn
             // 
@@ -878,14 +878,14 @@ namespace GeneradorPO.Recaudaciones
             // codMonOrigDataGridViewTextBoxColumn
             // 
             this.codMonOrigDataGridViewTextBoxColumn.DataPropertyName = "codMonOrig";
-            this.codMonOrigDataGridViewTextBoxColumn.DataSource = this.dataSetCombosR;
-            this.codMonOrigDataGridViewTextBoxColumn.DisplayMember = "Moneda.Descripcion";
+            this.codMonOrigDataGridViewTextBoxColumn.DataSource = this.Moneda;
+            this.codMonOrigDataGridViewTextBoxColumn.DisplayMember = "Descripcion";
             this.codMonOrigDataGridViewTextBoxColumn.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             resources.ApplyResources(this.codMonOrigDataGridViewTextBoxColumn, "codMonOrigDataGridViewTextBoxColumn");
             this.codMonOrigDataGridViewTextBoxColumn.Name = "codMonOrigDataGridViewTextBoxColumn";
             this.codMonOrigDataGridViewTextBoxColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.codMonOrigDataGridViewTextBoxColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
-            this.codMonOrigDataGridViewTextBoxColumn.ValueMember = "Moneda.Codigo";
+            this.codMonOrigDataGridViewTextBoxColumn.ValueMember = "Codigo";
             // 
             // impMonCobDataGridViewTextBoxColumn
             // 
@@ -1017,8 +1017,8 @@ namespace GeneradorPO.Recaudaciones
             // 
             // bindingSourceRecaudaciones
             // 
-            this.bindingSourceRecaudaciones.DataMember = "Recaudaciones";
             this.bindingSourceRecaudaciones.DataSource = this.dataSetR;
+            this.bindingSourceRecaudaciones.DataMember = "Recaudaciones";
             // 
             // dataSetR
             // 
@@ -1514,27 +1514,27 @@ namespace GeneradorPO.Recaudaciones
             // mondebDataGridViewTextBoxColumn
             // 
             this.mondebDataGridViewTextBoxColumn.DataPropertyName = "mondeb";
-            this.mondebDataGridViewTextBoxColumn.DataSource = this.dataSetCombosR;
-            this.mondebDataGridViewTextBoxColumn.DisplayMember = "MonDebito.Descripcion";
+            this.mondebDataGridViewTextBoxColumn.DataSource = this.MonDebito;
+            this.mondebDataGridViewTextBoxColumn.DisplayMember = "Descripcion";
             this.mondebDataGridViewTextBoxColumn.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             resources.ApplyResources(this.mondebDataGridViewTextBoxColumn, "mondebDataGridViewTextBoxColumn");
             this.mondebDataGridViewTextBoxColumn.Name = "mondebDataGridViewTextBoxColumn";
             this.mondebDataGridViewTextBoxColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.mondebDataGridViewTextBoxColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
-            this.mondebDataGridViewTextBoxColumn.ValueMember = "MonDebito.Codigo";
+            this.mondebDataGridViewTextBoxColumn.ValueMember = "Codigo";
             // 
             // clascuentaDataGridViewTextBoxColumn
             // 
             this.clascuentaDataGridViewTextBoxColumn.DataPropertyName = "clascuenta";
-            this.clascuentaDataGridViewTextBoxColumn.DataSource = this.dataSetCombosR;
-            this.clascuentaDataGridViewTextBoxColumn.DisplayMember = "CleseCuenta.Descripcion";
+            this.clascuentaDataGridViewTextBoxColumn.DataSource = this.CleseCuenta;
+            this.clascuentaDataGridViewTextBoxColumn.DisplayMember = "Descripcion";
             this.clascuentaDataGridViewTextBoxColumn.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             resources.ApplyResources(this.clascuentaDataGridViewTextBoxColumn, "clascuentaDataGridViewTextBoxColumn");
             this.clascuentaDataGridViewTextBoxColumn.Name = "clascuentaDataGridViewTextBoxColumn";
             this.clascuentaDataGridViewTextBoxColumn.ReadOnly = true;
             this.clascuentaDataGridViewTextBoxColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.clascuentaDataGridViewTextBoxColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
-            this.clascuentaDataGridViewTextBoxColumn.ValueMember = "CleseCuenta.Codigo";
+            this.clascuentaDataGridViewTextBoxColumn.ValueMember = "Codigo";
             // 
             // nroempresaDataGridViewTextBoxColumn
             // 
@@ -1622,8 +1622,8 @@ namespace GeneradorPO.Recaudaciones
             // 
             // bindingSourceDebAutomaticos
             // 
-            this.bindingSourceDebAutomaticos.DataMember = "DebAutomaticos";
             this.bindingSourceDebAutomaticos.DataSource = this.dataSetR;
+            this.bindingSourceDebAutomaticos.DataMember = "DebAutomaticos";
             // 
             // label6
             // 
@@ -1697,12 +1697,12 @@ namespace GeneradorPO.Recaudaciones
             // CboTransaccion
             // 
             resources.ApplyResources(this.CboTransaccion, "CboTransaccion");
-            this.CboTransaccion.DataSource = this.dataSetCombosR;
-            this.CboTransaccion.DisplayMember = "Transacciones.Descripcion";
+            this.CboTransaccion.DataSource = this.Transacciones;
+            this.CboTransaccion.DisplayMember = "Descripcion";
             this.CboTransaccion.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.CboTransaccion.FormattingEnabled = true;
             this.CboTransaccion.Name = "CboTransaccion";
-            this.CboTransaccion.ValueMember = "Transacciones.Codigo";
+            this.CboTransaccion.ValueMember = "Codigo";
             this.CboTransaccion.Validating += new System.ComponentModel.CancelEventHandler(this.CboTransaccion_Validating);
             this.CboTransaccion.SelectedIndexChanged += new System.EventHandler(this.CboTransaccion_SelectedIndexChanged);
             this.CboTransaccion.Enter += new System.EventHandler(this.CboTransaccion_Enter);
@@ -1796,14 +1796,14 @@ namespace GeneradorPO.Recaudaciones
             // monedDataGridViewTextBoxColumn
             // 
             this.monedDataGridViewTextBoxColumn.DataPropertyName = "moned";
-            this.monedDataGridViewTextBoxColumn.DataSource = this.dataSetCombosR;
-            this.monedDataGridViewTextBoxColumn.DisplayMember = "Mon.Descripcion";
+            this.monedDataGridViewTextBoxColumn.DataSource = this.Mon;
+            this.monedDataGridViewTextBoxColumn.DisplayMember = "Descripcion";
             this.monedDataGridViewTextBoxColumn.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             resources.ApplyResources(this.monedDataGridViewTextBoxColumn, "monedDataGridViewTextBoxColumn");
             this.monedDataGridViewTextBoxColumn.Name = "monedDataGridViewTextBoxColumn";
             this.monedDataGridViewTextBoxColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.monedDataGridViewTextBoxColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
-            this.monedDataGridViewTextBoxColumn.ValueMember = "Mon.Codigo";
+            this.monedDataGridViewTextBoxColumn.ValueMember = "Codigo";
             // 
             // cbuDataGridViewTextBoxColumn
             // 
@@ -1882,8 +1882,8 @@ namespace GeneradorPO.Recaudaciones
             // 
             // bindingSourcePagDirectos
             // 
-            this.bindingSourcePagDirectos.DataMember = "PagDirectos";
             this.bindingSourcePagDirectos.DataSource = this.dataSetR;
+            this.bindingSourcePagDirectos.DataMember = "PagDirectos";
             // 
             // label5
             // 

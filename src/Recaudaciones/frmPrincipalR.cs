@@ -12,6 +12,8 @@ namespace GeneradorPO.Recaudaciones
 {
 	public partial class frmPrincipalR : Form
 	{
+		private static string directorioInstalacion = frmPrincipal.getDirectorioInstalacion();
+
 		public frmPrincipalR()
 		{
 			InitializeComponent();
@@ -45,9 +47,9 @@ namespace GeneradorPO.Recaudaciones
 						catch (Exception)
 						{
 						}
-						// Both branches trigger the same menu item. Whether the entry file is the
-						// autosave backup or empty changes nothing here.
-						if (text.Trim().Contains("autosave") || text.Trim().Equals("")) toolStripMenuItem6.PerformClick(); else toolStripMenuItem6.PerformClick();
+						// An empty entry file or the autosave backup has no user file behind it, so
+						// "save as" lets the user choose a name; any other file is saved in place.
+						if (text.Trim().Contains("autosave") || text.Trim().Equals("")) toolStripMenuItem7.PerformClick(); else toolStripMenuItem6.PerformClick();
 						// The flag is cleared before exiting so the next start does not restore
 						// the backup over the saved work.
 						Parametro.setAutosaveR(false);
@@ -334,7 +336,7 @@ namespace GeneradorPO.Recaudaciones
 					}
 				}
 				// Only offered when this method did not already show the selection dialog.
-				if (Parametro.getMostrarConveniosInicioR() && !yaMostro && Parametro.getConveniosR()[0].Trim().Equals(""))
+				if (Parametro.getMostrarConveniosInicioR() && !yaMostro && !Parametro.getConveniosR()[0].Trim().Equals(""))
 				{
 					Form form2 = new frmSeleccionarConvenioR();
 					form2.ShowDialog(this);

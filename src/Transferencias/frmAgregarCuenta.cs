@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.IO;
 using GeneradorPO.Utils;
+using GeneradorPO.Recaudaciones;
 using System.Windows.Forms.VisualStyles;
 namespace GeneradorPO.Transferencias
 {
@@ -154,10 +155,10 @@ namespace GeneradorPO.Transferencias
                 {
                     // An old file with the same name is deleted first because File.Copy without
                     // overwrite throws if the target exists.
-                    if (File.Exists(Inicio.getDirectorioInstalacion() + "\\cfg\\" + convenioNuevo + ".xml"))
-                        File.Delete(Inicio.getDirectorioInstalacion() + "\\cfg\\" + convenioNuevo + ".xml");
-                    File.Copy(Inicio.getDirectorioInstalacion() + "\\cfg\\MiConvenioT.xml",
-                              Inicio.getDirectorioInstalacion() + "\\cfg\\" + convenioNuevo + ".xml");
+                    if (File.Exists(frmPrincipal.getDirectorioInstalacion() + "\\cfg\\" + convenioNuevo + ".xml"))
+                        File.Delete(frmPrincipal.getDirectorioInstalacion() + "\\cfg\\" + convenioNuevo + ".xml");
+                    File.Copy(frmPrincipal.getDirectorioInstalacion() + "\\cfg\\MiConvenioT.xml",
+                              frmPrincipal.getDirectorioInstalacion() + "\\cfg\\" + convenioNuevo + ".xml");
                 }
                 catch (System.Exception) 
                 {
@@ -186,10 +187,10 @@ namespace GeneradorPO.Transferencias
                     Parametro.setFechaUltCorriSOB( Parametro.getFechaActual());
 
 
-                    Parametro.setDirectorioDeSalidaTES(Inicio.getDirectorioInstalacion() + "\\Archivos Generados");
-                    Parametro.setDirectorioDeSalidaTER(Inicio.getDirectorioInstalacion() + "\\Archivos Generados");
-                    Parametro.setDirectorioDeSalidaSCO(Inicio.getDirectorioInstalacion() + "\\Archivos Generados");
-                    Parametro.setDirectorioDeSalidaSOB(Inicio.getDirectorioInstalacion() + "\\Archivos Generados");
+                    Parametro.setDirectorioDeSalidaTES(frmPrincipal.getDirectorioInstalacion() + "\\Archivos Generados");
+                    Parametro.setDirectorioDeSalidaTER(frmPrincipal.getDirectorioInstalacion() + "\\Archivos Generados");
+                    Parametro.setDirectorioDeSalidaSCO(frmPrincipal.getDirectorioInstalacion() + "\\Archivos Generados");
+                    Parametro.setDirectorioDeSalidaSOB(frmPrincipal.getDirectorioInstalacion() + "\\Archivos Generados");
 
                     Parametro.setCUITT(txtCUITEmp.Text.Trim());
                     // When no company was active before, the new one stays current.

@@ -8,7 +8,7 @@ using GeneradorPO.Utils;
 
 namespace GeneradorPO.Transferencias
 {
-    public class frmCuentas : System.Windows.Forms.Form
+    public class frmCuentas2 : System.Windows.Forms.Form
     {
         private System.Data.DataSet dataSetTCuentas;
         private System.Data.DataTable Cuentas;
@@ -42,13 +42,13 @@ namespace GeneradorPO.Transferencias
         string tipCta2;
         string cuenta;
         
-        public frmCuentas()
+        public frmCuentas2()
         {
            InitializeComponent();
             Import = false;
         }
 
-        public frmCuentas(string tipCta, string cuenta) 
+        public frmCuentas2(string tipCta, string cuenta) 
         {
             InitializeComponent();
             Import = true;
@@ -109,8 +109,7 @@ namespace GeneradorPO.Transferencias
             {
 
 
-                // The Cuentas table has a primary key on Cuenta. Adding an account number that is
-                // already there would throw a ConstraintException, so a duplicate is not added.
+                // An account number that is already there is not added again.
                 if (!cuentaexiste())
                 {
                     DataRow row = dataSetTCuentas.Tables["Cuentas"].NewRow();
@@ -147,6 +146,9 @@ namespace GeneradorPO.Transferencias
                 cmbTipoCta.SelectedIndex = 1;
                 cmbTipoCta.SelectedIndex = 0;
             }
+            // The grid is bound once the rows are loaded: under Mono, rows added to the table of a
+            // bound grid that only holds its new-row line leave the grid out of step with the table.
+            dataGridViewCuentas.DataSource = bindingSourceCuentas;
         }
 
         /// <summary>
@@ -228,6 +230,21 @@ namespace GeneradorPO.Transferencias
             else {MessageBox.Show("Hay datos inválidos en la grilla. Verifíquelos.", "Mensaje", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); 
             }
                             
+        }
+
+        /// <summary>
+        /// Stores the rows of the Cuentas table that are not stored yet. Unlike Guardar, the stored
+        /// list is not cleared first and the per-tab accounts are left as they are.
+        /// </summary>
+        public void guardarCuentas()
+        {
+            Cuent = Parametro.getCuentas();
+            for (int i = 0; i < Cuentas.Rows.Count; i++)
+            {
+                string entrada = Cuentas.Rows[i][0].ToString() + "-" + Cuentas.Rows[i][1].ToString();
+                if (Array.IndexOf(Cuent, entrada) < 0)
+                    Parametro.addCuentas(entrada);
+            }
         }
 
         private bool validCuentas()
@@ -428,7 +445,7 @@ namespace GeneradorPO.Transferencias
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmCuentas));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmCuentas2));
             this.dataSetTCuentas = new System.Data.DataSet();
             this.Cuentas = new System.Data.DataTable();
             this.dataColumn2 = new System.Data.DataColumn();
@@ -475,16 +492,10 @@ namespace GeneradorPO.Transferencias
             this.Cuentas.Columns.AddRange(new System.Data.DataColumn[] {
             this.dataColumn2,
             this.dataColumn4});
-            this.Cuentas.Constraints.AddRange(new System.Data.Constraint[] {
-            new System.Data.UniqueConstraint("Constraint1", new string[] {
-                        "Cuenta"}, true)});
-            this.Cuentas.PrimaryKey = new System.Data.DataColumn[] {
-        this.dataColumn2};
             this.Cuentas.TableName = "Cuentas";
             // 
             // dataColumn2
             // 
-            this.dataColumn2.AllowDBNull = false;
             this.dataColumn2.ColumnName = "Cuenta";
             // 
             // dataColumn4
@@ -564,8 +575,8 @@ namespace GeneradorPO.Transferencias
             // 
             // cmbTipoCta
             // 
-            this.cmbTipoCta.DataSource = this.dataSetTCuentas;
-            this.cmbTipoCta.DisplayMember = "TipoCtaCab.descripcion";
+            this.cmbTipoCta.DataSource = this.TipoCtaCab;
+            this.cmbTipoCta.DisplayMember = "descripcion";
             this.cmbTipoCta.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbTipoCta.FormattingEnabled = true;
             this.cmbTipoCta.Location = new System.Drawing.Point(127, 13);
@@ -573,7 +584,7 @@ namespace GeneradorPO.Transferencias
             this.cmbTipoCta.Name = "cmbTipoCta";
             this.cmbTipoCta.Size = new System.Drawing.Size(288, 22);
             this.cmbTipoCta.TabIndex = 7;
-            this.cmbTipoCta.ValueMember = "TipoCtaCab.codigo";
+            this.cmbTipoCta.ValueMember = "codigo";
             this.cmbTipoCta.SelectedIndexChanged += new System.EventHandler(this.cmbTipoCta_SelectedIndexChanged);
             // 
             // dataGridViewCuentas
@@ -583,7 +594,6 @@ namespace GeneradorPO.Transferencias
             this.dataGridViewCuentas.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.cuentaDataGridViewTextBoxColumn,
             this.tipoCta});
-            this.dataGridViewCuentas.DataSource = this.bindingSourceCuentas;
             this.dataGridViewCuentas.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dataGridViewCuentas.Location = new System.Drawing.Point(0, 0);
             this.dataGridViewCuentas.Name = "dataGridViewCuentas";
@@ -596,8 +606,7 @@ namespace GeneradorPO.Transferencias
             // 
             // bindingSourceCuentas
             // 
-            this.bindingSourceCuentas.DataMember = "Cuentas";
-            this.bindingSourceCuentas.DataSource = this.dataSetTCuentas;
+            this.bindingSourceCuentas.DataSource = this.Cuentas;
             // 
             // menuStrip1
             // 

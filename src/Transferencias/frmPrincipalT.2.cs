@@ -4,7 +4,6 @@ using System.Data;
 using System.Resources;
 using System.Globalization;
 using GeneradorPO.Utils;
-using GeneradorPO.Componentes;
 using System.Collections;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -16,6 +15,39 @@ namespace GeneradorPO.Transferencias
     /// </summary>
     public partial class frmPrincipalT : System.Windows.Forms.Form
     {
+        /// <summary>
+        /// Set by any edit and cleared by a successful save; closing, Nuevo and Abrir ask before
+        /// losing it, and the autosave timer writes the backup only while it is set.
+        /// </summary>
+        private bool modificado = false;
+        /// <summary>
+        /// Messages added by the DataError handlers and shown by the refresh timer.
+        /// </summary>
+        private ArrayList listaErrores = new ArrayList();
+        private int auxListaErrores = 0;
+        private bool termino = true;
+        private bool yaMostro = false;
+        private bool paso = false;
+        private bool anular = false;
+        private bool Remover = false;
+        private bool graba = false;
+        private int Filas, FilsAntres, FilsNuevas;
+        private string MensTES, MensTER, MensSCO, MensSOB;
+        /// <summary>
+        /// The open tab: TES, TER, SCO or SOB.
+        /// </summary>
+        private string Oper;
+        /// <summary>
+        /// Request date of the last imported "*U*" header, used by the detail lines after it.
+        /// </summary>
+        private string fsolicitud;
+        /// <summary>
+        /// Counts and amounts per tab and transfer type, filled by Sumatorias and passed to
+        /// frmGenerarT: ri/si internal, re/se other banks 24 Hs, reInme/seInme immediate.
+        /// </summary>
+        private int Tesri, Tesre, Terri, Terre, Scori, Sobre, TesreInme, TerreInme, SobreInme;
+        private decimal Tessi, Tesse, Tersi, Terse, Scosi, Sobse, TesseInme, TerseInme, SobseInme;
+
         #region Guardado y Totales
             /// <summary>
             /// Metodo utilizado para guardar el dataAdapter y otros archivos
@@ -537,6 +569,112 @@ namespace GeneradorPO.Transferencias
         #region Cambio de Combo
 
             /// <summary>
+            /// Fills the fixed lists: the account types of the internal grid, the destinations of
+            /// the external grids and the transfer types of the current tab.
+            /// </summary>
+            private void llenarCombos()
+            {
+                DataTable tipos = dataSetCombosT.Tables["TipoCuenta"];
+                tipos.Clear();
+                tipos.Rows.Add("1", "Cta. Cte. $");
+                tipos.Rows.Add("2", "Cta. Cte. Especial $");
+                tipos.Rows.Add("4", "Cta. Cte. Especial U$S");
+                tipos.Rows.Add("5", "Caja de Ahorros $");
+                tipos.Rows.Add("6", "Caja de Ahorros U$S");
+                llenarCboDestFondos();
+                llenarComboItemsInternoExterno();
+            }
+
+            /// <summary>
+            /// Refills the transfer types for the current tab: 1 internal, 2 other banks 24 Hs and 3
+            /// immediate; tab 3 (SOB) has no internal transfers, so its index 0 is type 2. The
+            /// handler reads the row at SelectedIndex, so it is detached while the table is refilled
+            /// and raised once index 0 is selected again.
+            /// </summary>
+            private void llenarComboItemsInternoExterno()
+            {
+                cmbTipoTrans.SelectedIndexChanged -= new EventHandler(cmbTipoTrans_SelectedIndexChanged);
+                DataTable tipos = dataSetCombosT.Tables["TipoTransf"];
+                tipos.Clear();
+                if (tabControl1.SelectedIndex != 3)
+                    tipos.Rows.Add("1", "Transferencias Banco Privafen");
+                tipos.Rows.Add("2", "Transferencias Otros Bancos 24 Hs");
+                tipos.Rows.Add("3", "Transferencias Otros Bancos Inmediatas");
+                cmbTipoTrans.SelectedIndex = -1;
+                cmbTipoTrans.SelectedIndexChanged += new EventHandler(cmbTipoTrans_SelectedIndexChanged);
+                cmbTipoTrans.SelectedIndex = 0;
+            }
+
+            /// <summary>
+            /// Fills the destinations with all four codes, so that rows of any tab can be shown
+            /// while the filters change.
+            /// </summary>
+            private void llenarCboDestFondos()
+            {
+                DataTable destinos = dataSetCombosT.Tables["DestFondos"];
+                destinos.Clear();
+                destinos.Rows.Add("1", "Cuenta Corriente Propia");
+                destinos.Rows.Add("2", "Cuenta Corriente No Propia");
+                destinos.Rows.Add("3", "Otra Cuenta Propia");
+                destinos.Rows.Add("4", "Otra Cuenta No Propia");
+            }
+
+            /// <summary>
+            /// Leaves only one ownership group: "TES" the own accounts (1 and 3), any other the
+            /// accounts of third parties (2 and 4).
+            /// </summary>
+            private void llenarCboDestFondos(string tipo)
+            {
+                DataTable destinos = dataSetCombosT.Tables["DestFondos"];
+                destinos.Clear();
+                if (tipo == "TES")
+                {
+                    destinos.Rows.Add("1", "Cuenta Corriente Propia");
+                    destinos.Rows.Add("3", "Otra Cuenta Propia");
+                }
+                else
+                {
+                    destinos.Rows.Add("2", "Cuenta Corriente No Propia");
+                    destinos.Rows.Add("4", "Otra Cuenta No Propia");
+                }
+            }
+
+            /// <summary>
+            /// Refills the accounts combo from the company's stored accounts ("NNNNNNNNNN-T"). Each
+            /// item shows the 10-digit number, " - " and the type padded to 22 characters, the text
+            /// read back with Substring(0, 10) and Substring(13, 22). The refill moves the
+            /// selection, which stores the first account for the tab, so the tab's account is read
+            /// first and selected again.
+            /// </summary>
+            private void llenarCboCtas()
+            {
+                string cuenta = Parametro.getCuentaTES();
+                if (tabControl1.SelectedIndex == 1)
+                    cuenta = Parametro.getCuentaTER();
+                else if (tabControl1.SelectedIndex == 2)
+                    cuenta = Parametro.getCuentaSCO();
+                else if (tabControl1.SelectedIndex == 3)
+                    cuenta = Parametro.getCuentaSOB();
+
+                DataTable cuentas = dataSetCombosT.Tables["Cuentas"];
+                cuentas.Clear();
+                foreach (string c in Parametro.getCuentas())
+                {
+                    if (c != null && c != "")
+                    {
+                        string numero = c.Substring(0, 10);
+                        string tipo = c.Substring(11, 1);
+                        string descripcion = "";
+                        foreach (DataRow r in dataSetCombosT.Tables["TipoCuenta"].Rows)
+                            if (r["codigo"].ToString() == tipo)
+                                descripcion = r["descripcion"].ToString();
+                        cuentas.Rows.Add(numero, tipo, numero + " - " + descripcion.PadRight(22));
+                    }
+                }
+                cmbTipCtaNro.SelectedValue = cuenta;
+            }
+
+            /// <summary>
             /// Tab 0 keeps the account for treasury, 1 for third parties, 2 for salaries same bank
             /// and 3 for salaries other banks. A null SelectedValue, as during binding, leaves the
             /// stored account unchanged.
@@ -851,9 +989,9 @@ namespace GeneradorPO.Transferencias
                 }
                 catch (Exception se) { column = 0; }
 
-                // In column 5, both '.' and ',' become the decimal separator of the current
-                // culture, so either key gives a value that will parse.
-                if (column == 5)
+                // In column 6, the amount, both '.' and ',' become the decimal separator of the
+                // current culture, so either key gives a value that will parse.
+                if (column == 6)
                     if (e.KeyChar.Equals('.') || e.KeyChar.Equals(','))
                         e.KeyChar = NumberFormatInfo.CurrentInfo.NumberDecimalSeparator.ToCharArray()[0];
             }
@@ -865,17 +1003,17 @@ namespace GeneradorPO.Transferencias
                 int row = e.RowIndex;
 
                 // An invalid value in a combo cell is replaced by the column default in table 0
-                // and added to listaErrores, without a dialog. The grid column index is used
-                // directly as the table column index here.
+                // and added to listaErrores, without a dialog. The grid column sits one position
+                // after the matching table column.
                 if (dataGridViewTransfInt[column, row].GetType() == typeof(DataGridViewComboBoxCell))
                 {
                     try
                     {
-                        object value = this.dataSetT.Tables[0].Rows[row][column];
-                        this.dataSetT.Tables[0].Rows[row][column] = this.dataSetT.Tables[0].Columns[column].DefaultValue;
+                        object value = this.dataSetT.Tables[0].Rows[row][column - 1];
+                        this.dataSetT.Tables[0].Rows[row][column - 1] = this.dataSetT.Tables[0].Columns[column - 1].DefaultValue;
                         this.listaErrores.Add("Fila " + (row + 1) + ": No está permitido el valor " + value.ToString() + " en la columna " +
-                        this.dataSetT.Tables[0].Columns[column].ColumnName + ", será reemplazado por su valor por defecto (" +
-                        this.dataSetT.Tables[0].Columns[column].DefaultValue.ToString() + ")\r\n");
+                        this.dataSetT.Tables[0].Columns[column - 1].ColumnName + ", será reemplazado por su valor por defecto (" +
+                        this.dataSetT.Tables[0].Columns[column - 1].DefaultValue.ToString() + ")\r\n");
 
 
                         return;

@@ -8,7 +8,6 @@ namespace GeneradorPO.Transferencias
 {
     public partial class frmPrincipalT : System.Windows.Forms.Form
     {
-        private static string directorioInstalacion;
 
         private void guardarComoToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -215,7 +214,6 @@ namespace GeneradorPO.Transferencias
                         }
                         else
                         {
-                            Parametro.setArchivoDeEntradaT("");
                             actualizarArchivoCargado();
                             actualizarcmbCuentas();
                         }
@@ -639,7 +637,7 @@ namespace GeneradorPO.Transferencias
             int CurrCel;
             try { CurrCel = ((DataGridViewTextBoxEditingControl)sender).EditingControlDataGridView.CurrentCell.ColumnIndex; }
             catch (Exception) { CurrCel = 0; }
-            if (CurrCel == 6)
+            if (CurrCel == 7)
                 if (e.KeyChar.Equals('.') || e.KeyChar.Equals(','))
                     e.KeyChar = global::System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator.ToCharArray()[0];
         }

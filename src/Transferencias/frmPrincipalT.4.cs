@@ -9,7 +9,6 @@ namespace GeneradorPO.Transferencias
 {
     public partial class frmPrincipalT : Form
     {
-        private static string directorioInstalacion;
 
         /// <summary>
         /// Parses one fixed-width detail line into a new row of table 0. Chars 6-7 hold the credit
@@ -60,10 +59,13 @@ namespace GeneradorPO.Transferencias
             else
             {
                 
-                // Each tab, and for tabs 1 and 0 each transfer type, is selected before
+                // Each tab, and for tabs 3, 1 and 0 each transfer type, is selected before
                 // Sumatorias, so that every total passed to frmGenerarT is recomputed for its own
                 // grid. The sequence ends on tab 0 with type index 2 selected.
                 tabControl1.SelectedTab = tabControl1.TabPages[3];
+                cmbTipoTrans.SelectedIndex = 0;
+                Sumatorias();
+                cmbTipoTrans.SelectedIndex = 1;
                 Sumatorias();
                 tabControl1.SelectedTab = tabControl1.TabPages[2];
                 Sumatorias();

@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using GeneradorPO.Excepciones;
 using GeneradorPO.Utils;
+using GeneradorPO.Recaudaciones;
 
 #endregion
 
@@ -13,7 +14,7 @@ namespace GeneradorPO.Transferencias
 {
 	public partial class frmPrincipalT : Form
 	{
-		private static string directorioInstalacion = Parametro.getDirectorioInstalacion();
+		private static string directorioInstalacion = frmPrincipal.getDirectorioInstalacion();
 
 		private void frmPrincipalT_Load(object sender, EventArgs e)
 		{
@@ -329,7 +330,7 @@ namespace GeneradorPO.Transferencias
 						}
 						if (archdeEnt.Trim().Contains("autosave") || archdeEnt.Trim().Equals(""))
 						{
-							guardarToolStripMenuItem.PerformClick();
+							guardarComoToolStripMenuItem.PerformClick();
 						}
 						else
 						{
@@ -488,6 +489,11 @@ namespace GeneradorPO.Transferencias
 				dataSetT.Tables[0].TableName = Parametro.getConvenioActualT() + "-TransfInt";
 				dataSetT.Tables[1].Clear();
 				dataSetT.Tables[1].TableName = Parametro.getConvenioActualT() + "-TransfExt";
+				bindingSourceTransfInternas.DataMember = Parametro.getConvenioActualT() + "-TransfInt";
+				bindingSourceTransfExternas.DataMember = Parametro.getConvenioActualT() + "-TransfExt";
+				dataSetT.Tables[2].Clear();
+				dataSetT.Tables[2].TableName = Parametro.getConvenioActualT() + "-TransfInme";
+				bindingSourceTransfInmediatas.DataMember = Parametro.getConvenioActualT() + "-TransfInme";
 				// Table 3 of the combo data is emptied so that another agreement's entries are not
 				// shown.
 				dataSetCombosT.Tables[3].Clear();

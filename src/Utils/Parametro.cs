@@ -3,7 +3,7 @@ using System.Collections;
 using System.IO;
 using System.Resources;
 using System.Xml;
-using GeneradorPO.Vista;
+using GeneradorPO.Recaudaciones;
 
 namespace GeneradorPO.Utils
 {
@@ -1394,6 +1394,686 @@ namespace GeneradorPO.Utils
 				agregarTag(myXML, rutaXml, "chkAutoGenerarPO","N");
                 return getAutoGenerarPO();
             }
+        }
+
+        /// <summary>
+        /// The members below read and write one element of a file under cfg, the same way as the
+        /// getters and setters above: the file is loaded fresh on every call, and a missing element
+        /// throws. archivo is the file name without folder or extension.
+        /// </summary>
+        private static String leerTag(String archivo, String tag)
+        {
+            XmlDocument myXML = new XmlDocument();
+            myXML.Load(frmPrincipal.getDirectorioInstalacion() + @"\cfg\" + archivo + ".xml");
+
+            return myXML.GetElementsByTagName(tag)[0].InnerText;
+        }
+
+        private static void grabarTag(String archivo, String tag, String valor)
+        {
+            XmlDocument myXML = new XmlDocument();
+            myXML.Load(frmPrincipal.getDirectorioInstalacion() + @"\cfg\" + archivo + ".xml");
+            myXML.GetElementsByTagName(tag)[0].InnerText = valor;
+            myXML.Save(frmPrincipal.getDirectorioInstalacion() + @"\cfg\" + archivo + ".xml");
+        }
+
+        /// <summary>
+        /// Returns the children of the named list in convenios.xml, in file order. Like getConvenios,
+        /// an emptied list is a single empty string, not an empty array.
+        /// </summary>
+        private static String[] leerLista(String lista)
+        {
+            XmlDocument myXML = new XmlDocument();
+            myXML.Load(frmPrincipal.getDirectorioInstalacion() + @"\cfg\convenios.xml");
+
+            XmlNodeList nodos = myXML.GetElementsByTagName(lista)[0].ChildNodes;
+            String[] conv = new String[nodos.Count];
+            for (int i = 0; i < nodos.Count; i++)
+            {
+                conv[i] = nodos[i].InnerText;
+            }
+            return conv;
+        }
+
+        /// <summary>
+        /// Same rules as addConvenio, on the named list: a blank last entry is filled in, otherwise
+        /// the last entry is cloned for the new one.
+        /// </summary>
+        private static void agregarALista(String lista, String convenio)
+        {
+            XmlDocument myXML = new XmlDocument();
+            myXML.Load(frmPrincipal.getDirectorioInstalacion() + @"\cfg\convenios.xml");
+
+            XmlNode convNuevo = myXML.GetElementsByTagName(lista)[0].LastChild.CloneNode(true);
+
+            if (convNuevo.InnerText.Trim().Equals("") != true)
+            {
+                convNuevo.InnerText = convenio;
+                myXML.GetElementsByTagName(lista)[0].AppendChild(convNuevo);
+            }
+            else
+            {
+                myXML.GetElementsByTagName(lista)[0].LastChild.InnerText = convenio;
+            }
+            myXML.Save(frmPrincipal.getDirectorioInstalacion() + @"\cfg\convenios.xml");
+        }
+
+        /// <summary>
+        /// Same rules as eliminarConvenio, on the named list. The selection dialogs pass the name as
+        /// they show it, without its letter, so an entry matches by its full name or by the name
+        /// without the letter. Every matching entry is removed, or blanked when it is the only one,
+        /// and its file under cfg is deleted.
+        /// </summary>
+        private static void eliminarDeLista(String lista, String letra, String convenio)
+        {
+            XmlDocument myXML = new XmlDocument();
+            myXML.Load(frmPrincipal.getDirectorioInstalacion() + @"\cfg\convenios.xml");
+            XmlNode padre = myXML.GetElementsByTagName(lista)[0];
+            for (int i = padre.ChildNodes.Count - 1; i >= 0; i--)
+            {
+                String nombre = padre.ChildNodes[i].InnerText;
+                if (nombre.Equals(convenio) || nombre.Equals(letra + convenio))
+                {
+                    if (padre.ChildNodes.Count > 1)
+                        padre.RemoveChild(padre.ChildNodes[i]);
+                    else
+                        padre.ChildNodes[i].InnerText = "";
+                    File.Delete(frmPrincipal.getDirectorioInstalacion() + @"\cfg\" + nombre + ".xml");
+                }
+            }
+            myXML.Save(frmPrincipal.getDirectorioInstalacion() + @"\cfg\convenios.xml");
+        }
+
+        /// <summary>
+        /// Agreement names carry a letter and a space in front (p Pagos, r Recaudaciones, t
+        /// Transferencias), added by the dialogs that create them. These return the name as the
+        /// user typed it; a name without the letter is returned as it is.
+        /// </summary>
+        private static String sacarLetra(String convenio, String letra)
+        {
+            if (convenio.StartsWith(letra))
+                return convenio.Substring(letra.Length);
+            return convenio;
+        }
+        public static String sacarletraConvenioP(String convenio)
+        {
+            return sacarLetra(convenio, "p ");
+        }
+        public static String sacarletraConvenioR(String convenio)
+        {
+            return sacarLetra(convenio, "r ");
+        }
+        public static String sacarletraConvenioT(String convenio)
+        {
+            return sacarLetra(convenio, "t ");
+        }
+
+        /// <summary>
+        /// Same as validarCUIT for a CUIT written as 11 digits without dashes.
+        /// </summary>
+        public static bool validarCUIT2(string cuit)
+        {
+            if (cuit.Length != 11)
+                return false;
+            return validarCUIT(cuit.Substring(0, 2) + "-" + cuit.Substring(2, 8) + "-" + cuit.Substring(10));
+        }
+
+        // Pagos: the PA file, by analogy with PB, PO and PC.
+        public static String getArchivoDeSalidaPA()
+        {
+            return leerTag(getConvenioActual(), "OutputfilePA");
+        }
+        public static void setArchivoDeSalidaPA(String valor)
+        {
+            grabarTag(getConvenioActual(), "OutputfilePA", valor);
+        }
+        public static String getDirectorioDeSalidaPA()
+        {
+            return leerTag(getConvenioActual(), "OutputdirPA");
+        }
+        public static void setDirectorioDeSalidaPA(String valor)
+        {
+            grabarTag(getConvenioActual(), "OutputdirPA", valor);
+        }
+        public static String getSecuenciaDiariaPA()
+        {
+            return leerTag(getConvenioActual(), "SecuenciaDiariaPA");
+        }
+        public static void setSecuenciaDiariaPA(String valor)
+        {
+            grabarTag(getConvenioActual(), "SecuenciaDiariaPA", valor);
+        }
+        public static String getSecuenciaGeneralPA()
+        {
+            return leerTag(getConvenioActual(), "SecuenciaGralPA");
+        }
+        public static void setSecuenciaGeneralPA(String valor)
+        {
+            grabarTag(getConvenioActual(), "SecuenciaGralPA", valor);
+        }
+        public static String getFechaUltCorriPA()
+        {
+            return leerTag(getConvenioActual(), "FultcorriPA");
+        }
+        public static void setFechaUltCorriPA(String valor)
+        {
+            grabarTag(getConvenioActual(), "FultcorriPA", valor);
+        }
+
+        // Recaudaciones: the list ConveniosR in convenios.xml and the current agreement's file.
+        public static String[] getConveniosR()
+        {
+            return leerLista("ConveniosR");
+        }
+        public static void addConvenioR(String convenio)
+        {
+            agregarALista("ConveniosR", convenio);
+        }
+        public static void eliminarConvenioR(String convenio)
+        {
+            eliminarDeLista("ConveniosR", "r ", convenio);
+        }
+        public static String getConvenioActualR()
+        {
+            return leerTag("convenios", "ConvenioActualR");
+        }
+        public static void setConvenioActualR(String convenio)
+        {
+            grabarTag("convenios", "ConvenioActualR", convenio);
+        }
+        public static Boolean getMostrarConveniosInicioR()
+        {
+            return leerTag("convenios", "chkMostrarConveniosInicioR") == "S";
+        }
+        public static void setMostrarConveniosInicioR(Boolean valor)
+        {
+            grabarTag("convenios", "chkMostrarConveniosInicioR", valor ? "S" : "N");
+        }
+        public static String getArchivoDeEntradaR()
+        {
+            return leerTag(getConvenioActualR(), "Inputfile");
+        }
+        public static void setArchivoDeEntradaR(String valor)
+        {
+            grabarTag(getConvenioActualR(), "Inputfile", valor);
+        }
+        public static String getArchivoDeEntradaPR()
+        {
+            return leerTag(getConvenioActualR(), "InputfilePR");
+        }
+        public static void setArchivoDeEntradaPR(String valor)
+        {
+            grabarTag(getConvenioActualR(), "InputfilePR", valor);
+        }
+        public static String getArchivoDeSalidaPR()
+        {
+            return leerTag(getConvenioActualR(), "OutputfilePR");
+        }
+        public static void setArchivoDeSalidaPR(String valor)
+        {
+            grabarTag(getConvenioActualR(), "OutputfilePR", valor);
+        }
+        public static String getArchivoDeSalidaPD()
+        {
+            return leerTag(getConvenioActualR(), "OutputfilePD");
+        }
+        public static void setArchivoDeSalidaPD(String valor)
+        {
+            grabarTag(getConvenioActualR(), "OutputfilePD", valor);
+        }
+        public static String getArchivoDeSalidaPP()
+        {
+            return leerTag(getConvenioActualR(), "OutputfilePP");
+        }
+        public static void setArchivoDeSalidaPP(String valor)
+        {
+            grabarTag(getConvenioActualR(), "OutputfilePP", valor);
+        }
+        public static String getDirectorioDeSalidaPR()
+        {
+            return leerTag(getConvenioActualR(), "OutputdirPR");
+        }
+        public static void setDirectorioDeSalidaPR(String valor)
+        {
+            grabarTag(getConvenioActualR(), "OutputdirPR", valor);
+        }
+        public static String getDirectorioDeSalidaPD()
+        {
+            return leerTag(getConvenioActualR(), "OutputdirPD");
+        }
+        public static void setDirectorioDeSalidaPD(String valor)
+        {
+            grabarTag(getConvenioActualR(), "OutputdirPD", valor);
+        }
+        public static String getDirectorioDeSalidaPP()
+        {
+            return leerTag(getConvenioActualR(), "OutputdirPP");
+        }
+        public static void setDirectorioDeSalidaPP(String valor)
+        {
+            grabarTag(getConvenioActualR(), "OutputdirPP", valor);
+        }
+        public static String getOperaConRec()
+        {
+            return leerTag(getConvenioActualR(), "OperaConRec");
+        }
+        public static void setOperaConRec(String valor)
+        {
+            grabarTag(getConvenioActualR(), "OperaConRec", valor);
+        }
+        public static String getOperaConDeb()
+        {
+            return leerTag(getConvenioActualR(), "OperaConDeb");
+        }
+        public static void setOperaConDeb(String valor)
+        {
+            grabarTag(getConvenioActualR(), "OperaConDeb", valor);
+        }
+        public static String getOperaConPag()
+        {
+            return leerTag(getConvenioActualR(), "OperaConPag");
+        }
+        public static void setOperaConPag(String valor)
+        {
+            grabarTag(getConvenioActualR(), "OperaConPag", valor);
+        }
+        public static String getNroConvenioR()
+        {
+            return leerTag(getConvenioActualR(), "Convenio");
+        }
+        public static void setNroConvenioR(String valor)
+        {
+            grabarTag(getConvenioActualR(), "Convenio", valor);
+        }
+        public static String getCUITR()
+        {
+            return leerTag(getConvenioActualR(), "CUIT");
+        }
+        public static void setCUITR(String valor)
+        {
+            grabarTag(getConvenioActualR(), "CUIT", valor);
+        }
+        public static String getRazSocR()
+        {
+            return leerTag(getConvenioActualR(), "RazonSocial");
+        }
+        public static void setRazSocR(String valor)
+        {
+            grabarTag(getConvenioActualR(), "RazonSocial", valor);
+        }
+        public static String getAbrevConvR()
+        {
+            return leerTag(getConvenioActualR(), "AbrevConv");
+        }
+        public static void setAbrevConvR(String valor)
+        {
+            grabarTag(getConvenioActualR(), "AbrevConv", valor);
+        }
+        public static String getNroEmpresaD()
+        {
+            return leerTag(getConvenioActualR(), "NroEmpresaD");
+        }
+        public static void setNroEmpresaD(String valor)
+        {
+            grabarTag(getConvenioActualR(), "NroEmpresaD", valor);
+        }
+        public static String getNroConvD()
+        {
+            return leerTag(getConvenioActualR(), "NroConvD");
+        }
+        public static void setNroConvD(String valor)
+        {
+            grabarTag(getConvenioActualR(), "NroConvD", valor);
+        }
+        public static String getNroSubConvD()
+        {
+            return leerTag(getConvenioActualR(), "NroSubConvD");
+        }
+        public static void setNroSubConvD(String valor)
+        {
+            grabarTag(getConvenioActualR(), "NroSubConvD", valor);
+        }
+        public static String getConceptoDebR()
+        {
+            return leerTag(getConvenioActualR(), "ConceptoDeb");
+        }
+        public static void setConceptoDebR(String valor)
+        {
+            grabarTag(getConvenioActualR(), "ConceptoDeb", valor);
+        }
+        public static String getIdentificadorR()
+        {
+            return leerTag(getConvenioActualR(), "IdentificadorR");
+        }
+        public static void setIdentificadorR(String valor)
+        {
+            grabarTag(getConvenioActualR(), "IdentificadorR", valor);
+        }
+        public static String getNroEmpP()
+        {
+            return leerTag(getConvenioActualR(), "NroEmpP");
+        }
+        public static void setNroEmpP(String valor)
+        {
+            grabarTag(getConvenioActualR(), "NroEmpP", valor);
+        }
+        public static String getCUITP()
+        {
+            return leerTag(getConvenioActualR(), "CUITP");
+        }
+        public static void setCUITP(String valor)
+        {
+            grabarTag(getConvenioActualR(), "CUITP", valor);
+        }
+        public static String getPrestP()
+        {
+            return leerTag(getConvenioActualR(), "PrestP");
+        }
+        public static void setPrestP(String valor)
+        {
+            grabarTag(getConvenioActualR(), "PrestP", valor);
+        }
+        public static String getCuentaP()
+        {
+            return leerTag(getConvenioActualR(), "CuentaP");
+        }
+        public static void setCuentaP(String valor)
+        {
+            grabarTag(getConvenioActualR(), "CuentaP", valor);
+        }
+        public static String getIdentificadorP()
+        {
+            return leerTag(getConvenioActualR(), "IdentificadorP");
+        }
+        public static void setIdentificadorP(String valor)
+        {
+            grabarTag(getConvenioActualR(), "IdentificadorP", valor);
+        }
+        public static Boolean getAutosaveR()
+        {
+            return leerTag(getConvenioActualR(), "Autosave") == "S";
+        }
+        public static void setAutosaveR(Boolean valor)
+        {
+            grabarTag(getConvenioActualR(), "Autosave", valor ? "S" : "N");
+        }
+
+        // Transferencias: the list ConveniosT in convenios.xml and the current company's file.
+        public static String[] getConveniosT()
+        {
+            return leerLista("ConveniosT");
+        }
+        public static void addConvenioT(String convenio)
+        {
+            agregarALista("ConveniosT", convenio);
+        }
+        public static void eliminarConvenioT(String convenio)
+        {
+            eliminarDeLista("ConveniosT", "t ", convenio);
+        }
+        /// <summary>
+        /// Case-insensitive match on the names in ConveniosT, as existeConvenio does for Pagos.
+        /// </summary>
+        public static bool existeEmpresa(string empresa)
+        {
+            foreach (string c in getConveniosT())
+            {
+                if (c.Equals(empresa, StringComparison.CurrentCultureIgnoreCase))
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+        public static String getConvenioActualT()
+        {
+            return leerTag("convenios", "ConvenioActualT");
+        }
+        public static void setConvenioActualT(String convenio)
+        {
+            grabarTag("convenios", "ConvenioActualT", convenio);
+        }
+        public static Boolean getMostrarConveniosInicioT()
+        {
+            return leerTag("convenios", "chkMostrarConveniosInicioT") == "S";
+        }
+        public static void setMostrarConveniosInicioT(Boolean valor)
+        {
+            grabarTag("convenios", "chkMostrarConveniosInicioT", valor ? "S" : "N");
+        }
+        public static String getArchivoDeEntradaT()
+        {
+            return leerTag(getConvenioActualT(), "Inputfile");
+        }
+        public static void setArchivoDeEntradaT(String valor)
+        {
+            grabarTag(getConvenioActualT(), "Inputfile", valor);
+        }
+        public static String getArchivoDeEntradaTE()
+        {
+            return leerTag(getConvenioActualT(), "InputfileTE");
+        }
+        public static void setArchivoDeEntradaTE(String valor)
+        {
+            grabarTag(getConvenioActualT(), "InputfileTE", valor);
+        }
+        public static String getCUITT()
+        {
+            return leerTag(getConvenioActualT(), "CUIT");
+        }
+        public static void setCUITT(String valor)
+        {
+            grabarTag(getConvenioActualT(), "CUIT", valor);
+        }
+        public static String getArchivoDeSalidaTES()
+        {
+            return leerTag(getConvenioActualT(), "OutputfileTES");
+        }
+        public static void setArchivoDeSalidaTES(String valor)
+        {
+            grabarTag(getConvenioActualT(), "OutputfileTES", valor);
+        }
+        public static String getDirectorioDeSalidaTES()
+        {
+            return leerTag(getConvenioActualT(), "OutputdirTES");
+        }
+        public static void setDirectorioDeSalidaTES(String valor)
+        {
+            grabarTag(getConvenioActualT(), "OutputdirTES", valor);
+        }
+        public static String getFechaUltCorriTES()
+        {
+            return leerTag(getConvenioActualT(), "FultcorriTES");
+        }
+        public static void setFechaUltCorriTES(String valor)
+        {
+            grabarTag(getConvenioActualT(), "FultcorriTES", valor);
+        }
+        public static String getCuentaTES()
+        {
+            return leerTag(getConvenioActualT(), "CuentaTES");
+        }
+        public static void setCuentaTES(String valor)
+        {
+            grabarTag(getConvenioActualT(), "CuentaTES", valor);
+        }
+        public static String getTipoCtaTES()
+        {
+            return leerTag(getConvenioActualT(), "TipoCtaTES");
+        }
+        public static void setTipoCtaTES(String valor)
+        {
+            grabarTag(getConvenioActualT(), "TipoCtaTES", valor);
+        }
+        public static String getArchivoDeSalidaTER()
+        {
+            return leerTag(getConvenioActualT(), "OutputfileTER");
+        }
+        public static void setArchivoDeSalidaTER(String valor)
+        {
+            grabarTag(getConvenioActualT(), "OutputfileTER", valor);
+        }
+        public static String getDirectorioDeSalidaTER()
+        {
+            return leerTag(getConvenioActualT(), "OutputdirTER");
+        }
+        public static void setDirectorioDeSalidaTER(String valor)
+        {
+            grabarTag(getConvenioActualT(), "OutputdirTER", valor);
+        }
+        public static String getFechaUltCorriTER()
+        {
+            return leerTag(getConvenioActualT(), "FultcorriTER");
+        }
+        public static void setFechaUltCorriTER(String valor)
+        {
+            grabarTag(getConvenioActualT(), "FultcorriTER", valor);
+        }
+        public static String getCuentaTER()
+        {
+            return leerTag(getConvenioActualT(), "CuentaTER");
+        }
+        public static void setCuentaTER(String valor)
+        {
+            grabarTag(getConvenioActualT(), "CuentaTER", valor);
+        }
+        public static String getTipoCtaTER()
+        {
+            return leerTag(getConvenioActualT(), "TipoCtaTER");
+        }
+        public static void setTipoCtaTER(String valor)
+        {
+            grabarTag(getConvenioActualT(), "TipoCtaTER", valor);
+        }
+        public static String getArchivoDeSalidaSCO()
+        {
+            return leerTag(getConvenioActualT(), "OutputfileSCO");
+        }
+        public static void setArchivoDeSalidaSCO(String valor)
+        {
+            grabarTag(getConvenioActualT(), "OutputfileSCO", valor);
+        }
+        public static String getDirectorioDeSalidaSCO()
+        {
+            return leerTag(getConvenioActualT(), "OutputdirSCO");
+        }
+        public static void setDirectorioDeSalidaSCO(String valor)
+        {
+            grabarTag(getConvenioActualT(), "OutputdirSCO", valor);
+        }
+        public static String getFechaUltCorriSCO()
+        {
+            return leerTag(getConvenioActualT(), "FultcorriSCO");
+        }
+        public static void setFechaUltCorriSCO(String valor)
+        {
+            grabarTag(getConvenioActualT(), "FultcorriSCO", valor);
+        }
+        public static String getCuentaSCO()
+        {
+            return leerTag(getConvenioActualT(), "CuentaSCO");
+        }
+        public static void setCuentaSCO(String valor)
+        {
+            grabarTag(getConvenioActualT(), "CuentaSCO", valor);
+        }
+        public static String getTipoCtaSCO()
+        {
+            return leerTag(getConvenioActualT(), "TipoCtaSCO");
+        }
+        public static void setTipoCtaSCO(String valor)
+        {
+            grabarTag(getConvenioActualT(), "TipoCtaSCO", valor);
+        }
+        public static String getArchivoDeSalidaSOB()
+        {
+            return leerTag(getConvenioActualT(), "OutputfileSOB");
+        }
+        public static void setArchivoDeSalidaSOB(String valor)
+        {
+            grabarTag(getConvenioActualT(), "OutputfileSOB", valor);
+        }
+        public static String getDirectorioDeSalidaSOB()
+        {
+            return leerTag(getConvenioActualT(), "OutputdirSOB");
+        }
+        public static void setDirectorioDeSalidaSOB(String valor)
+        {
+            grabarTag(getConvenioActualT(), "OutputdirSOB", valor);
+        }
+        public static String getFechaUltCorriSOB()
+        {
+            return leerTag(getConvenioActualT(), "FultcorriSOB");
+        }
+        public static void setFechaUltCorriSOB(String valor)
+        {
+            grabarTag(getConvenioActualT(), "FultcorriSOB", valor);
+        }
+        public static String getCuentaSOB()
+        {
+            return leerTag(getConvenioActualT(), "CuentaSOB");
+        }
+        public static void setCuentaSOB(String valor)
+        {
+            grabarTag(getConvenioActualT(), "CuentaSOB", valor);
+        }
+        public static String getTipoCtaSOB()
+        {
+            return leerTag(getConvenioActualT(), "TipoCtaSOB");
+        }
+        public static void setTipoCtaSOB(String valor)
+        {
+            grabarTag(getConvenioActualT(), "TipoCtaSOB", valor);
+        }
+        public static Boolean getAutosaveT()
+        {
+            return leerTag(getConvenioActualT(), "Autosave") == "S";
+        }
+        public static void setAutosaveT(Boolean valor)
+        {
+            grabarTag(getConvenioActualT(), "Autosave", valor ? "S" : "N");
+        }
+        /// <summary>
+        /// The company's accounts, one "account-type" entry per child of Cuentas, in file order.
+        /// </summary>
+        public static String[] getCuentas()
+        {
+            XmlDocument myXML = new XmlDocument();
+            myXML.Load(frmPrincipal.getDirectorioInstalacion() + @"\cfg\" + getConvenioActualT() + ".xml");
+
+            XmlNodeList lista = myXML.GetElementsByTagName("Cuentas")[0].ChildNodes;
+            String[] cuentas = new String[lista.Count];
+            for (int i = 0; i < lista.Count; i++)
+            {
+                cuentas[i] = lista[i].InnerText;
+            }
+            return cuentas;
+        }
+        public static void addCuentas(String cuenta)
+        {
+            XmlDocument myXML = new XmlDocument();
+            myXML.Load(frmPrincipal.getDirectorioInstalacion() + @"\cfg\" + getConvenioActualT() + ".xml");
+            XmlElement nueva = myXML.CreateElement("Cuenta");
+            nueva.InnerText = cuenta;
+            myXML.GetElementsByTagName("Cuentas")[0].AppendChild(nueva);
+            myXML.Save(frmPrincipal.getDirectorioInstalacion() + @"\cfg\" + getConvenioActualT() + ".xml");
+        }
+        public static void eliminarCuentas()
+        {
+            XmlDocument myXML = new XmlDocument();
+            myXML.Load(frmPrincipal.getDirectorioInstalacion() + @"\cfg\" + getConvenioActualT() + ".xml");
+            myXML.GetElementsByTagName("Cuentas")[0].RemoveAll();
+            myXML.Save(frmPrincipal.getDirectorioInstalacion() + @"\cfg\" + getConvenioActualT() + ".xml");
+        }
+
+        // Capitas: the output file in the current company's file.
+        public static String getArchivoDeSalidaC()
+        {
+            return leerTag(getConvenioActualT(), "OutputfileC");
+        }
+        public static String getDirectorioDeSalidaC()
+        {
+            return leerTag(getConvenioActualT(), "OutputdirC");
         }
 
         /// <summary>

@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
 using GeneradorPO.Utils;
+using GeneradorPO.Recaudaciones;
 
 
 
@@ -18,6 +19,7 @@ namespace GeneradorPO.Vista
 		private System.Windows.Forms.DataGridView dataGridViewPadrones;
 		private System.Windows.Forms.DataGridView dataGridViewOrdenes;
 		private System.Windows.Forms.DataGridView dataGridViewComprobantes;
+		private System.Windows.Forms.DataGridView dataGridViewAutorizados;
 		private System.Data.DataSet dataSetPrincipal;
 		private double suma;
 		
@@ -34,10 +36,10 @@ namespace GeneradorPO.Vista
 		/// <summary>
 		/// Keeps references to the caller's grids and data set rather than copies, so the counts
 		/// shown at confirmation reflect whatever rows the main form holds when Aceptar is pressed.
-		/// Table 0 holds payment orders, table 1 vouchers and table 2 the beneficiary roster, as
-		/// the confirmation messages and frmLog arguments show.
+		/// Table 0 holds payment orders, table 1 vouchers, table 2 the beneficiary roster and
+		/// table 3 the authorised persons, as the confirmation messages and frmLog arguments show.
 		/// </summary>
-		public frmGenerar(DataGridView dataGridViewPadrones, DataGridView dataGridViewOrdenes, System.Data.DataSet dataSetPrincipal, double suma)
+		public frmGenerar(DataGridView dataGridViewPadrones, DataGridView dataGridViewOrdenes, DataGridView dataGridViewAutorizados, System.Data.DataSet dataSetPrincipal, double suma)
 		{
 			//
 			// Required for Windows Form Designer support
@@ -46,6 +48,7 @@ namespace GeneradorPO.Vista
 
 			this.dataGridViewPadrones = dataGridViewPadrones;
 			this.dataGridViewOrdenes = dataGridViewOrdenes;
+			this.dataGridViewAutorizados = dataGridViewAutorizados;
 			this.dataSetPrincipal = dataSetPrincipal;
 			this.suma = suma;
 
@@ -68,17 +71,17 @@ namespace GeneradorPO.Vista
                 {
                     // A parameter lookup that throws is reported the same way as a folder that
                     // does not exist, so the user sees one message for both cases.
-                    if (!System.IO.Directory.Exists(Parametro.getDirectorioDeSalidaPB()))
+                    if (!System.IO.Directory.Exists(Parametro.getDirectorioDeSalidaPA()))
                     {
 
-                        MessageBox.Show("EL directorio indicado en los parámetros para el archivo de salida PB no existe", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("EL directorio indicado en los parámetros para el archivo de salida PA no existe", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
 
                     }
                 }
                 catch (System.Exception)
                 {
-                    MessageBox.Show("EL directorio indicado en los parámetros para el archivo de salida PB no existe", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("EL directorio indicado en los parámetros para el archivo de salida PA no existe", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
 
@@ -122,7 +125,7 @@ namespace GeneradorPO.Vista
 
 				// With both files selected the run is refused only when all three tables are
 				// empty; one non-empty table is enough to continue.
-				if(dataSetPrincipal.Tables[0].Rows.Count == 0 && dataSetPrincipal.Tables[1].Rows.Count == 0 && dataSetPrincipal.Tables[2].Rows.Count == 0)
+				if(dataSetPrincipal.Tables[0].Rows.Count == 0 && dataSetPrincipal.Tables[1].Rows.Count == 0 && dataSetPrincipal.Tables[3].Rows.Count == 0)
 				{
 					MessageBox.Show("Debe ingresar al menos un registro!","Error",MessageBoxButtons.OK,MessageBoxIcon.Error);
 					return;
@@ -130,8 +133,8 @@ namespace GeneradorPO.Vista
 				
 				// The displayed sum is whatever total the caller passed in, not one recomputed
 				// from the rows here. Choosing Cancel aborts with nothing written.
-				if(MessageBox.Show("La cantidad de registros a grabar en el archivo de padrones es: "
-					+ dataSetPrincipal.Tables[2].Rows.Count.ToString()  
+				if(MessageBox.Show("La cantidad de registros a grabar en el archivo de autorizados es: "
+					+ dataSetPrincipal.Tables[3].Rows.Count.ToString()  
 					+ "\nLa cantidad de registros a grabar en el archivo de ordenes de pago es: " 
 					+ dataSetPrincipal.Tables[0].Rows.Count.ToString() 
 					+ "\nLa suma de los importes ingresados es: " + suma.ToString()
@@ -139,9 +142,9 @@ namespace GeneradorPO.Vista
 					== DialogResult.Cancel)
 					return;
 				
-				// Argument order is roster, orders, vouchers, sum, which differs from the table
-				// index order.
-				frmLog logDialog = new frmLog(dataSetPrincipal.Tables[2], dataSetPrincipal.Tables[0], dataSetPrincipal.Tables[1], suma);
+				// Argument order is roster, orders, vouchers, authorised persons, sum, which differs
+				// from the table index order.
+				frmLog logDialog = new frmLog(dataSetPrincipal.Tables[2], dataSetPrincipal.Tables[0], dataSetPrincipal.Tables[1], dataSetPrincipal.Tables[3], suma);
 				logDialog.ShowDialog(this);
 				
 			}
@@ -149,35 +152,35 @@ namespace GeneradorPO.Vista
 			{
                 try
                 {
-                    if (!System.IO.Directory.Exists(Parametro.getDirectorioDeSalidaPB()))
+                    if (!System.IO.Directory.Exists(Parametro.getDirectorioDeSalidaPA()))
                     {
 
-                        MessageBox.Show("EL directorio indicado en los parámetros para el archivo de salida PB no existe", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("EL directorio indicado en los parámetros para el archivo de salida PA no existe", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
 
                     }
                 }
                 catch (System.Exception)
                 {
-                    MessageBox.Show("EL directorio indicado en los parámetros para el archivo de salida PB no existe", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("EL directorio indicado en los parámetros para el archivo de salida PA no existe", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
 
 
-                // With only the roster selected, only table 2 counts; orders and vouchers are
-                // ignored and the PO and PC folders are not checked.
-                if (dataSetPrincipal.Tables[2].Rows.Count == 0)
+                // With only the authorised persons selected, only table 3 counts; orders and
+                // vouchers are ignored and the PO and PC folders are not checked.
+                if (dataSetPrincipal.Tables[3].Rows.Count == 0)
 				{
 					MessageBox.Show("Debe ingresar al menos un registro!","Error",MessageBoxButtons.OK,MessageBoxIcon.Error);
 					return;
 				}
 				
-				if(MessageBox.Show("La cantidad de registros a grabar en el archivo de padrones es: " 
-					+ dataSetPrincipal.Tables[2].Rows.Count.ToString(), "Pregunta",MessageBoxButtons.OKCancel,MessageBoxIcon.Question) 
+				if(MessageBox.Show("La cantidad de registros a grabar en el archivo de autorizados es: " 
+					+ dataSetPrincipal.Tables[3].Rows.Count.ToString(), "Pregunta",MessageBoxButtons.OKCancel,MessageBoxIcon.Question) 
 					== DialogResult.Cancel)
 					return;
 				
-				frmLog logDialog = new frmLog(dataSetPrincipal.Tables[2]);
+				frmLog logDialog = new frmLog(dataSetPrincipal.Tables[3], dataSetPrincipal.Tables[2]);
 				logDialog.ShowDialog(this);
 				
 			}
@@ -315,7 +318,7 @@ namespace GeneradorPO.Vista
             this.chkPadron.Name = "chkPadron";
             this.chkPadron.Size = new System.Drawing.Size(181, 21);
             this.chkPadron.TabIndex = 0;
-            this.chkPadron.Text = "Padron de Beneficiarios";
+            this.chkPadron.Text = "Autorizados a retiro";
             this.chkPadron.UseVisualStyleBackColor = true;
             this.chkPadron.CheckedChanged += new System.EventHandler(this.chkPadron_CheckedChanged);
             // 

@@ -51,9 +51,8 @@ namespace GeneradorPO.Modelo.PA
                     // The trailer has to be built after getDetalle so that the record count
                     // includes the detail lines just produced.
                     totales = new TotalesPA(detalle.getTotalRegistros());
-                    // The last character of the trailer text is dropped and no line break follows,
-                    // so the file ends without a line ending.
-                    olDatos.Write(totales.ToString().Substring(0, totales.ToString().Length - 1));
+                    // No line break follows the trailer, so the file ends without a line ending.
+                    olDatos.Write(totales.ToString());
                     olDatos.Close();
                 }
                 catch (Exception e)

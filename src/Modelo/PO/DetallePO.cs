@@ -6,8 +6,9 @@ using GeneradorPO.Utils;
 namespace GeneradorPO.Modelo.PO
 {
     /// <summary>
-    /// Formats each row of the caller's table as one fixed-width payment-order line; column 40
-    /// selects the layout, and columns 41 to 47 are only collected as reference text.
+    /// Formats each row of the caller's table as one fixed-width payment-order line; column 39
+    /// (the last column of the orders table) selects the layout, and columns 41 to 47 are only
+    /// collected as reference text.
     /// </summary>
     class DetallePO
     {
@@ -125,9 +126,9 @@ namespace GeneradorPO.Modelo.PO
                             break;
                         case 12:
 
-                            // When column 40 is "2" these four fields are left unpadded; in that
+                            // When column 39 is "2" these four fields are left unpadded; in that
                             // layout the reference block from column 48 fills their place.
-                            if (this.dataTableDetallePO.Rows[i][40].ToString() != "2")
+                            if (this.dataTableDetallePO.Rows[i][39].ToString() != "2")
                             {
                                 cadenaAux.Trim();
                                 cadenaAux = cadenaAux.PadRight(80, ' ');
@@ -136,7 +137,7 @@ namespace GeneradorPO.Modelo.PO
                             break;
                         case 13:
 
-                            if (this.dataTableDetallePO.Rows[i][40].ToString() != "2")
+                            if (this.dataTableDetallePO.Rows[i][39].ToString() != "2")
                             {
                                 cadenaAux.Trim();
                                 cadenaAux = cadenaAux.PadRight(80, ' ');
@@ -145,7 +146,7 @@ namespace GeneradorPO.Modelo.PO
                             break;
                         case 14:
 
-                            if (this.dataTableDetallePO.Rows[i][40].ToString() != "2")
+                            if (this.dataTableDetallePO.Rows[i][39].ToString() != "2")
                             {
                                 cadenaAux.Trim();
                                 cadenaAux = cadenaAux.PadRight(80, ' ');
@@ -154,7 +155,7 @@ namespace GeneradorPO.Modelo.PO
                             break;
                         case 15:
 
-                            if (this.dataTableDetallePO.Rows[i][40].ToString() != "2")
+                            if (this.dataTableDetallePO.Rows[i][39].ToString() != "2")
                             {
                                 cadenaAux.Trim();
                                 cadenaAux = cadenaAux.PadLeft(160, ' ');
@@ -261,8 +262,8 @@ namespace GeneradorPO.Modelo.PO
                             if (this.dataTableDetallePO.Rows[i][37].ToString() == "" ||
                                 this.dataTableDetallePO.Rows[i][37].ToString() == null)
                             {
-                                // An empty column 37 takes the value of column 40 instead.
-                                cadenaAux = this.dataTableDetallePO.Rows[i][40].ToString().Trim();
+                                // An empty column 37 takes the value of column 39 instead.
+                                cadenaAux = this.dataTableDetallePO.Rows[i][39].ToString().Trim();
                             }
                             // PadLeft(1) does not cut longer values, so a value of more than one
                             // character widens the line.
@@ -319,7 +320,7 @@ namespace GeneradorPO.Modelo.PO
                             // In layout "2" the block is three 80-character references plus the
                             // value of column 48 right-aligned to 20 and left-aligned to 160, 400
                             // characters in all.
-                            if (this.dataTableDetallePO.Rows[i][40].ToString() == "2")
+                            if (this.dataTableDetallePO.Rows[i][39].ToString() == "2")
                             {
                                 string cadenaNroDeCliente = cadenaAux.PadLeft(20, ' ');
                                 cadenaAux = obtenerTextoReferencia(referencia1, 80);
@@ -358,7 +359,7 @@ namespace GeneradorPO.Modelo.PO
                     // The block is inserted at offset 175 of the text built so far, which includes
                     // earlier rows; it only lands inside the current line for the first row, and
                     // text shorter than 175 characters throws.
-                    if (j == 48 && (this.dataTableDetallePO.Rows[i][40].ToString() == "2"))
+                    if (j == 48 && (this.dataTableDetallePO.Rows[i][39].ToString() == "2"))
                         cadenaDevuelta = cadenaDevuelta.Substring(0, 175) + cadenaAux + cadenaDevuelta.Substring(175, cadenaDevuelta.Length - 175);
                 }
                 cadenaDevuelta += "\r\n";

@@ -1,7 +1,5 @@
 using System;
 using System.Data;
-using GeneradorPO.Configuraciones;
-using GeneradorPO.ModeloT.Utilidades;
 using GeneradorPO.Utils;
 
 namespace GeneradorPO.ModeloT.TRANSF
