@@ -40,6 +40,17 @@ namespace GeneradorPO.Recaudaciones
 		public frmPrincipal()
 		{
 			InitializeComponent();
+			// Mono binds a grid's columns only once its tab is first shown.
+			dataGridViewAutorizados.BindingContext = BindingContext;
+			if (Type.GetType("Mono.Runtime") != null)
+				foreach (DataGridView grilla in new DataGridView[] { dataGridViewPadrones, dataGridViewOrdenes, dataGridViewAutorizados })
+				{
+					grilla.CellEnter += grilla_CellEnter;
+					grilla.CellBeginEdit += grilla_CellBeginEdit;
+					grilla.RowLeave += grilla_PostergarRestricciones;
+					grilla.DataError += (s, e) => { if ((e.Context & DataGridViewDataErrorContexts.Commit) != 0) grilla_PostergarRestricciones(s, e); };
+					grilla.CurrentCellChanged += grilla_CurrentCellChanged;
+				}
 		}
 
 		private void salirToolStripMenuItem_Click(object sender, EventArgs e)
@@ -296,6 +307,9 @@ namespace GeneradorPO.Recaudaciones
 			base.Show();
 			tabControl1.SelectedTab = tabControl1.TabPages[1];
 			llenarCombos();
+			// Under Mono a bound combo does not move to its first item when its table is filled.
+			cmbTipoPago.SelectedIndex = 0;
+			cmbMedios.SelectedIndex = 0;
 			cmbMedios.Enabled = false;
 			cmbMedios.Visible = false;
 			label4.Visible = false;

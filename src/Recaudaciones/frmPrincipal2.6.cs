@@ -420,6 +420,144 @@ namespace GeneradorPO.Recaudaciones
         #endregion
 
         #region Eventos DataGridView Todos
+        /// <summary>
+        /// Under Mono the DataGridView adds a bound row as soon as its new row is entered (twice),
+        /// commits it after its first cell and shows every committed row twice. The three grids
+        /// add the pending row here when the new row is first edited, and settle it when the
+        /// current row changes, as .NET does.
+        /// </summary>
+        private DataGridView grillaFilaNueva = null;
+        private DataRowView filaNueva = null;
+        private object[] valoresFilaNueva;
+        private bool resolviendoFilaNueva = false;
+
+        private void grilla_CellEnter(object sender, DataGridViewCellEventArgs e)
+        {
+            DataGridView grilla = (DataGridView)sender;
+            BindingSource origen = (BindingSource)grilla.DataSource;
+            if (resolviendoFilaNueva || e.RowIndex != grilla.NewRowIndex)
+                return;
+            // Entering the new row adds nothing until the message is done.
+            bool avisa = origen.RaiseListChangedEvents;
+            origen.RaiseListChangedEvents = false;
+            origen.AllowNew = false;
+            origen.RaiseListChangedEvents = avisa;
+            BeginInvoke((MethodInvoker)delegate
+            {
+                origen.ResetAllowNew();
+                if (grilla.Rows.Count == origen.Count)
+                {
+                    grilla.AllowUserToAddRows = false;
+                    grilla.AllowUserToAddRows = true;
+                }
+            });
+        }
+
+        private void grilla_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+        {
+            DataGridView grilla = (DataGridView)sender;
+            BindingSource origen = (BindingSource)grilla.DataSource;
+            if (resolviendoFilaNueva || e.RowIndex != origen.Count)
+                return;
+            e.Cancel = true;
+            resolviendoFilaNueva = true;
+            resolverFilaNueva();
+            grilla.AllowUserToAddRows = false;
+            filaNueva = (DataRowView)origen.AddNew();
+            grillaFilaNueva = grilla;
+            grilla.AllowUserToAddRows = true;
+            grilla.CurrentCell = grilla[e.ColumnIndex, origen.IndexOf(filaNueva)];
+            // Mono never raises NewRowNeeded.
+            if (grilla == dataGridViewOrdenes)
+                dataGridViewOrdenes_NewRowNeeded(grilla, new DataGridViewRowEventArgs(grilla.CurrentRow));
+            else if (grilla == dataGridViewAutorizados)
+                dataGridViewAutorizados_NewRowNeeded(grilla, new DataGridViewRowEventArgs(grilla.CurrentRow));
+            valoresFilaNueva = filaNueva.Row.ItemArray;
+            resolviendoFilaNueva = false;
+            grilla.BeginEdit(true);
+        }
+
+        /// <summary>
+        /// Mono ends the pending row's edit when the current row moves and when a cell cannot be
+        /// committed; until the row is settled its table's constraints wait and its list does not
+        /// announce the row a second time.
+        /// </summary>
+        private void grilla_PostergarRestricciones(object sender, EventArgs e)
+        {
+            if (sender == grillaFilaNueva && filaNueva != null && !resolviendoFilaNueva)
+            {
+                ((BindingSource)grillaFilaNueva.DataSource).RaiseListChangedEvents = false;
+                dataSetPrincipal.EnforceConstraints = false;
+            }
+        }
+
+        private void grilla_CurrentCellChanged(object sender, EventArgs e)
+        {
+            if (sender != grillaFilaNueva || filaNueva == null || resolviendoFilaNueva)
+                return;
+            resolviendoFilaNueva = true;
+            if (grillaFilaNueva.CurrentRow == null || grillaFilaNueva.CurrentRow.DataBoundItem != filaNueva)
+                resolverFilaNueva();
+            else
+                try
+                {
+                    dataSetPrincipal.EnforceConstraints = true;
+                    ((BindingSource)grillaFilaNueva.DataSource).RaiseListChangedEvents = true;
+                }
+                catch (ConstraintException)
+                {
+                    // Mono may have committed the row early, before its key was typed.
+                    foreach (DataRow conError in filaNueva.Row.Table.GetErrors())
+                        conError.ClearErrors();
+                }
+            resolviendoFilaNueva = false;
+        }
+
+        /// <summary>
+        /// An untouched pending row is dropped. A typed one stays in its table unless it breaks one
+        /// of the table's constraints; then it is dropped and the constraint's message is shown.
+        /// </summary>
+        private void resolverFilaNueva()
+        {
+            if (filaNueva == null)
+                return;
+            DataRowView fila = filaNueva;
+            BindingSource origen = (BindingSource)grillaFilaNueva.DataSource;
+            filaNueva = null;
+            // A row its table has already dropped (Nuevo, Abrir) counts as untouched.
+            bool vacia = true;
+            if (fila.IsNew || fila.Row.RowState != DataRowState.Detached)
+                for (int i = 0; i < valoresFilaNueva.Length; i++)
+                    if (!Equals(fila.Row[i], valoresFilaNueva[i]))
+                        vacia = false;
+            string error = null;
+            origen.RaiseListChangedEvents = false;
+            dataSetPrincipal.EnforceConstraints = false;
+            if (fila.IsNew && !vacia)
+                fila.EndEdit();
+            origen.RaiseListChangedEvents = true;
+            try
+            {
+                dataSetPrincipal.EnforceConstraints = true;
+            }
+            catch (ConstraintException ex)
+            {
+                error = fila.Row.RowError.Equals("") ? ex.Message : fila.Row.RowError;
+                foreach (DataRow conError in fila.Row.Table.GetErrors())
+                    conError.ClearErrors();
+            }
+            if (vacia || error != null)
+            {
+                if (fila.IsNew)
+                    fila.CancelEdit();
+                else if (fila.Row.RowState != DataRowState.Detached)
+                    fila.Row.Table.Rows.Remove(fila.Row);
+                dataSetPrincipal.EnforceConstraints = true;
+                if (!vacia)
+                    MessageBox.Show(error);
+            }
+        }
+
         private void dataGridViewPadrones_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
             //controlar la combinación de teclas que produce la eliminación la fila actual

@@ -623,7 +623,6 @@ namespace GeneradorPO.Recaudaciones
         Font = new global::System.Drawing.Font("Courier New", 8.25F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)))
       };
       this.dataGridViewPadrones.AutoGenerateColumns = false;
-      this.dataGridViewPadrones.AutoSizeColumnsMode = global::System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
         resources.ApplyResources(this.dataGridViewPadrones, "dataGridViewPadrones");      
       this.dataGridViewPadrones.Columns.AddRange(new global::System.Windows.Forms.DataGridViewColumn[] {
             this.registroIDDataGridViewTextBoxColumn,
@@ -665,6 +664,7 @@ namespace GeneradorPO.Recaudaciones
             this.sistemaCtaOtrosBancosDataGridViewTextBoxColumn,
             this.monedaOtrosBancosDataGridViewTextBoxColumn,
             this.filler3DataGridViewTextBoxColumn});
+      this.dataGridViewPadrones.AutoSizeColumnsMode = global::System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
       this.dataGridViewPadrones.ContextMenuStrip = this.contextMenuStrip1;
       this.dataGridViewPadrones.DataSource = this.bindingSourcePadron;
       this.dataGridViewPadrones.Name = "dataGridViewPadrones";
@@ -713,19 +713,19 @@ namespace GeneradorPO.Recaudaciones
       // tipoActualizacionDataGridViewTextBoxColumn
       // 
       this.tipoActualizacionDataGridViewTextBoxColumn.DataPropertyName = "TipoActualizacion";
-      this.tipoActualizacionDataGridViewTextBoxColumn.DataSource = this.dataSetCombos;
+      this.tipoActualizacionDataGridViewTextBoxColumn.DataSource = this.TActualizacion;
       this.tipoActualizacionDataGridViewTextBoxColumn.DefaultCellStyle = new global::System.Windows.Forms.DataGridViewCellStyle()
       {
         Font = new global::System.Drawing.Font("Courier New", 8.25F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)))
       };
-      this.tipoActualizacionDataGridViewTextBoxColumn.DisplayMember = "TipoActualizacion.Descripcion";
+      this.tipoActualizacionDataGridViewTextBoxColumn.DisplayMember = "Descripcion";
       this.tipoActualizacionDataGridViewTextBoxColumn.DisplayStyle = global::System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
       this.tipoActualizacionDataGridViewTextBoxColumn.DisplayStyleForCurrentCellOnly = true;
         resources.ApplyResources(this.tipoActualizacionDataGridViewTextBoxColumn, "tipoActualizacionDataGridViewTextBoxColumn");      
       this.tipoActualizacionDataGridViewTextBoxColumn.Name = "tipoActualizacionDataGridViewTextBoxColumn";
       this.tipoActualizacionDataGridViewTextBoxColumn.ReadOnly = true;
       this.tipoActualizacionDataGridViewTextBoxColumn.Resizable = global::System.Windows.Forms.DataGridViewTriState.True;
-      this.tipoActualizacionDataGridViewTextBoxColumn.ValueMember = "TipoActualizacion.Codigo";
+      this.tipoActualizacionDataGridViewTextBoxColumn.ValueMember = "Codigo";
       // 
       // dataSetCombos
       // 
@@ -959,12 +959,12 @@ namespace GeneradorPO.Recaudaciones
       // dataGridViewComboBoxColumn1
       // 
       this.dataGridViewComboBoxColumn1.DataPropertyName = "TipoDocumentoBeneficiario";
-      this.dataGridViewComboBoxColumn1.DataSource = this.dataSetCombos;
-      this.dataGridViewComboBoxColumn1.DisplayMember = "TipoDocumento.Descripcion";
+      this.dataGridViewComboBoxColumn1.DataSource = this.TipoDocumento;
+      this.dataGridViewComboBoxColumn1.DisplayMember = "Descripcion";
       this.dataGridViewComboBoxColumn1.DisplayStyle = global::System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
         resources.ApplyResources(this.dataGridViewComboBoxColumn1, "dataGridViewComboBoxColumn1");      
       this.dataGridViewComboBoxColumn1.Name = "dataGridViewComboBoxColumn1";
-      this.dataGridViewComboBoxColumn1.ValueMember = "TipoDocumento.Codigo";
+      this.dataGridViewComboBoxColumn1.ValueMember = "Codigo";
       // 
       // dataGridViewTextBoxColumn3
       // 
@@ -1043,18 +1043,18 @@ namespace GeneradorPO.Recaudaciones
       // marcaTemporalBloqueoPagosDataGridViewTextBoxColumn
       // 
       this.marcaTemporalBloqueoPagosDataGridViewTextBoxColumn.DataPropertyName = "MarcaTemporalBloqueoPagos";
-      this.marcaTemporalBloqueoPagosDataGridViewTextBoxColumn.DataSource = this.dataSetCombos;
+      this.marcaTemporalBloqueoPagosDataGridViewTextBoxColumn.DataSource = this.MarcaBloqueo;
       this.marcaTemporalBloqueoPagosDataGridViewTextBoxColumn.DefaultCellStyle = new global::System.Windows.Forms.DataGridViewCellStyle()
       {
         Font = new global::System.Drawing.Font("Courier New", 8.25F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)))
       };
-      this.marcaTemporalBloqueoPagosDataGridViewTextBoxColumn.DisplayMember = "MarcaBloqueo.Descripcion";
+      this.marcaTemporalBloqueoPagosDataGridViewTextBoxColumn.DisplayMember = "Descripcion";
       this.marcaTemporalBloqueoPagosDataGridViewTextBoxColumn.DisplayStyle = global::System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
       this.marcaTemporalBloqueoPagosDataGridViewTextBoxColumn.DisplayStyleForCurrentCellOnly = true;
         resources.ApplyResources(this.marcaTemporalBloqueoPagosDataGridViewTextBoxColumn, "marcaTemporalBloqueoPagosDataGridViewTextBoxColumn");      
       this.marcaTemporalBloqueoPagosDataGridViewTextBoxColumn.Name = "marcaTemporalBloqueoPagosDataGridViewTextBoxColumn";
       this.marcaTemporalBloqueoPagosDataGridViewTextBoxColumn.Resizable = global::System.Windows.Forms.DataGridViewTriState.True;
-      this.marcaTemporalBloqueoPagosDataGridViewTextBoxColumn.ValueMember = "MarcaBloqueo.Codigo";
+      this.marcaTemporalBloqueoPagosDataGridViewTextBoxColumn.ValueMember = "Codigo";
       // 
       // montoMaximoPesosDataGridViewTextBoxColumn
       // 
@@ -1083,34 +1083,34 @@ namespace GeneradorPO.Recaudaciones
       // restriccionAvisosBeneficiarioDataGridViewTextBoxColumn
       // 
       this.restriccionAvisosBeneficiarioDataGridViewTextBoxColumn.DataPropertyName = "RestriccionAvisosBeneficiario";
-      this.restriccionAvisosBeneficiarioDataGridViewTextBoxColumn.DataSource = this.dataSetCombos;
+      this.restriccionAvisosBeneficiarioDataGridViewTextBoxColumn.DataSource = this.RestriccionAvisos;
       this.restriccionAvisosBeneficiarioDataGridViewTextBoxColumn.DefaultCellStyle = new global::System.Windows.Forms.DataGridViewCellStyle()
       {
         Font = new global::System.Drawing.Font("Courier New", 8.25F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)))
       };
-      this.restriccionAvisosBeneficiarioDataGridViewTextBoxColumn.DisplayMember = "RestriccionAvisos.Descripcion";
+      this.restriccionAvisosBeneficiarioDataGridViewTextBoxColumn.DisplayMember = "Descripcion";
       this.restriccionAvisosBeneficiarioDataGridViewTextBoxColumn.DisplayStyle = global::System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
       this.restriccionAvisosBeneficiarioDataGridViewTextBoxColumn.DisplayStyleForCurrentCellOnly = true;
         resources.ApplyResources(this.restriccionAvisosBeneficiarioDataGridViewTextBoxColumn, "restriccionAvisosBeneficiarioDataGridViewTextBoxColumn");      
       this.restriccionAvisosBeneficiarioDataGridViewTextBoxColumn.Name = "restriccionAvisosBeneficiarioDataGridViewTextBoxColumn";
       this.restriccionAvisosBeneficiarioDataGridViewTextBoxColumn.Resizable = global::System.Windows.Forms.DataGridViewTriState.True;
-      this.restriccionAvisosBeneficiarioDataGridViewTextBoxColumn.ValueMember = "RestriccionAvisos.Codigo";
+      this.restriccionAvisosBeneficiarioDataGridViewTextBoxColumn.ValueMember = "Codigo";
       // 
       // mediosComunicacionBeneficiarioDataGridViewTextBoxColumn
       // 
       this.mediosComunicacionBeneficiarioDataGridViewTextBoxColumn.DataPropertyName = "MediosComunicacionBeneficiario";
-      this.mediosComunicacionBeneficiarioDataGridViewTextBoxColumn.DataSource = this.dataSetCombos;
+      this.mediosComunicacionBeneficiarioDataGridViewTextBoxColumn.DataSource = this.MediosComunicacion;
       this.mediosComunicacionBeneficiarioDataGridViewTextBoxColumn.DefaultCellStyle = new global::System.Windows.Forms.DataGridViewCellStyle()
       {
         Font = new global::System.Drawing.Font("Courier New", 8.25F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)))
       };
-      this.mediosComunicacionBeneficiarioDataGridViewTextBoxColumn.DisplayMember = "MediosComunicacion.Descripcion";
+      this.mediosComunicacionBeneficiarioDataGridViewTextBoxColumn.DisplayMember = "Descripcion";
       this.mediosComunicacionBeneficiarioDataGridViewTextBoxColumn.DisplayStyle = global::System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
       this.mediosComunicacionBeneficiarioDataGridViewTextBoxColumn.DisplayStyleForCurrentCellOnly = true;
         resources.ApplyResources(this.mediosComunicacionBeneficiarioDataGridViewTextBoxColumn, "mediosComunicacionBeneficiarioDataGridViewTextBoxColumn");      
       this.mediosComunicacionBeneficiarioDataGridViewTextBoxColumn.Name = "mediosComunicacionBeneficiarioDataGridViewTextBoxColumn";
       this.mediosComunicacionBeneficiarioDataGridViewTextBoxColumn.Resizable = global::System.Windows.Forms.DataGridViewTriState.True;
-      this.mediosComunicacionBeneficiarioDataGridViewTextBoxColumn.ValueMember = "MediosComunicacion.Codigo";
+      this.mediosComunicacionBeneficiarioDataGridViewTextBoxColumn.ValueMember = "Codigo";
       // 
       // nombreContactoBeneficiarioDataGridViewTextBoxColumn
       // 
@@ -1168,18 +1168,18 @@ namespace GeneradorPO.Recaudaciones
       // tipoAutorizacion1DataGridViewTextBoxColumn
       // 
       this.tipoAutorizacion1DataGridViewTextBoxColumn.DataPropertyName = "TipoAutorizacion1";
-      this.tipoAutorizacion1DataGridViewTextBoxColumn.DataSource = this.dataSetCombos;
+      this.tipoAutorizacion1DataGridViewTextBoxColumn.DataSource = this.TipoAutorizacion;
       this.tipoAutorizacion1DataGridViewTextBoxColumn.DefaultCellStyle = new global::System.Windows.Forms.DataGridViewCellStyle()
       {
         Font = new global::System.Drawing.Font("Courier New", 8.25F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)))
       };
-      this.tipoAutorizacion1DataGridViewTextBoxColumn.DisplayMember = "TipoAutorizacion.Descripcion";
+      this.tipoAutorizacion1DataGridViewTextBoxColumn.DisplayMember = "Descripcion";
       this.tipoAutorizacion1DataGridViewTextBoxColumn.DisplayStyle = global::System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
       this.tipoAutorizacion1DataGridViewTextBoxColumn.DisplayStyleForCurrentCellOnly = true;
         resources.ApplyResources(this.tipoAutorizacion1DataGridViewTextBoxColumn, "tipoAutorizacion1DataGridViewTextBoxColumn");      
       this.tipoAutorizacion1DataGridViewTextBoxColumn.Name = "tipoAutorizacion1DataGridViewTextBoxColumn";
       this.tipoAutorizacion1DataGridViewTextBoxColumn.Resizable = global::System.Windows.Forms.DataGridViewTriState.True;
-      this.tipoAutorizacion1DataGridViewTextBoxColumn.ValueMember = "TipoAutorizacion.Codigo";
+      this.tipoAutorizacion1DataGridViewTextBoxColumn.ValueMember = "Codigo";
       // 
       // tipoYNroDocumentoAutorizado2DataGridViewTextBoxColumn
       // 
@@ -1208,18 +1208,18 @@ namespace GeneradorPO.Recaudaciones
       // tipoAutorizacion2DataGridViewTextBoxColumn
       // 
       this.tipoAutorizacion2DataGridViewTextBoxColumn.DataPropertyName = "TipoAutorizacion2";
-      this.tipoAutorizacion2DataGridViewTextBoxColumn.DataSource = this.dataSetCombos;
+      this.tipoAutorizacion2DataGridViewTextBoxColumn.DataSource = this.TipoAutorizacion;
       this.tipoAutorizacion2DataGridViewTextBoxColumn.DefaultCellStyle = new global::System.Windows.Forms.DataGridViewCellStyle()
       {
         Font = new global::System.Drawing.Font("Courier New", 8.25F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)))
       };
-      this.tipoAutorizacion2DataGridViewTextBoxColumn.DisplayMember = "TipoAutorizacion.Descripcion";
+      this.tipoAutorizacion2DataGridViewTextBoxColumn.DisplayMember = "Descripcion";
       this.tipoAutorizacion2DataGridViewTextBoxColumn.DisplayStyle = global::System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
       this.tipoAutorizacion2DataGridViewTextBoxColumn.DisplayStyleForCurrentCellOnly = true;
         resources.ApplyResources(this.tipoAutorizacion2DataGridViewTextBoxColumn, "tipoAutorizacion2DataGridViewTextBoxColumn");      
       this.tipoAutorizacion2DataGridViewTextBoxColumn.Name = "tipoAutorizacion2DataGridViewTextBoxColumn";
       this.tipoAutorizacion2DataGridViewTextBoxColumn.Resizable = global::System.Windows.Forms.DataGridViewTriState.True;
-      this.tipoAutorizacion2DataGridViewTextBoxColumn.ValueMember = "TipoAutorizacion.Codigo";
+      this.tipoAutorizacion2DataGridViewTextBoxColumn.ValueMember = "Codigo";
       // 
       // tipoYNroDocumentoAutorizado3DataGridViewTextBoxColumn
       // 
@@ -1248,18 +1248,18 @@ namespace GeneradorPO.Recaudaciones
       // tipoAutorizacion3DataGridViewTextBoxColumn
       // 
       this.tipoAutorizacion3DataGridViewTextBoxColumn.DataPropertyName = "TipoAutorizacion3";
-      this.tipoAutorizacion3DataGridViewTextBoxColumn.DataSource = this.dataSetCombos;
+      this.tipoAutorizacion3DataGridViewTextBoxColumn.DataSource = this.TipoAutorizacion;
       this.tipoAutorizacion3DataGridViewTextBoxColumn.DefaultCellStyle = new global::System.Windows.Forms.DataGridViewCellStyle()
       {
         Font = new global::System.Drawing.Font("Courier New", 8.25F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)))
       };
-      this.tipoAutorizacion3DataGridViewTextBoxColumn.DisplayMember = "TipoAutorizacion.Descripcion";
+      this.tipoAutorizacion3DataGridViewTextBoxColumn.DisplayMember = "Descripcion";
       this.tipoAutorizacion3DataGridViewTextBoxColumn.DisplayStyle = global::System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
       this.tipoAutorizacion3DataGridViewTextBoxColumn.DisplayStyleForCurrentCellOnly = true;
         resources.ApplyResources(this.tipoAutorizacion3DataGridViewTextBoxColumn, "tipoAutorizacion3DataGridViewTextBoxColumn");      
       this.tipoAutorizacion3DataGridViewTextBoxColumn.Name = "tipoAutorizacion3DataGridViewTextBoxColumn";
       this.tipoAutorizacion3DataGridViewTextBoxColumn.Resizable = global::System.Windows.Forms.DataGridViewTriState.True;
-      this.tipoAutorizacion3DataGridViewTextBoxColumn.ValueMember = "TipoAutorizacion.Codigo";
+      this.tipoAutorizacion3DataGridViewTextBoxColumn.ValueMember = "Codigo";
       // 
       // requerirReciboDataGridViewTextBoxColumn
       // 
@@ -1281,18 +1281,18 @@ namespace GeneradorPO.Recaudaciones
       // tipoRutaDataGridViewTextBoxColumn
       // 
       this.tipoRutaDataGridViewTextBoxColumn.DataPropertyName = "TipoRuta";
-      this.tipoRutaDataGridViewTextBoxColumn.DataSource = this.dataSetCombos;
+      this.tipoRutaDataGridViewTextBoxColumn.DataSource = this.TipoRutaElegida;
       this.tipoRutaDataGridViewTextBoxColumn.DefaultCellStyle = new global::System.Windows.Forms.DataGridViewCellStyle()
       {
         Font = new global::System.Drawing.Font("Courier New", 8.25F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)))
       };
-      this.tipoRutaDataGridViewTextBoxColumn.DisplayMember = "TipoRuta.Descripcion";
+      this.tipoRutaDataGridViewTextBoxColumn.DisplayMember = "Descripcion";
       this.tipoRutaDataGridViewTextBoxColumn.DisplayStyle = global::System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
       this.tipoRutaDataGridViewTextBoxColumn.DisplayStyleForCurrentCellOnly = true;
         resources.ApplyResources(this.tipoRutaDataGridViewTextBoxColumn, "tipoRutaDataGridViewTextBoxColumn");      
       this.tipoRutaDataGridViewTextBoxColumn.Name = "tipoRutaDataGridViewTextBoxColumn";
       this.tipoRutaDataGridViewTextBoxColumn.Resizable = global::System.Windows.Forms.DataGridViewTriState.True;
-      this.tipoRutaDataGridViewTextBoxColumn.ValueMember = "TipoRuta.Codigo";
+      this.tipoRutaDataGridViewTextBoxColumn.ValueMember = "Codigo";
       // 
       // sucursalBcoDataGridViewTextBoxColumn
       // 
@@ -1347,36 +1347,36 @@ namespace GeneradorPO.Recaudaciones
       // sistemaCtaBtoBDataGridViewTextBoxColumn
       // 
       this.sistemaCtaBtoBDataGridViewTextBoxColumn.DataPropertyName = "SistemaCtaBtoB";
-      this.sistemaCtaBtoBDataGridViewTextBoxColumn.DataSource = this.dataSetCombos;
+      this.sistemaCtaBtoBDataGridViewTextBoxColumn.DataSource = this.TipoCuenta;
       this.sistemaCtaBtoBDataGridViewTextBoxColumn.DefaultCellStyle = new global::System.Windows.Forms.DataGridViewCellStyle()
       {
         Font = new global::System.Drawing.Font("Courier New", 8.25F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)))
       };
-      this.sistemaCtaBtoBDataGridViewTextBoxColumn.DisplayMember = "TipoCuenta.Descripcion";
+      this.sistemaCtaBtoBDataGridViewTextBoxColumn.DisplayMember = "Descripcion";
       this.sistemaCtaBtoBDataGridViewTextBoxColumn.DisplayStyle = global::System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
       this.sistemaCtaBtoBDataGridViewTextBoxColumn.DisplayStyleForCurrentCellOnly = true;
         resources.ApplyResources(this.sistemaCtaBtoBDataGridViewTextBoxColumn, "sistemaCtaBtoBDataGridViewTextBoxColumn");      
       this.sistemaCtaBtoBDataGridViewTextBoxColumn.Name = "sistemaCtaBtoBDataGridViewTextBoxColumn";
       this.sistemaCtaBtoBDataGridViewTextBoxColumn.Resizable = global::System.Windows.Forms.DataGridViewTriState.True;
-      this.sistemaCtaBtoBDataGridViewTextBoxColumn.ValueMember = "TipoCuenta.Codigo";
+      this.sistemaCtaBtoBDataGridViewTextBoxColumn.ValueMember = "Codigo";
       // 
       // monedaBtoBDataGridViewTextBoxColumn
       // 
       this.monedaBtoBDataGridViewTextBoxColumn.AutoSizeMode = global::System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
       this.monedaBtoBDataGridViewTextBoxColumn.DataPropertyName = "MonedaBtoB";
-      this.monedaBtoBDataGridViewTextBoxColumn.DataSource = this.dataSetCombos;
+      this.monedaBtoBDataGridViewTextBoxColumn.DataSource = this.Moneda;
       this.monedaBtoBDataGridViewTextBoxColumn.DefaultCellStyle = new global::System.Windows.Forms.DataGridViewCellStyle()
       {
         Font = new global::System.Drawing.Font("Courier New", 8.25F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)))
       };
-      this.monedaBtoBDataGridViewTextBoxColumn.DisplayMember = "Moneda.Descripcion";
+      this.monedaBtoBDataGridViewTextBoxColumn.DisplayMember = "Descripcion";
       this.monedaBtoBDataGridViewTextBoxColumn.DisplayStyle = global::System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
       this.monedaBtoBDataGridViewTextBoxColumn.DisplayStyleForCurrentCellOnly = true;
         resources.ApplyResources(this.monedaBtoBDataGridViewTextBoxColumn, "monedaBtoBDataGridViewTextBoxColumn");      
       this.monedaBtoBDataGridViewTextBoxColumn.Name = "monedaBtoBDataGridViewTextBoxColumn";
       this.monedaBtoBDataGridViewTextBoxColumn.Resizable = global::System.Windows.Forms.DataGridViewTriState.True;
       this.monedaBtoBDataGridViewTextBoxColumn.SortMode = global::System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
-      this.monedaBtoBDataGridViewTextBoxColumn.ValueMember = "Moneda.Codigo";
+      this.monedaBtoBDataGridViewTextBoxColumn.ValueMember = "Codigo";
       // 
       // cBUOtrosBancosDataGridViewTextBoxColumn
       // 
@@ -1393,34 +1393,34 @@ namespace GeneradorPO.Recaudaciones
       // sistemaCtaOtrosBancosDataGridViewTextBoxColumn
       // 
       this.sistemaCtaOtrosBancosDataGridViewTextBoxColumn.DataPropertyName = "SistemaCtaOtrosBancos";
-      this.sistemaCtaOtrosBancosDataGridViewTextBoxColumn.DataSource = this.dataSetCombos;
+      this.sistemaCtaOtrosBancosDataGridViewTextBoxColumn.DataSource = this.TipoCuenta;
       this.sistemaCtaOtrosBancosDataGridViewTextBoxColumn.DefaultCellStyle = new global::System.Windows.Forms.DataGridViewCellStyle()
       {
         Font = new global::System.Drawing.Font("Courier New", 8.25F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)))
       };
-      this.sistemaCtaOtrosBancosDataGridViewTextBoxColumn.DisplayMember = "TipoCuenta.Descripcion";
+      this.sistemaCtaOtrosBancosDataGridViewTextBoxColumn.DisplayMember = "Descripcion";
       this.sistemaCtaOtrosBancosDataGridViewTextBoxColumn.DisplayStyle = global::System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
       this.sistemaCtaOtrosBancosDataGridViewTextBoxColumn.DisplayStyleForCurrentCellOnly = true;
         resources.ApplyResources(this.sistemaCtaOtrosBancosDataGridViewTextBoxColumn, "sistemaCtaOtrosBancosDataGridViewTextBoxColumn");      
       this.sistemaCtaOtrosBancosDataGridViewTextBoxColumn.Name = "sistemaCtaOtrosBancosDataGridViewTextBoxColumn";
       this.sistemaCtaOtrosBancosDataGridViewTextBoxColumn.Resizable = global::System.Windows.Forms.DataGridViewTriState.True;
-      this.sistemaCtaOtrosBancosDataGridViewTextBoxColumn.ValueMember = "TipoCuenta.Codigo";
+      this.sistemaCtaOtrosBancosDataGridViewTextBoxColumn.ValueMember = "Codigo";
       // 
       // monedaOtrosBancosDataGridViewTextBoxColumn
       // 
       this.monedaOtrosBancosDataGridViewTextBoxColumn.DataPropertyName = "MonedaOtrosBancos";
-      this.monedaOtrosBancosDataGridViewTextBoxColumn.DataSource = this.dataSetCombos;
+      this.monedaOtrosBancosDataGridViewTextBoxColumn.DataSource = this.Moneda;
       this.monedaOtrosBancosDataGridViewTextBoxColumn.DefaultCellStyle = new global::System.Windows.Forms.DataGridViewCellStyle()
       {
         Font = new global::System.Drawing.Font("Courier New", 8.25F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)))
       };
-      this.monedaOtrosBancosDataGridViewTextBoxColumn.DisplayMember = "Moneda.Descripcion";
+      this.monedaOtrosBancosDataGridViewTextBoxColumn.DisplayMember = "Descripcion";
       this.monedaOtrosBancosDataGridViewTextBoxColumn.DisplayStyle = global::System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
       this.monedaOtrosBancosDataGridViewTextBoxColumn.DisplayStyleForCurrentCellOnly = true;
         resources.ApplyResources(this.monedaOtrosBancosDataGridViewTextBoxColumn, "monedaOtrosBancosDataGridViewTextBoxColumn");      
       this.monedaOtrosBancosDataGridViewTextBoxColumn.Name = "monedaOtrosBancosDataGridViewTextBoxColumn";
       this.monedaOtrosBancosDataGridViewTextBoxColumn.Resizable = global::System.Windows.Forms.DataGridViewTriState.True;
-      this.monedaOtrosBancosDataGridViewTextBoxColumn.ValueMember = "Moneda.Codigo";
+      this.monedaOtrosBancosDataGridViewTextBoxColumn.ValueMember = "Codigo";
       // 
       // filler3DataGridViewTextBoxColumn
       // 
@@ -1456,8 +1456,8 @@ namespace GeneradorPO.Recaudaciones
       // 
       // bindingSourcePadron
       // 
-      this.bindingSourcePadron.DataMember = "Padron";
       this.bindingSourcePadron.DataSource = this.dataSetPrincipal;
+      this.bindingSourcePadron.DataMember = "Padron";
       this.bindingSourcePadron.Sort = "";
       // 
       // dataSetPrincipal
@@ -2230,12 +2230,12 @@ namespace GeneradorPO.Recaudaciones
       // cmbTipoPago
       // 
         resources.ApplyResources(this.cmbTipoPago, "cmbTipoPago");      
-      this.cmbTipoPago.DataSource = this.dataSetCombos;
-      this.cmbTipoPago.DisplayMember = "TipoPago.Descripcion";
+      this.cmbTipoPago.DataSource = this.TipoPago;
+      this.cmbTipoPago.DisplayMember = "Descripcion";
       this.cmbTipoPago.DropDownStyle = global::System.Windows.Forms.ComboBoxStyle.DropDownList;
       this.cmbTipoPago.FormattingEnabled = true;
       this.cmbTipoPago.Name = "cmbTipoPago";
-      this.cmbTipoPago.ValueMember = "TipoPago.Codigo";
+      this.cmbTipoPago.ValueMember = "Codigo";
       this.cmbTipoPago.SelectedIndexChanged += new global::System.EventHandler(this.cmbTipoPago_SelectedIndexChanged);
       this.cmbTipoPago.Enter += new global::System.EventHandler(this.cmbTipoPago_Enter);
       // 
@@ -2246,13 +2246,13 @@ namespace GeneradorPO.Recaudaciones
       // 
       // cmbMedios
       // 
-      this.cmbMedios.DataSource = this.dataSetCombos;
-      this.cmbMedios.DisplayMember = "MediosComunicacion.Descripcion";
+      this.cmbMedios.DataSource = this.MediosComunicacion;
+      this.cmbMedios.DisplayMember = "Descripcion";
       this.cmbMedios.DropDownStyle = global::System.Windows.Forms.ComboBoxStyle.DropDownList;
       this.cmbMedios.FormattingEnabled = true;
         resources.ApplyResources(this.cmbMedios, "cmbMedios");      
       this.cmbMedios.Name = "cmbMedios";
-      this.cmbMedios.ValueMember = "MediosComunicacion.Codigo";
+      this.cmbMedios.ValueMember = "Codigo";
       this.cmbMedios.SelectedIndexChanged += new global::System.EventHandler(this.cmbMedios_SelectedIndexChanged);
       this.cmbMedios.Enter += new global::System.EventHandler(this.cmbMedios_Enter);
       // 
@@ -2268,7 +2268,6 @@ namespace GeneradorPO.Recaudaciones
         Font = new global::System.Drawing.Font("Courier New", 7.8F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)))
       };
       this.dataGridViewOrdenes.AutoGenerateColumns = false;
-      this.dataGridViewOrdenes.AutoSizeColumnsMode = global::System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
         resources.ApplyResources(this.dataGridViewOrdenes, "dataGridViewOrdenes");      
       this.dataGridViewOrdenes.Columns.AddRange(new global::System.Windows.Forms.DataGridViewColumn[] {
             this.registroIdDataGridViewTextBoxColumn1,
@@ -2312,6 +2311,7 @@ namespace GeneradorPO.Recaudaciones
             this.Filler5,
             this.ComprobantesAdjuntos,
             this.ChequeCruzado});
+      this.dataGridViewOrdenes.AutoSizeColumnsMode = global::System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
       this.dataGridViewOrdenes.ContextMenuStrip = this.contextMenuStrip1;
       this.dataGridViewOrdenes.DataSource = this.bindingSourceOrdenes;
       this.dataGridViewOrdenes.Name = "dataGridViewOrdenes";
@@ -2416,18 +2416,18 @@ namespace GeneradorPO.Recaudaciones
       // monedaDataGridViewTextBoxColumn
       // 
       this.monedaDataGridViewTextBoxColumn.DataPropertyName = "Moneda";
-      this.monedaDataGridViewTextBoxColumn.DataSource = this.dataSetCombos;
+      this.monedaDataGridViewTextBoxColumn.DataSource = this.Moneda;
       this.monedaDataGridViewTextBoxColumn.DefaultCellStyle = new global::System.Windows.Forms.DataGridViewCellStyle()
       {
         Font = new global::System.Drawing.Font("Courier New", 8.25F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)))
       };
-      this.monedaDataGridViewTextBoxColumn.DisplayMember = "Moneda.Descripcion";
+      this.monedaDataGridViewTextBoxColumn.DisplayMember = "Descripcion";
       this.monedaDataGridViewTextBoxColumn.DisplayStyle = global::System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
       this.monedaDataGridViewTextBoxColumn.DisplayStyleForCurrentCellOnly = true;
         resources.ApplyResources(this.monedaDataGridViewTextBoxColumn, "monedaDataGridViewTextBoxColumn");      
       this.monedaDataGridViewTextBoxColumn.Name = "monedaDataGridViewTextBoxColumn";
       this.monedaDataGridViewTextBoxColumn.Resizable = global::System.Windows.Forms.DataGridViewTriState.True;
-      this.monedaDataGridViewTextBoxColumn.ValueMember = "Moneda.Codigo";
+      this.monedaDataGridViewTextBoxColumn.ValueMember = "Codigo";
       // 
       // vencimientoCHPDDataGridViewTextBoxColumn
       // 
@@ -2495,18 +2495,18 @@ namespace GeneradorPO.Recaudaciones
       // comprobantesDataGridViewTextBoxColumn
       // 
       this.comprobantesDataGridViewTextBoxColumn.DataPropertyName = "Comprobantes";
-      this.comprobantesDataGridViewTextBoxColumn.DataSource = this.dataSetCombos;
+      this.comprobantesDataGridViewTextBoxColumn.DataSource = this.Comprobantes;
       this.comprobantesDataGridViewTextBoxColumn.DefaultCellStyle = new global::System.Windows.Forms.DataGridViewCellStyle()
       {
         Font = new global::System.Drawing.Font("Courier New", 8.25F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)))
       };
-      this.comprobantesDataGridViewTextBoxColumn.DisplayMember = "Comprobantes.Descripcion";
+      this.comprobantesDataGridViewTextBoxColumn.DisplayMember = "Descripcion";
       this.comprobantesDataGridViewTextBoxColumn.DisplayStyle = global::System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
       this.comprobantesDataGridViewTextBoxColumn.DisplayStyleForCurrentCellOnly = true;
         resources.ApplyResources(this.comprobantesDataGridViewTextBoxColumn, "comprobantesDataGridViewTextBoxColumn");      
       this.comprobantesDataGridViewTextBoxColumn.Name = "comprobantesDataGridViewTextBoxColumn";
       this.comprobantesDataGridViewTextBoxColumn.Resizable = global::System.Windows.Forms.DataGridViewTriState.True;
-      this.comprobantesDataGridViewTextBoxColumn.ValueMember = "Comprobantes.Codigo";
+      this.comprobantesDataGridViewTextBoxColumn.ValueMember = "Codigo";
       // 
       // texto1DataGridViewTextBoxColumn
       // 
@@ -2593,18 +2593,18 @@ namespace GeneradorPO.Recaudaciones
       // tipoDocumentoBeneficiarioDataGridViewTextBoxColumn1
       // 
       this.tipoDocumentoBeneficiarioDataGridViewTextBoxColumn1.DataPropertyName = "TipoDocumentoBeneficiario";
-      this.tipoDocumentoBeneficiarioDataGridViewTextBoxColumn1.DataSource = this.dataSetCombos;
+      this.tipoDocumentoBeneficiarioDataGridViewTextBoxColumn1.DataSource = this.TipoDocumento;
       this.tipoDocumentoBeneficiarioDataGridViewTextBoxColumn1.DefaultCellStyle = new global::System.Windows.Forms.DataGridViewCellStyle()
       {
         Font = new global::System.Drawing.Font("Courier New", 8.25F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)))
       };
-      this.tipoDocumentoBeneficiarioDataGridViewTextBoxColumn1.DisplayMember = "TipoDocumento.Descripcion";
+      this.tipoDocumentoBeneficiarioDataGridViewTextBoxColumn1.DisplayMember = "Descripcion";
       this.tipoDocumentoBeneficiarioDataGridViewTextBoxColumn1.DisplayStyle = global::System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
       this.tipoDocumentoBeneficiarioDataGridViewTextBoxColumn1.DisplayStyleForCurrentCellOnly = true;
         resources.ApplyResources(this.tipoDocumentoBeneficiarioDataGridViewTextBoxColumn1, "tipoDocumentoBeneficiarioDataGridViewTextBoxColumn1");      
       this.tipoDocumentoBeneficiarioDataGridViewTextBoxColumn1.Name = "tipoDocumentoBeneficiarioDataGridViewTextBoxColumn1";
       this.tipoDocumentoBeneficiarioDataGridViewTextBoxColumn1.Resizable = global::System.Windows.Forms.DataGridViewTriState.True;
-      this.tipoDocumentoBeneficiarioDataGridViewTextBoxColumn1.ValueMember = "TipoDocumento.Codigo";
+      this.tipoDocumentoBeneficiarioDataGridViewTextBoxColumn1.ValueMember = "Codigo";
       // 
       // nroDocumentoBeneficiarioDataGridViewTextBoxColumn1
       // 
@@ -2717,34 +2717,34 @@ namespace GeneradorPO.Recaudaciones
       // sistemaCuentaBeneficiarioDataGridViewTextBoxColumn
       // 
       this.sistemaCuentaBeneficiarioDataGridViewTextBoxColumn.DataPropertyName = "SistemaCuentaBeneficiario";
-      this.sistemaCuentaBeneficiarioDataGridViewTextBoxColumn.DataSource = this.dataSetCombos;
+      this.sistemaCuentaBeneficiarioDataGridViewTextBoxColumn.DataSource = this.TipoCuenta;
       this.sistemaCuentaBeneficiarioDataGridViewTextBoxColumn.DefaultCellStyle = new global::System.Windows.Forms.DataGridViewCellStyle()
       {
         Font = new global::System.Drawing.Font("Courier New", 8.25F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)))
       };
-      this.sistemaCuentaBeneficiarioDataGridViewTextBoxColumn.DisplayMember = "TipoCuenta.Descripcion";
+      this.sistemaCuentaBeneficiarioDataGridViewTextBoxColumn.DisplayMember = "Descripcion";
       this.sistemaCuentaBeneficiarioDataGridViewTextBoxColumn.DisplayStyle = global::System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
       this.sistemaCuentaBeneficiarioDataGridViewTextBoxColumn.DisplayStyleForCurrentCellOnly = true;
         resources.ApplyResources(this.sistemaCuentaBeneficiarioDataGridViewTextBoxColumn, "sistemaCuentaBeneficiarioDataGridViewTextBoxColumn");      
       this.sistemaCuentaBeneficiarioDataGridViewTextBoxColumn.Name = "sistemaCuentaBeneficiarioDataGridViewTextBoxColumn";
       this.sistemaCuentaBeneficiarioDataGridViewTextBoxColumn.Resizable = global::System.Windows.Forms.DataGridViewTriState.True;
-      this.sistemaCuentaBeneficiarioDataGridViewTextBoxColumn.ValueMember = "TipoCuenta.Codigo";
+      this.sistemaCuentaBeneficiarioDataGridViewTextBoxColumn.ValueMember = "Codigo";
       // 
       // monedaCuentaBeneficiarioDataGridViewTextBoxColumn
       // 
       this.monedaCuentaBeneficiarioDataGridViewTextBoxColumn.DataPropertyName = "MonedaCuentaBeneficiario";
-      this.monedaCuentaBeneficiarioDataGridViewTextBoxColumn.DataSource = this.dataSetCombos;
+      this.monedaCuentaBeneficiarioDataGridViewTextBoxColumn.DataSource = this.Moneda;
       this.monedaCuentaBeneficiarioDataGridViewTextBoxColumn.DefaultCellStyle = new global::System.Windows.Forms.DataGridViewCellStyle()
       {
         Font = new global::System.Drawing.Font("Courier New", 8.25F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)))
       };
-      this.monedaCuentaBeneficiarioDataGridViewTextBoxColumn.DisplayMember = "Moneda.Descripcion";
+      this.monedaCuentaBeneficiarioDataGridViewTextBoxColumn.DisplayMember = "Descripcion";
       this.monedaCuentaBeneficiarioDataGridViewTextBoxColumn.DisplayStyle = global::System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
       this.monedaCuentaBeneficiarioDataGridViewTextBoxColumn.DisplayStyleForCurrentCellOnly = true;
         resources.ApplyResources(this.monedaCuentaBeneficiarioDataGridViewTextBoxColumn, "monedaCuentaBeneficiarioDataGridViewTextBoxColumn");      
       this.monedaCuentaBeneficiarioDataGridViewTextBoxColumn.Name = "monedaCuentaBeneficiarioDataGridViewTextBoxColumn";
       this.monedaCuentaBeneficiarioDataGridViewTextBoxColumn.Resizable = global::System.Windows.Forms.DataGridViewTriState.True;
-      this.monedaCuentaBeneficiarioDataGridViewTextBoxColumn.ValueMember = "Moneda.Codigo";
+      this.monedaCuentaBeneficiarioDataGridViewTextBoxColumn.ValueMember = "Codigo";
       // 
       // filler3DataGridViewTextBoxColumn1
       // 
@@ -2761,18 +2761,18 @@ namespace GeneradorPO.Recaudaciones
       // CanalEntrega
       // 
       this.CanalEntrega.DataPropertyName = "CanalEntrega";
-      this.CanalEntrega.DataSource = this.dataSetCombos;
+      this.CanalEntrega.DataSource = this.dataTable2;
       this.CanalEntrega.DefaultCellStyle = new global::System.Windows.Forms.DataGridViewCellStyle()
       {
         Font = new global::System.Drawing.Font("Courier New", 8.25F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)))
       };
-      this.CanalEntrega.DisplayMember = "CanalEntrega.Descripcion";
+      this.CanalEntrega.DisplayMember = "Descripcion";
       this.CanalEntrega.DisplayStyle = global::System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
       this.CanalEntrega.DisplayStyleForCurrentCellOnly = true;
         resources.ApplyResources(this.CanalEntrega, "CanalEntrega");      
       this.CanalEntrega.Name = "CanalEntrega";
       this.CanalEntrega.Resizable = global::System.Windows.Forms.DataGridViewTriState.True;
-      this.CanalEntrega.ValueMember = "CanalEntrega.Codigo";
+      this.CanalEntrega.ValueMember = "Codigo";
       // 
       // Sucursal
       // 
@@ -2813,52 +2813,52 @@ namespace GeneradorPO.Recaudaciones
       // SistemaCuentaAdh
       // 
       this.SistemaCuentaAdh.DataPropertyName = "SistemaCuentaAdh";
-      this.SistemaCuentaAdh.DataSource = this.dataSetCombos;
+      this.SistemaCuentaAdh.DataSource = this.TipoCuenta;
       this.SistemaCuentaAdh.DefaultCellStyle = new global::System.Windows.Forms.DataGridViewCellStyle()
       {
         Font = new global::System.Drawing.Font("Courier New", 8.25F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)))
       };
-      this.SistemaCuentaAdh.DisplayMember = "TipoCuenta.Descripcion";
+      this.SistemaCuentaAdh.DisplayMember = "Descripcion";
       this.SistemaCuentaAdh.DisplayStyle = global::System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
       this.SistemaCuentaAdh.DisplayStyleForCurrentCellOnly = true;
         resources.ApplyResources(this.SistemaCuentaAdh, "SistemaCuentaAdh");      
       this.SistemaCuentaAdh.Name = "SistemaCuentaAdh";
       this.SistemaCuentaAdh.Resizable = global::System.Windows.Forms.DataGridViewTriState.True;
-      this.SistemaCuentaAdh.ValueMember = "TipoCuenta.Codigo";
+      this.SistemaCuentaAdh.ValueMember = "Codigo";
       // 
       // MonedaAdh
       // 
       this.MonedaAdh.DataPropertyName = "MonedaAdh";
-      this.MonedaAdh.DataSource = this.dataSetCombos;
+      this.MonedaAdh.DataSource = this.Moneda;
       this.MonedaAdh.DefaultCellStyle = new global::System.Windows.Forms.DataGridViewCellStyle()
       {
         Font = new global::System.Drawing.Font("Courier New", 8.25F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)))
       };
-      this.MonedaAdh.DisplayMember = "Moneda.Descripcion";
+      this.MonedaAdh.DisplayMember = "Descripcion";
       this.MonedaAdh.DisplayStyle = global::System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
       this.MonedaAdh.DisplayStyleForCurrentCellOnly = true;
         resources.ApplyResources(this.MonedaAdh, "MonedaAdh");      
       this.MonedaAdh.Name = "MonedaAdh";
       this.MonedaAdh.Resizable = global::System.Windows.Forms.DataGridViewTriState.True;
-      this.MonedaAdh.ValueMember = "Moneda.Codigo";
+      this.MonedaAdh.ValueMember = "Codigo";
       // 
       // TipoOperatoria
       // 
       this.TipoOperatoria.DataPropertyName = "TipoOperatoria";
-      this.TipoOperatoria.DataSource = this.dataSetCombos;
+      this.TipoOperatoria.DataSource = this.dataTable3;
       this.TipoOperatoria.DefaultCellStyle = new global::System.Windows.Forms.DataGridViewCellStyle()
       {
         BackColor = global::System.Drawing.Color.LightGray,
         Font = new global::System.Drawing.Font("Courier New", 8.25F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)))
       };
-      this.TipoOperatoria.DisplayMember = "TipoOperatoria.Descripcion";
+      this.TipoOperatoria.DisplayMember = "Descripcion";
       this.TipoOperatoria.DisplayStyle = global::System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
       this.TipoOperatoria.DisplayStyleForCurrentCellOnly = true;
         resources.ApplyResources(this.TipoOperatoria, "TipoOperatoria");      
       this.TipoOperatoria.Name = "TipoOperatoria";
       this.TipoOperatoria.ReadOnly = true;
       this.TipoOperatoria.Resizable = global::System.Windows.Forms.DataGridViewTriState.True;
-      this.TipoOperatoria.ValueMember = "TipoOperatoria.Codigo";
+      this.TipoOperatoria.ValueMember = "Codigo";
       // 
       // Filler5
       // 
@@ -2903,8 +2903,8 @@ namespace GeneradorPO.Recaudaciones
       // 
       // bindingSourceOrdenes
       // 
-      this.bindingSourceOrdenes.DataMember = "Ordenes";
       this.bindingSourceOrdenes.DataSource = this.dataSetPrincipal;
+      this.bindingSourceOrdenes.DataMember = "Ordenes";
       this.bindingSourceOrdenes.Filter = "TipoPago=\'002\' AND MediosComunicacion=\'   \'";
       // 
       // label6
@@ -2985,7 +2985,6 @@ namespace GeneradorPO.Recaudaciones
         Font = new global::System.Drawing.Font("Courier New", 7.8F)
       };
       this.dataGridViewAutorizados.AutoGenerateColumns = false;
-      this.dataGridViewAutorizados.AutoSizeColumnsMode = global::System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
       this.dataGridViewAutorizados.AutoSizeRowsMode = global::System.Windows.Forms.DataGridViewAutoSizeRowsMode.DisplayedCells;
         resources.ApplyResources(this.dataGridViewAutorizados, "dataGridViewAutorizados");      
       this.dataGridViewAutorizados.Columns.AddRange(new global::System.Windows.Forms.DataGridViewColumn[] {
@@ -2997,6 +2996,7 @@ namespace GeneradorPO.Recaudaciones
             this.NbreApe1erAutoriz,
             this.dataGridViewTextBoxColumn1,
             this.dataGridViewTextBoxColumn2});
+      this.dataGridViewAutorizados.AutoSizeColumnsMode = global::System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
       this.dataGridViewAutorizados.ContextMenuStrip = this.contextMenuStrip1;
       this.dataGridViewAutorizados.DataSource = this.bindingSourceAutorizados;
       this.dataGridViewAutorizados.Name = "dataGridViewAutorizados";
@@ -3030,14 +3030,14 @@ namespace GeneradorPO.Recaudaciones
       // tipoDocBenefA
       // 
       this.tipoDocBenefA.DataPropertyName = "TipoDocBenef";
-      this.tipoDocBenefA.DataSource = this.dataSetCombos;
-      this.tipoDocBenefA.DisplayMember = "TipoDocumentoAR.Descripcion";
+      this.tipoDocBenefA.DataSource = this.TipoDocumentoAR;
+      this.tipoDocBenefA.DisplayMember = "Descripcion";
       this.tipoDocBenefA.DisplayStyle = global::System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
       this.tipoDocBenefA.DisplayStyleForCurrentCellOnly = true;
         resources.ApplyResources(this.tipoDocBenefA, "tipoDocBenefA");      
       this.tipoDocBenefA.Name = "tipoDocBenefA";
       this.tipoDocBenefA.Resizable = global::System.Windows.Forms.DataGridViewTriState.True;
-      this.tipoDocBenefA.ValueMember = "TipoDocumentoAR.Codigo";
+      this.tipoDocBenefA.ValueMember = "Codigo";
       // 
       // nroDocBenefA
       // 
@@ -3081,8 +3081,8 @@ namespace GeneradorPO.Recaudaciones
       // bindingSourceAutorizados
       // 
       this.bindingSourceAutorizados.AllowNew = true;
-      this.bindingSourceAutorizados.DataMember = "Autorizados";
       this.bindingSourceAutorizados.DataSource = this.dataSetPrincipal;
+      this.bindingSourceAutorizados.DataMember = "Autorizados";
       // 
       // label8
       // 
@@ -3097,9 +3097,8 @@ namespace GeneradorPO.Recaudaciones
       // bindingSourcePadronOrdenado
       // 
       this.bindingSourcePadronOrdenado.AllowNew = false;
-      this.bindingSourcePadronOrdenado.DataMember = "Padron";
       this.bindingSourcePadronOrdenado.DataSource = this.dataSetPrincipal;
-      this.bindingSourcePadronOrdenado.Sort = "NombreBeneficiario";
+      this.bindingSourcePadronOrdenado.DataMember = "Padron";
       // 
       // timerAutoSave
       // 

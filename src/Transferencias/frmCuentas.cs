@@ -104,6 +104,9 @@ namespace GeneradorPO.Transferencias
                     dataSetTCuentas.Tables["Cuentas"].Rows.Add(row);
                 }
             }
+            // The grid is bound once the stored rows are loaded: under Mono, rows added to the table
+            // of a bound grid that only holds its new-row line leave the grid out of step with it.
+            dataGridViewCuentas.DataSource = bindingSourceCuentas;
 
             if (Import)
             {
@@ -146,9 +149,6 @@ namespace GeneradorPO.Transferencias
                 cmbTipoCta.SelectedIndex = 1;
                 cmbTipoCta.SelectedIndex = 0;
             }
-            // The grid is bound once the rows are loaded: under Mono, rows added to the table of a
-            // bound grid that only holds its new-row line leave the grid out of step with the table.
-            dataGridViewCuentas.DataSource = bindingSourceCuentas;
         }
 
         /// <summary>
@@ -211,9 +211,11 @@ namespace GeneradorPO.Transferencias
                 // back. Rows hidden by the current type filter are saved as well, because the loop
                 // reads the DataTable and not the grid.
                 Parametro.eliminarCuentas();
-                // Moving the current cell to the grid's last row ends any edit in progress, so the
-                // typed value reaches the table before the rows are copied.
-                dataGridViewCuentas.CurrentCell = dataGridViewCuentas[dataGridViewCuentas.CurrentCell.ColumnIndex, dataGridViewCuentas.Rows.Count-1];
+                // Ending the edit and the row in progress makes the typed value reach the table
+                // before the rows are copied. Under Mono, moving the current cell to the new-row
+                // line instead adds a blank row, which would be stored as "-1".
+                dataGridViewCuentas.EndEdit();
+                bindingSourceCuentas.EndEdit();
 
                 for (int i = 0; i < dataSetTCuentas.Tables["Cuentas"].Rows.Count; i++)
                     Parametro.addCuentas(System.Convert.ToString(dataSetTCuentas.Tables["Cuentas"].Rows[i][0].ToString() + "-" + dataSetTCuentas.Tables["Cuentas"].Rows[i][1].ToString()));

@@ -8,7 +8,7 @@ namespace GeneradorPO.Tests
 {
     public class InicioTests
     {
-        [Fact(Skip = "pendiente")]
+        [Fact]
         public void ElProgramaAbreLaVentanaDePagosConElConvenioEnElTitulo()
         {
             Instalacion.Nueva();
