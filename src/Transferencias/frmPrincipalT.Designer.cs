@@ -181,14 +181,14 @@ namespace GeneradorPO.Transferencias
             // 
             // binding sources
             // 
-            this.bindingSourceTransfInternas.DataMember = "TransfInt";
             this.bindingSourceTransfInternas.DataSource = this.dataSetT;
+            this.bindingSourceTransfInternas.DataMember = "TransfInt";
             this.bindingSourceTransfInternas.Filter = "TipoArch ='1'";
-            this.bindingSourceTransfExternas.DataMember = "TransfExt";
             this.bindingSourceTransfExternas.DataSource = this.dataSetT;
+            this.bindingSourceTransfExternas.DataMember = "TransfExt";
             this.bindingSourceTransfExternas.Filter = "TipoArch ='1'";
-            this.bindingSourceTransfInmediatas.DataMember = "TransfInme";
             this.bindingSourceTransfInmediatas.DataSource = this.dataSetT;
+            this.bindingSourceTransfInmediatas.DataMember = "TransfInme";
             this.bindingSourceTransfInmediatas.Filter = "TipoArch ='1'";
             // 
             // menuStrip1
