@@ -572,7 +572,8 @@ namespace GeneradorPO.Recaudaciones
                             // Column 39 only matters while its button is active, which means
                             // Standard style, set for the "ICA" medium. Advertencia is shared form
                             // state that this case sets and CellPainting reads.
-                            if (((DataGridViewButtonCell)this.dataGridViewOrdenes[39, fila]).FlatStyle.Equals(FlatStyle.Standard))
+                            // Mono ignores a button cell's FlatStyle; UseColumnTextForButtonValue is set with it.
+                            if (((DataGridViewButtonCell)this.dataGridViewOrdenes[39, fila]).UseColumnTextForButtonValue)
                             {
                                 // An active button with no vouchers at all makes the row invalid.
                                 if (this.dataSetPrincipal.Tables[1].Rows.Count == 0)
@@ -809,8 +810,7 @@ namespace GeneradorPO.Recaudaciones
             // Only an active (Standard style) vouchers button opens the dialog. Clicks on a flat
             // button do nothing.
             if (e.ColumnIndex == 39 && e.RowIndex >= 0 &&
-                ((DataGridViewButtonCell)this.dataGridViewOrdenes[39, e.RowIndex]).FlatStyle.Equals(
-                    FlatStyle.Standard))
+                ((DataGridViewButtonCell)this.dataGridViewOrdenes[39, e.RowIndex]).UseColumnTextForButtonValue)
                 try
                 {
                     // Moving the current cell one row down and back again commits any pending edit

@@ -457,7 +457,10 @@ namespace GeneradorPO.Recaudaciones
         {
             DataGridView grilla = (DataGridView)sender;
             BindingSource origen = (BindingSource)grilla.DataSource;
-            if (resolviendoFilaNueva || e.RowIndex != origen.Count)
+            // Mono also starts an edit on Ctrl+C and Ctrl+V, which .NET leaves to the grid.
+            if ((ModifierKeys & Keys.Control) == Keys.Control)
+                e.Cancel = true;
+            if (e.Cancel || resolviendoFilaNueva || e.RowIndex != origen.Count)
                 return;
             e.Cancel = true;
             resolviendoFilaNueva = true;
@@ -467,11 +470,21 @@ namespace GeneradorPO.Recaudaciones
             grillaFilaNueva = grilla;
             grilla.AllowUserToAddRows = true;
             grilla.CurrentCell = grilla[e.ColumnIndex, origen.IndexOf(filaNueva)];
-            // Mono never raises NewRowNeeded.
-            if (grilla == dataGridViewOrdenes)
-                dataGridViewOrdenes_NewRowNeeded(grilla, new DataGridViewRowEventArgs(grilla.CurrentRow));
-            else if (grilla == dataGridViewAutorizados)
-                dataGridViewAutorizados_NewRowNeeded(grilla, new DataGridViewRowEventArgs(grilla.CurrentRow));
+            // Mono never raises NewRowNeeded, and raises UserAddedRow only for a row it adds itself.
+            DataGridViewRowEventArgs fila = new DataGridViewRowEventArgs(grilla.CurrentRow);
+            DataGridViewRowEventArgs siguiente = new DataGridViewRowEventArgs(grilla.Rows[grilla.NewRowIndex]);
+            if (grilla == dataGridViewPadrones)
+                dataGridViewPadrones_UserAddedRow(grilla, siguiente);
+            else if (grilla == dataGridViewOrdenes)
+            {
+                dataGridViewOrdenes_NewRowNeeded(grilla, fila);
+                dataGridViewOrdenes_UserAddedRow(grilla, siguiente);
+            }
+            else
+            {
+                dataGridViewAutorizados_NewRowNeeded(grilla, fila);
+                dataGridViewAutorizados_UserAddedRow(grilla, siguiente);
+            }
             valoresFilaNueva = filaNueva.Row.ItemArray;
             resolviendoFilaNueva = false;
             grilla.BeginEdit(true);

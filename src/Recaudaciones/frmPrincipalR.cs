@@ -17,6 +17,12 @@ namespace GeneradorPO.Recaudaciones
 		public frmPrincipalR()
 		{
 			InitializeComponent();
+			if (Type.GetType("Mono.Runtime") != null)
+			{
+				new FilaNuevaMono(dataGridViewRecaudaciones, dataGridViewRecaudaciones_DefaultValuesNeeded, dataGridViewRecaudaciones_UserAddedRow);
+				new FilaNuevaMono(dataGridViewDebAutomaticos, dataGridViewDebAutomaticos_DefaultValuesNeeded, dataGridViewDebAutomaticos_UserAddedRow);
+				new FilaNuevaMono(dataGridViewPagDirectos, dataGridViewPagDirectos_DefaultValuesNeeded, dataGridViewPagDirectos_UserAddedRow);
+			}
 		}
 
 		private void toolStripMenuItem16_Click(object sender, EventArgs e)

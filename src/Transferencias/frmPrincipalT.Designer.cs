@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
+using GeneradorPO.Utils;
 
 namespace GeneradorPO.Transferencias
 {
@@ -9,6 +10,12 @@ namespace GeneradorPO.Transferencias
         public frmPrincipalT()
         {
             InitializeComponent();
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                new FilaNuevaMono(dataGridViewTransfInt, null, dataGridViewTransfInt_UserAddedRow);
+                new FilaNuevaMono(dataGridViewTransfExt, null, dataGridViewTransfExt_UserAddedRow);
+                new FilaNuevaMono(dataGridViewTransfExtInme, null, dataGridViewTransfExtInme_UserAddedRow);
+            }
         }
 
         /// <summary>

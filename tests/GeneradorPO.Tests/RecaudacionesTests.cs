@@ -1,0 +1,483 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GeneradorPO.Recaudaciones;
+using GeneradorPO.Utils;
+using Xunit;
+
+namespace GeneradorPO.Tests
+{
+    public class RecaudacionesTests
+    {
+        /// <summary>
+        /// Answers the modal windows a job opens, from a timer that ticks inside their modal loops:
+        /// a message box gets OK (Yes when it asks yes or no) and its text is kept; any other modal
+        /// window is handed once to the test's answer, by default Aceptar. A window still on top
+        /// seconds after its answer would block the test, so it is cancelled and the test fails.
+        /// </summary>
+        sealed class Dialogos : IDisposable
+        {
+            readonly Timer timer = new Timer { Interval = 50 };
+            readonly Dictionary<Form, DateTime> vistos = new Dictionary<Form, DateTime>();
+            public readonly List<string> Mensajes = new List<string>();
+            Exception error;
+
+            public Dialogos(Action<Form> responder = null)
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal);
+                    if (f == null || vistos.ContainsKey(f) && DateTime.Now - vistos[f] < TimeSpan.FromSeconds(3)) return;
+                    if (vistos.ContainsKey(f)) error = error ?? new Exception(f.GetType().Name + " quedó abierta");
+                    bool respondida = vistos.ContainsKey(f);
+                    vistos[f] = DateTime.Now;
+                    if (respondida) f.DialogResult = DialogResult.Cancel;
+                    else if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        Mensajes.Add((string)Campo(f, "msgbox_text"));
+                        MessageBoxButtons b = (MessageBoxButtons)Campo(f, "msgbox_buttons");
+                        f.DialogResult = b == MessageBoxButtons.YesNo || b == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
+                    }
+                    else
+                        // Posted, so this tick returns and the timer keeps ticking inside any
+                        // window the answer opens.
+                        f.BeginInvoke(new Action(() =>
+                        {
+                            try { (responder ?? Aceptar)(f); }
+                            catch (Exception ex) { error = error ?? ex; f.DialogResult = DialogResult.Cancel; }
+                        }));
+                };
+                timer.Start();
+            }
+
+            public void Dispose()
+            {
+                timer.Dispose();
+                if (error != null) throw new Exception("Falló la respuesta a un diálogo", error);
+            }
+        }
+
+        static object Campo(object x, string nombre)
+        {
+            for (Type t = x.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (f != null) return f.GetValue(x);
+            }
+            throw new MissingFieldException(x.GetType().Name, nombre);
+        }
+
+        static object Llamar(object x, string metodo, params object[] args)
+        {
+            return x.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(x, args);
+        }
+
+        static void Menu(Form f, string item) { ((ToolStripMenuItem)Campo(f, item)).PerformClick(); }
+        static void Boton(Form f, string nombre) { ((Button)Campo(f, nombre)).PerformClick(); }
+        static DataSet Datos(Form w) { return (DataSet)Campo(w, "dataSetR"); }
+        static void Pestaña(Form w, int i) { ((TabControl)Campo(w, "tabControl1")).SelectedIndex = i; }
+        static string Etiqueta(Form w, string nombre) { return ((Label)Campo(w, nombre)).Text; }
+
+        static void Esperar(int ms = 300)
+        {
+            for (int i = 0; i < ms / 50; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+        }
+
+        /// <summary>Fills text boxes given as name, value, name, value...</summary>
+        static void Textos(Form f, params string[] pares)
+        {
+            for (int i = 0; i < pares.Length; i += 2) ((TextBox)Campo(f, pares[i])).Text = pares[i + 1];
+        }
+
+        /// <summary>Edits made straight in the tables leave the window's flag as typing sets it.</summary>
+        static void Modificado(Form w) { typeof(frmPrincipalR).GetField("modificado", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(w, true); }
+
+        /// <summary>A weekday at least a week ahead, which every date rule of the three files accepts.</summary>
+        static DateTime Habil()
+        {
+            DateTime d = DateTime.Today.AddDays(7);
+            while (d.DayOfWeek == DayOfWeek.Saturday || d.DayOfWeek == DayOfWeek.Sunday) d = d.AddDays(1);
+            return d;
+        }
+
+        static string Instalar()
+        {
+            string dir = Instalacion.Nueva();
+            typeof(frmPrincipalR).GetField("directorioInstalacion", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, dir);
+            return dir;
+        }
+
+        /// <summary>
+        /// A fresh install with the agreement "r Acme" current, working with the three operations
+        /// unless told otherwise, writing into Archivos Generados.
+        /// </summary>
+        static string Convenio(string deb = "S")
+        {
+            string dir = Instalar();
+            Parametro.addConvenioR("r Acme");
+            File.Copy(dir + "/cfg/MiConvenioR.xml", dir + "/cfg/r Acme.xml");
+            Parametro.setConvenioActualR("r Acme");
+            Parametro.setMostrarConveniosInicioR(false);
+            Parametro.setCUITR("20123456786"); Parametro.setRazSocR("ACME SA");
+            Parametro.setOperaConRec("S"); Parametro.setOperaConDeb(deb); Parametro.setOperaConPag("S");
+            Parametro.setNroConvenioR("1234"); Parametro.setAbrevConvR("ACM");
+            Parametro.setNroEmpresaD("12"); Parametro.setNroConvD("3"); Parametro.setNroSubConvD("4");
+            Parametro.setConceptoDebR("CUOTA"); Parametro.setIdentificadorR("5");
+            Parametro.setNroEmpP("77"); Parametro.setCUITP("20123456786"); Parametro.setPrestP("SERVICIO");
+            Parametro.setCuentaP("123456789"); Parametro.setIdentificadorP("6");
+            Parametro.setDirectorioDeSalidaPR(dir + "/Archivos Generados");
+            Parametro.setDirectorioDeSalidaPD(dir + "/Archivos Generados");
+            Parametro.setDirectorioDeSalidaPP(dir + "/Archivos Generados");
+            return dir;
+        }
+
+        /// <summary>One valid row in each table, as Abrir or pegar put them there.</summary>
+        static void Llenar(DataSet ds)
+        {
+            DateTime v = Habil();
+            ds.Tables[0].Rows.Add("D", "FC", "A", 1, 123, 100.5, "1", 100.5, "1234", 20123456786UL, 20123456786UL, "JUAN PEREZ", "", v, 0, null, 0, null, "", "");
+            ds.Tables[1].Rows.Add(DateTime.Today, 0UL, 550, v, 250.75, 10L, "0011234567", "1000", "02", 12, 3, 4, 0UL, "CUOTA", "CUOTA DICIEMBRE", "ABCDE", "", 0UL);
+            ds.Tables[2].Rows.Add("051", v, 77L, "CLI001", "0", "0110599520000001234567", 300.25, "20123456786", "SERVICIO", "", "REF1", 123456789UL, "", "");
+        }
+
+        /// <summary>Runs a job in a new window with its dialogs answered; returns the messages shown.</summary>
+        static List<string> EnVentana(Action<frmPrincipalR> trabajo, Action<Form> responder = null)
+        {
+            using (var d = new Dialogos(responder))
+            using (var w = new frmPrincipalR())
+            {
+                w.Show();
+                Esperar();
+                trabajo(w);
+                return d.Mensajes;
+            }
+        }
+
+        /// <summary>The default answer: Generar's selection is accepted, its log closed, anything else cancelled.</summary>
+        static void Aceptar(Form f)
+        {
+            if (f is frmGenerarR) Boton(f, "btnAceptar");
+            else if (f is frmLogR) f.Close();
+            else f.DialogResult = DialogResult.Cancel;
+        }
+
+        /// <summary>An answer that enters the path in a file dialog and clicks Open / Save, cancelling anything else.</summary>
+        static Action<Form> Archivo(string ruta)
+        {
+            return f =>
+            {
+                if (f.GetType().Name != "DialogForm") { f.DialogResult = DialogResult.Cancel; return; }
+                ((ComboBox)Campo(Campo(f, "owner"), "fileNameComboBox")).Text = ruta;
+                ((Button)Campo(Campo(f, "owner"), "openSaveButton")).PerformClick();
+            };
+        }
+
+        /// <summary>
+        /// Clicks a cell of the grid's first row. Under Mono the grid may commit a blank row and
+        /// move on when its current cell first reaches the new-row line, so the click is repeated.
+        /// </summary>
+        static void Celda(Form w, string grilla, int tab, int col)
+        {
+            Pestaña(w, tab);
+            var g = (DataGridView)Campo(w, grilla);
+            for (int i = 0; i < 3 && !(g.CurrentCell != null && g.CurrentCell.ColumnIndex == col && g.CurrentCell.RowIndex == 0); i++)
+            {
+                g.CurrentCell = g[col, 0];
+                Esperar(100);
+            }
+        }
+
+        [Fact]
+        public void ElPrimerInicioPideAgregarYElegirUnConvenio()
+        {
+            string dir = Instalar();
+            string titulo = null;
+            var mensajes = EnVentana(w => titulo = w.Text, f =>
+            {
+                if (f is frmSeleccionarConvenioR) { Boton(f, "btnAceptar"); return; }
+                Textos(f, "txtNombre", "Nuevo", "txtCUIT", "20123456786", "txtRazSoc", "NUEVA SA", "txtNroConvenio", "555", "txtAbrevConv", "NUE");
+                ((CheckBox)Campo(f, "chkRec")).Checked = true;
+                Boton(f, "btnAgregar");
+            });
+            Assert.Equal("No hay ningún convenio cargado, debe agregar un convenio", mensajes[0]);
+            Assert.Equal(new[] { "r Nuevo" }, Parametro.getConveniosR());
+            Assert.Equal("555", Parametro.getNroConvenioR());
+            Assert.Equal("N", Parametro.getOperaConDeb());
+            Assert.Equal(dir + @"\Archivos Generados", Parametro.getDirectorioDeSalidaPP());
+            Assert.Contains(" - Convenio: Nuevo - ", titulo);
+        }
+
+        [Fact]
+        public void AgregarOtroConvenioNoCambiaElActualYSeleccionarloSi()
+        {
+            Convenio();
+            EnVentana(w =>
+            {
+                Menu(w, "toolStripMenuItem12");
+                Assert.Equal(new[] { "r Acme", "r Otro" }, Parametro.getConveniosR());
+                Assert.Equal("r Acme", Parametro.getConvenioActualR());
+                Llenar(Datos(w));
+                Menu(w, "toolStripMenuItem13");
+                Assert.Equal("r Otro", Parametro.getConvenioActualR());
+                Assert.Contains(" - Convenio: Otro - ", w.Text);
+                Assert.Equal("r Otro-DebAutomaticos", Datos(w).Tables[1].TableName);
+                Assert.Equal(0, Datos(w).Tables[1].Rows.Count);
+            }, f =>
+            {
+                if (f is frmAgragarConvenioR) { Textos(f, "txtNombre", "Otro", "txtCUIT", "20123456786", "txtRazSoc", "OTRO SA"); Boton(f, "btnAgregar"); }
+                else { ((ComboBox)Campo(f, "cmbConvenio")).SelectedIndex = 1; Boton(f, "btnAceptar"); }
+            });
+        }
+
+        [Fact]
+        public void EliminarUnConvenioBorraSuArchivo()
+        {
+            string dir = Convenio();
+            Parametro.addConvenioR("r Otro");
+            File.Copy(dir + "/cfg/MiConvenioR.xml", dir + "/cfg/r Otro.xml");
+            using (var d = new Dialogos())
+            using (var f = new frmSeleccionarConvenioR())
+            {
+                f.Show();
+                ((ComboBox)Campo(f, "cmbConvenio")).SelectedIndex = 1;
+                Boton(f, "btnEliminar");
+            }
+            Assert.Equal(new[] { "r Acme" }, Parametro.getConveniosR());
+            Assert.Equal("r Acme", Parametro.getConvenioActualR());
+            Assert.False(File.Exists(dir + "/cfg/r Otro.xml"));
+        }
+
+        [Fact]
+        public void ModificarAdherenteCambiaElConvenioActual()
+        {
+            Convenio();
+            bool nombreFijo = false;
+            EnVentana(w => Menu(w, "modificarAdherenteToolStripMenuItem"), f =>
+            {
+                var nombre = (TextBox)Campo(f, "txtNombre");
+                nombreFijo = nombre.ReadOnly && nombre.Text == "Acme";
+                Textos(f, "txtRazSoc", "ACME NUEVA SA", "txtConceptoDeb", "ABONO");
+                Boton(f, "btnAgregar");
+            });
+            Assert.True(nombreFijo);
+            Assert.Equal(new[] { "r Acme" }, Parametro.getConveniosR());
+            Assert.Equal("ACME NUEVA SA", Parametro.getRazSocR());
+            Assert.Equal("ABONO", Parametro.getConceptoDebR());
+            Assert.Equal("1234", Parametro.getNroConvenioR());
+        }
+
+        [Fact]
+        public void ParametrosGuardaSoloCarpetasQueExisten()
+        {
+            string dir = Convenio();
+            string nueva = Directory.CreateDirectory(dir + "/Debitos").FullName;
+            bool aceptaInexistente = true;
+            EnVentana(w => Menu(w, "toolStripMenuItem14"), f =>
+            {
+                Textos(f, "txtSalidaPD", dir + "/no existe");
+                aceptaInexistente = ((Button)Campo(f, "btnAceptar")).Enabled;
+                Textos(f, "txtSalidaPD", nueva);
+                Boton(f, "btnAceptar");
+            });
+            Assert.False(aceptaInexistente);
+            Assert.Equal(nueva, Parametro.getDirectorioDeSalidaPD());
+            Assert.Equal(dir + "/Archivos Generados", Parametro.getDirectorioDeSalidaPR());
+        }
+
+        [Fact]
+        public void OpcionesEnPagosDirectosGuardaLaLongitudDelIdentificador()
+        {
+            Convenio();
+            EnVentana(w => { Pestaña(w, 2); Menu(w, "toolStripMenuItem15"); }, f =>
+            {
+                Textos(f, "txtIdentificador", "8");
+                Llamar(f, "txtIdentificador_Validating", Campo(f, "txtIdentificador"), new System.ComponentModel.CancelEventArgs());
+                Boton(f, "btnOK");
+            });
+            Assert.Equal("8", Parametro.getIdentificadorP());
+        }
+
+        [Fact]
+        public void LosTotalesSonLosDeLaPestañaVisible()
+        {
+            Convenio();
+            EnVentana(w =>
+            {
+                Llenar(Datos(w));
+                Datos(w).Tables[1].Rows.Add(DateTime.Today, 0UL, 550, Habil(), 10, 10L, "0001034567", "1000", "02", 12, 3, 4, 0UL, "CUOTA", "X", "ABCDE", "", 0UL);
+                Pestaña(w, 1);
+                Llamar(w, "timerRefresh_Tick", null, EventArgs.Empty);
+                Assert.Equal(new[] { "2", "260,75" }, new[] { Etiqueta(w, "lblCantRegDebAut"), Etiqueta(w, "lblSuma") });
+                Pestaña(w, 2);
+                Llamar(w, "timerRefresh_Tick", null, EventArgs.Empty);
+                Assert.Equal(new[] { "1", "300,25" }, new[] { Etiqueta(w, "label5"), Etiqueta(w, "label4") });
+            });
+        }
+
+        [Fact]
+        public void AbrirUnArchivoMarcaLosImportesEnCeroDeLaBaseDeDeuda()
+        {
+            string lote = Convenio() + @"\Archivos Guardados\lote.xml";
+            EnVentana(w =>
+            {
+                DataSet ds = Datos(w).Clone();
+                Llenar(ds);
+                ds.Tables[0].Rows.Add("D", "NC", "B", 2, 124, 0, "1", 0, "1234", 20123456786UL, 30123456781UL, "ANA GOMEZ", "", Habil(), 0, null, 0, null, "", "");
+                ds.WriteXml(lote);
+                Menu(w, "toolStripMenuItem4");
+                var g = (DataGridView)Campo(w, "dataGridViewRecaudaciones");
+                Assert.Equal("", g[5, 0].ErrorText);
+                Assert.Equal("El Importe de Moneda Origen no puede ser cero", g[5, 1].ErrorText);
+            }, Archivo(lote));
+        }
+
+        [Fact]
+        public void PegarEnDebitosTomaLaClaseDeCuentaDelCuartoDigito()
+        {
+            Convenio();
+            var mensajes = EnVentana(w =>
+            {
+                Celda(w, "dataGridViewDebAutomaticos", 1, 6);
+                Clipboard.SetText("0001034567\r\n0000134567\r\n");
+                Menu(w, "toolStripMenuItem19");
+                Func<string, DataRow> fila = c => Datos(w).Tables[1].Rows.Cast<DataRow>().Single(x => x["nrocuenta"].ToString() == c);
+                Assert.Equal("02", fila("0001034567")["clascuenta"]);
+                Assert.Equal("01", fila("0000134567")["clascuenta"]);
+                Assert.Equal("CUOTA", fila("0000134567")["conceptdeb"]);
+            });
+            Assert.Empty(mensajes);
+        }
+
+        [Fact]
+        public void GuardarComoNuevoAbrirYGuardar()
+        {
+            string lote = Convenio() + @"\Archivos Guardados\lote.xml";
+            EnVentana(w =>
+            {
+                Llenar(Datos(w));
+                Menu(w, "toolStripMenuItem7");
+                Assert.True(File.Exists(lote));
+                Assert.StartsWith("lote.xml - Convenio: Acme", w.Text);
+                Menu(w, "toolStripMenuItem3");
+                Assert.Equal(0, Datos(w).Tables[1].Rows.Count);
+                Menu(w, "toolStripMenuItem4");
+                Assert.Equal("JUAN PEREZ", Datos(w).Tables[0].Rows[0]["razsocDeud"]);
+                Assert.Equal("REF1", Datos(w).Tables[2].Rows.Cast<DataRow>().Single()["refeunivoca"]);
+                DataRow debito = Datos(w).Tables[1].Rows.Cast<DataRow>().Single();
+                Assert.Equal(250.75, debito["importe"]);
+                debito["importe"] = 99.5;
+                Menu(w, "toolStripMenuItem6");
+            }, Archivo(lote));
+            var leido = new DataSet();
+            leido.ReadXml(lote);
+            Assert.Equal("99.5", leido.Tables["r Acme-DebAutomaticos"].Rows[0]["importe"]);
+        }
+
+        [Fact]
+        public void ElAutoguardadoSeRecuperaAlVolverAEmpezar()
+        {
+            Convenio();
+            EnVentana(w =>
+            {
+                Llenar(Datos(w));
+                Modificado(w);
+                Llamar(w, "timerAutoSave_Tick", null, EventArgs.Empty);
+                w.Hide();
+            });
+            var mensajes = EnVentana(w =>
+            {
+                Assert.Equal(250.75, Datos(w).Tables[1].Rows.Cast<DataRow>().Single()["importe"]);
+                Assert.StartsWith("autosave.xml.bkp - Convenio: Acme", w.Text);
+                Assert.True((bool)Campo(w, "modificado"));
+                w.Hide();
+            });
+            Assert.Contains("El sistema ha cargado un archivo autoguardado, antes de comenzar a trabajar debería guardar el archivo", mensajes);
+        }
+
+        [Fact]
+        public void CerrarConCambiosSobreElAutoguardadoVaAGuardarComo()
+        {
+            string cierre = Convenio() + @"\Archivos Guardados\cierre.xml";
+            var mensajes = EnVentana(w =>
+            {
+                Llenar(Datos(w));
+                Modificado(w);
+                Llamar(w, "timerAutoSave_Tick", null, EventArgs.Empty);
+                w.Close();
+            }, Archivo(cierre));
+            Assert.Equal("¿Desea guardar los cambios efectuados?", mensajes[0]);
+            Assert.True(File.Exists(cierre));
+            Assert.Equal(cierre, Parametro.getArchivoDeEntradaR());
+            Assert.False(Parametro.getAutosaveR());
+        }
+
+        [Fact]
+        public void ExportarAExcelEscribeLasTresTablas()
+        {
+            string xls = Convenio() + @"\Archivos Exportados\lote.xls";
+            EnVentana(w => { Llenar(Datos(w)); Menu(w, "toolStripMenuItem5"); }, Archivo(xls));
+            string excel = File.ReadAllText(xls);
+            Assert.Equal(3, excel.Split(new[] { "<Worksheet " }, StringSplitOptions.None).Length - 1);
+            foreach (string dato in new[] { "JUAN PEREZ", "CUOTA DICIEMBRE", "REF1" }) Assert.Contains(dato, excel);
+        }
+
+        [Fact]
+        public void GenerarEscribeCadaArchivoEnSuCarpeta()
+        {
+            string dir = Convenio();
+            Parametro.setDirectorioDeSalidaPD(Directory.CreateDirectory(dir + "/PD").FullName);
+            Parametro.setDirectorioDeSalidaPP(Directory.CreateDirectory(dir + "/PP").FullName);
+            EnVentana(w => { Llenar(Datos(w)); Menu(w, "toolStripMenuItem9"); });
+            string fecha = DateTime.Today.ToString("yyyyMMdd");
+            string mr = Directory.GetFiles(dir + "/Archivos Generados").Single();
+            Assert.Matches("^MRACMRECEP" + fecha + "[0-9]{6}\\.txt$", Path.GetFileName(mr));
+            Assert.Equal(new[] { 356, 356 }, File.ReadAllLines(mr).Select(l => l.Length));
+            Assert.Equal(new[] { 215 }, File.ReadAllLines(dir + "/PD/DEBAUT.txt").Select(l => l.Length));
+            Assert.Equal(new[] { 162 }, File.ReadAllLines(dir + "/PP/EB77." + fecha).Select(l => l.Length));
+        }
+
+        [Fact]
+        public void LasLineasGeneradasPasanLosValidadoresYUnCampoRotoSeInforma()
+        {
+            string dir = Convenio();
+            EnVentana(w =>
+            {
+                Llenar(Datos(w));
+                Datos(w).Tables[0].Rows.Add("D", "NC", "B", 2, 124, 200.25, "1", 200.25, "1234", 20123456786UL, 30123456781UL, "ANA GOMEZ", "", Habil(), 0, null, 0, null, "", "");
+                Menu(w, "toolStripMenuItem9");
+            });
+            string[] bd = File.ReadAllLines(Directory.GetFiles(dir + "/Archivos Generados", "MR*").Single());
+            var vbd = new ValidarBD();
+            Assert.DoesNotContain("Campo:", vbd.ValRegCabec(bd[0], 0, 1));
+            Assert.Equal("", vbd.ValRegDet(bd[1], 0, 2));
+            Assert.Equal("", vbd.ValRegDet(bd[2], 0, 3));
+            // The header's count and first total are those of the detail lines.
+            Assert.Equal(2, vbd.cantReg);
+            Assert.Equal(30075, vbd.sumaimp1);
+            Assert.Equal(vbd.sumaimp1, vbd.impmoncobro);
+            Assert.Contains("CUIT Empresa(60,70)", new ValidarBD().ValRegDet(bd[1].Substring(0, 59) + "20123456787" + bd[1].Substring(70), 0, 2));
+
+            string da = File.ReadAllLines(dir + "/Archivos Generados/DEBAUT.txt").Single();
+            Assert.Equal("", new ValidarDA().ValRegDet(da, 0));
+            Assert.Contains("Clase de cuenta(74,75) - No es compatible", new ValidarDA().ValRegDet(da.Substring(0, 73) + "01" + da.Substring(75), 0));
+
+            string pd = File.ReadAllLines(Directory.GetFiles(dir + "/Archivos Generados", "EB77.*").Single()).Single();
+            Assert.Equal("", new ValidarPD().ValRegDet(pd, 0));
+            Assert.Contains("CBU(40,61) - No se encuentra informado", new ValidarPD().ValRegDet(pd.Substring(0, 39) + new string('0', 22) + pd.Substring(61), 0));
+        }
+
+        [Fact]
+        public void SinOperarConDebitosNoSeEscribeSuArchivo()
+        {
+            string dir = Convenio(deb: "N");
+            EnVentana(w => { Llenar(Datos(w)); Menu(w, "toolStripMenuItem9"); });
+            string[] archivos = Directory.GetFiles(dir + "/Archivos Generados").Select(Path.GetFileName).ToArray();
+            Assert.Equal(2, archivos.Length);
+            Assert.DoesNotContain("DEBAUT.txt", archivos);
+        }
+    }
+}

@@ -1,0 +1,531 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GeneradorPO.Transferencias;
+using GeneradorPO.Utils;
+using Xunit;
+
+namespace GeneradorPO.Tests
+{
+    public class TransferenciasTests
+    {
+        /// <summary>
+        /// Answers the modal windows a job opens, from a timer that ticks inside their modal loops: a
+        /// message box gets OK (Yes when it asks yes or no) and its text is kept; any other modal window
+        /// is handed once to the test's answer. A window left open 5 s is cancelled, and the test then
+        /// fails on Dispose, as it does when an answer throws.
+        /// </summary>
+        sealed class Respondedor : IDisposable
+        {
+            readonly Timer timer = new Timer { Interval = 50 };
+            readonly Dictionary<Form, DateTime> vistos = new Dictionary<Form, DateTime>();
+            public readonly List<string> Mensajes = new List<string>();
+            Exception error;
+
+            public Respondedor(Action<Form> respuesta)
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal);
+                    if (f == null)
+                        return;
+                    if (vistos.ContainsKey(f))
+                    {
+                        double segundos = (DateTime.Now - vistos[f]).TotalSeconds;
+                        if (segundos > 5)
+                        {
+                            error = error ?? new TimeoutException("Sin respuesta: " + f.GetType().Name + " " + f.Text);
+                            f.BeginInvoke((Action)(() => { if (segundos > 10) f.Dispose(); else f.DialogResult = DialogResult.Cancel; }));
+                        }
+                        return;
+                    }
+                    vistos[f] = DateTime.Now;
+                    if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        Mensajes.Add((string)Campo(f, "msgbox_text"));
+                        MessageBoxButtons b = (MessageBoxButtons)Campo(f, "msgbox_buttons");
+                        f.DialogResult = b == MessageBoxButtons.YesNo || b == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
+                        return;
+                    }
+                    // Under Mono a timer does not tick while its own Tick runs, so the answer, which may
+                    // open the next dialog, runs after this tick returns.
+                    f.BeginInvoke((Action)(() =>
+                    {
+                        try { respuesta(f); }
+                        catch (Exception ex) { error = error ?? ex; f.DialogResult = DialogResult.Cancel; }
+                    }));
+                };
+                timer.Start();
+            }
+
+            /// <summary>Types a full path in a file dialog and clicks its Open / Save button.</summary>
+            public static void Elegir(Form dialogo, string ruta)
+            {
+                object fileDialog = Campo(dialogo, "owner");
+                ((ComboBox)Campo(fileDialog, "fileNameComboBox")).Text = ruta;
+                ((Button)Campo(fileDialog, "openSaveButton")).PerformClick();
+            }
+
+            public static object Campo(object x, string nombre)
+            {
+                for (Type t = x.GetType(); t != null; t = t.BaseType)
+                {
+                    FieldInfo f = t.GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                    if (f != null)
+                        return f.GetValue(x);
+                }
+                throw new MissingFieldException(x.GetType().Name, nombre);
+            }
+
+            public void Dispose()
+            {
+                timer.Dispose();
+                if (error != null)
+                    throw new Exception("Falló la respuesta a un diálogo", error);
+            }
+        }
+
+        static readonly string hoy = DateTime.Today.ToString("yyyyMMdd");
+
+        static T Campo<T>(object x, string nombre) => (T)Respondedor.Campo(x, nombre);
+
+        static void Llamar(object x, string metodo, params object[] args) =>
+            x.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(x, args);
+
+        static void Clic(Form w, string menu) => Campo<ToolStripMenuItem>(w, menu).PerformClick();
+
+        static void Esperar(int ms = 700)
+        {
+            for (int i = 0; i < ms / 50; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+        }
+
+        /// <summary>A fresh install; frmPrincipalT keeps its own copy of the install folder.</summary>
+        static string Instalar()
+        {
+            string dir = Instalacion.Nueva();
+            typeof(frmPrincipalT).GetField("directorioInstalacion", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, dir);
+            return dir;
+        }
+
+        static readonly string[] cuentas = { "0000012345-1", "0000022222-2", "0000067890-4", "0000055555-5", "0000066666-6" };
+
+        /// <summary>
+        /// A fresh install with the companies set up as frmAgregarCuenta and frmCuentas leave them
+        /// (CUIT, one account of each type, the tab accounts, the output folders); the first is current.
+        /// </summary>
+        static string Empresas(params string[] nombres)
+        {
+            string dir = Instalar();
+            foreach (string nombre in Enumerable.Reverse(nombres))
+            {
+                Parametro.addConvenioT("t " + nombre);
+                File.Copy(dir + "/cfg/MiConvenioT.xml", dir + "/cfg/t " + nombre + ".xml");
+                Parametro.setConvenioActualT("t " + nombre);
+                Parametro.setCUITT("20123456786");
+                foreach (string c in cuentas)
+                    Parametro.addCuentas(c);
+                foreach (string t in new[] { "TES", "TER", "SCO", "SOB" })
+                {
+                    typeof(Parametro).GetMethod("setCuenta" + t).Invoke(null, new object[] { "0000012345" });
+                    typeof(Parametro).GetMethod("setDirectorioDeSalida" + t).Invoke(null, new object[] { dir + "/Archivos Generados" });
+                }
+            }
+            Parametro.setMostrarConveniosInicioT(false);
+            return dir;
+        }
+
+        static frmPrincipalT Ventana()
+        {
+            frmPrincipalT w = new frmPrincipalT();
+            w.Show();
+            Esperar();
+            return w;
+        }
+
+        /// <summary>
+        /// The window's tables for company Acme: two TES transfers to Privafen accounts, one to
+        /// another bank in 24 Hs and one immediate, all dated today; WriteXml gives a saved file.
+        /// </summary>
+        static DataSet Transferencias()
+        {
+            DataSet ds;
+            using (frmPrincipalT w = new frmPrincipalT())
+                ds = Campo<DataSet>(w, "dataSetT").Clone();
+            foreach (DataTable t in ds.Tables)
+                t.TableName = "t Acme-" + t.TableName;
+            ds.Tables[0].Rows.Add("FD", "1", "1", "0000000123", DateTime.Today, 100.5, null, "01", "", null, "", null, "1");
+            ds.Tables[0].Rows.Add("FD", "1", "1", "0000000124", DateTime.Today, 200, null, "01", "", null, "", null, "1");
+            ds.Tables[1].Rows.Add("FD", "2", "1", "0110599520000001234567", 20123456786, DateTime.Today, 50.25, "", "", "", "01", "", null, "", null, "1");
+            ds.Tables[2].Rows.Add("FD", "3", "1", "2850590940090418135201", 20123456786, DateTime.Today, 10, "", "", "", "01", "", null, "", null, "1");
+            return ds;
+        }
+
+        /// <summary>The transfers left as the autosave backup, which the window restores when it opens.</summary>
+        static void Respaldo(string dir)
+        {
+            Transferencias().WriteXml(dir + "/Archivos Guardados/autosave.xml.bkp");
+            Parametro.setAutosaveT(true);
+        }
+
+        static string[] Cuentas(DataTable t) => t.Rows.Cast<DataRow>().Select(r => r["NroCuenta"].ToString()).ToArray();
+
+        [Fact]
+        public void LaPrimeraVezPideLaEmpresaYLaMuestraEnElTitulo()
+        {
+            string dir = Instalar();
+            frmPrincipalT w = new frmPrincipalT();
+            using (new Respondedor(f =>
+            {
+                if (f is frmAgregarCuenta)
+                {
+                    Campo<TextBox>(f, "txtEmpresaEmp").Text = "Acme";
+                    Campo<TextBox>(f, "txtCUITEmp").Text = "20123456786";
+                    Llamar(f, "txtEmpresaEmp_Validating", null, null);
+                    Llamar(f, "txtCUITEmp_Validating", null, null);
+                    Campo<Button>(f, "btnAgregar").PerformClick();
+                }
+                else if (f is frmSeleccionarConvenioT)
+                {
+                    // The new company has no accounts; typing them in frmCuentas under Mono is not
+                    // reliable, so they are stored as that dialog stores them, and it is just closed.
+                    foreach (string c in cuentas)
+                        Parametro.addCuentas(c);
+                    Campo<Button>(f, "btnAceptar").PerformClick();
+                }
+                else if (f is frmCuentas2)
+                    f.Close();
+            }))
+            {
+                w.Show();
+                Esperar();
+            }
+
+            Assert.Equal(new[] { "t Acme" }, Parametro.getConveniosT());
+            Assert.Equal("t Acme", Parametro.getConvenioActualT());
+            Assert.Equal("20123456786", Parametro.getCUITT());
+            Assert.Equal(dir + "\\Archivos Generados", Parametro.getDirectorioDeSalidaSOB());
+            Assert.StartsWith("autosave.xml.bkp - Empresa: Acme - ", w.Text);
+            w.Dispose();
+        }
+
+        [Fact]
+        public void ElegirOtraEmpresaRenombraLasTresTablasYElTitulo()
+        {
+            Empresas("Acme", "Otra");
+            frmPrincipalT w = Ventana();
+            using (new Respondedor(f =>
+            {
+                ComboBox cmb = Campo<ComboBox>(f, "cmbConvenio");
+                cmb.SelectedIndex = cmb.Items.IndexOf("Otra");
+                Campo<Button>(f, "btnAceptar").PerformClick();
+            }))
+                Clic(w, "seleccionarConvenioToolStripMenuItem");
+
+            Assert.Equal("t Otra", Parametro.getConvenioActualT());
+            Assert.Equal(new[] { "t Otra-TransfInt", "t Otra-TransfExt", "t Otra-TransfInme" },
+                Campo<DataSet>(w, "dataSetT").Tables.Cast<DataTable>().Select(t => t.TableName));
+            Assert.Contains("Empresa: Otra - ", w.Text);
+            w.Dispose();
+        }
+
+        [Fact]
+        public void EliminarUnaEmpresaBorraSuArchivoYQuedaLaOtra()
+        {
+            string dir = Empresas("Acme", "Otra");
+            using (frmSeleccionarConvenioT sel = new frmSeleccionarConvenioT())
+            using (Respondedor r = new Respondedor(f => { }))
+            {
+                sel.Show();
+                ComboBox cmb = Campo<ComboBox>(sel, "cmbConvenio");
+                cmb.SelectedIndex = cmb.Items.IndexOf("Otra");
+                Campo<Button>(sel, "btnEliminar").PerformClick();
+                Assert.Equal(2, r.Mensajes.Count);
+            }
+
+            Assert.Equal(new[] { "t Acme" }, Parametro.getConveniosT());
+            Assert.Equal("t Acme", Parametro.getConvenioActualT());
+            Assert.False(File.Exists(dir + "/cfg/t Otra.xml"));
+        }
+
+        [Fact]
+        public void ParametrosGuardaLasCuatroCarpetasDeSalida()
+        {
+            string dir = Empresas("Acme");
+            string[] carpetas = new[] { "TES", "TER", "SCO", "SOB" }.Select(t => Directory.CreateDirectory(dir + "/" + t).FullName).ToArray();
+            frmPrincipalT w = Ventana();
+            using (new Respondedor(f =>
+            {
+                string[] cajas = { "txtdirSalTeso", "txtdirSalTerc", "txtdirSalSueldCom", "txtdirSalSueldOtrBanc" };
+                for (int i = 0; i < 4; i++)
+                    Campo<TextBox>(f, cajas[i]).Text = carpetas[i];
+                Campo<Button>(f, "btnAceptar").PerformClick();
+            }))
+                Clic(w, "parámetrosToolStripMenuItem1");
+
+            Assert.Equal(carpetas, new[] { Parametro.getDirectorioDeSalidaTES(), Parametro.getDirectorioDeSalidaTER(),
+                Parametro.getDirectorioDeSalidaSCO(), Parametro.getDirectorioDeSalidaSOB() });
+            w.Dispose();
+        }
+
+        [Fact]
+        public void CuentasGuardaLasCuentasYLasOfreceEnLaVentana()
+        {
+            Empresas("Acme");
+            frmPrincipalT w = Ventana();
+            using (new Respondedor(f =>
+            {
+                Campo<DataSet>(f, "dataSetTCuentas").Tables["Cuentas"].Rows.Add("0000099999", "5");
+                Campo<ToolStripMenuItem>(f, "guardarToolStripMenuItem").PerformClick();
+                f.Close();
+            }))
+                Clic(w, "cuentasToolStripMenuItem");
+
+            Assert.Contains("0000099999-5", Parametro.getCuentas());
+            Assert.Equal(6, Parametro.getCuentas().Length);
+            Assert.Contains("0000099999", Campo<DataSet>(w, "dataSetCombosT").Tables["Cuentas"].Rows.Cast<DataRow>().Select(r => r["numero"]));
+            w.Dispose();
+        }
+
+        [Fact]
+        public void LosTotalesYLaValidacionSiguenALasFilasDeLaPestana()
+        {
+            string dir = Empresas("Acme");
+            Respaldo(dir);
+            frmPrincipalT w;
+            using (Respondedor r = new Respondedor(f => { }))
+            {
+                w = Ventana();
+                Esperar(1200);
+                Assert.Equal("2", Campo<Label>(w, "lblCantRegTES").Text);
+                Assert.Equal("300,5", Campo<Label>(w, "lblSuma").Text);
+
+                Campo<DataSet>(w, "dataSetT").Tables[0].Rows[1]["FechaTransf"] = DateTime.Today.AddDays(-1);
+                Clic(w, "generarArchivoToolStripMenuItem");
+                Assert.Contains("Hay datos inválidos", r.Mensajes.Last());
+            }
+            Assert.Equal("La Fecha de Transferencia debe ser mayor o igual a la fecha actual.",
+                Campo<DataGridView>(w, "dataGridViewTransfInt")[5, 1].ErrorText);
+            w.Dispose();
+        }
+
+        [Fact]
+        public void UnTipoDeCuentaNoPermitidoSeReemplazaYSeAvisa()
+        {
+            Empresas("Acme");
+            frmPrincipalT w = Ventana();
+            DataTable tabla = Campo<DataSet>(w, "dataSetT").Tables[0];
+            tabla.Rows.Add("FD", "1", "9", "0000000123", DateTime.Today, 100.5, null, "01", "", null, "", null, "1");
+            using (Respondedor r = new Respondedor(f => { }))
+            {
+                // As the grid raises it when it cannot show the value 9 in the Tipo de Cuenta combo.
+                Llamar(w, "dataGridViewTransfInt_DataError", Campo<DataGridView>(w, "dataGridViewTransfInt"),
+                    new DataGridViewDataErrorEventArgs(new FormatException(), 3, 0, DataGridViewDataErrorContexts.Formatting));
+                Esperar(1500);
+                Assert.Contains("Fila 1: No está permitido el valor 9 en la columna TipoCuenta", string.Join("", r.Mensajes));
+            }
+            Assert.Equal("1", tabla.Rows[0]["TipoCuenta"]);
+            Assert.Equal("0000000123", tabla.Rows[0]["NroCuenta"]);
+            w.Dispose();
+        }
+
+        [Fact]
+        public void NuevoVaciaLasTresTablasYDeshabilitaGuardar()
+        {
+            string dir = Empresas("Acme");
+            Respaldo(dir);
+            using (new Respondedor(f => { }))
+            {
+                frmPrincipalT w = Ventana();
+                Clic(w, "nuevoToolStripMenuItem");
+
+                Assert.All(Campo<DataSet>(w, "dataSetT").Tables.Cast<DataTable>(), t => Assert.Empty(t.Rows));
+                Assert.Equal("", Parametro.getArchivoDeEntradaT());
+                Assert.False(Campo<ToolStripMenuItem>(w, "guardarToolStripMenuItem").Enabled);
+                Assert.StartsWith("autosave.xml.bkp - ", w.Text);
+                w.Dispose();
+            }
+        }
+
+        [Fact]
+        public void AbrirCargaElArchivoYLoDejaParaGuardar()
+        {
+            string dir = Empresas("Acme");
+            string lote = dir + "/Archivos Guardados/lote.xml";
+            Transferencias().WriteXml(lote);
+            frmPrincipalT w = Ventana();
+            using (new Respondedor(f => Respondedor.Elegir(f, lote)))
+                Clic(w, "abrirToolStripMenuItem");
+
+            Assert.Equal(Path.GetFullPath(lote), Path.GetFullPath(Parametro.getArchivoDeEntradaT()));
+            Assert.True(Campo<ToolStripMenuItem>(w, "guardarToolStripMenuItem").Enabled);
+            Assert.StartsWith("lote.xml - Empresa: Acme", w.Text);
+            Assert.Contains("0000000124", Cuentas(Campo<DataSet>(w, "dataSetT").Tables[0]));
+            w.Dispose();
+        }
+
+        [Fact]
+        public void GuardarEscribeEnElArchivoAbiertoSoloSusFilas()
+        {
+            string dir = Empresas("Acme");
+            string lote = dir + "/Archivos Guardados/lote.xml";
+            Transferencias().WriteXml(lote);
+            frmPrincipalT w = Ventana();
+            using (Respondedor r = new Respondedor(f => Respondedor.Elegir(f, lote)))
+            {
+                Clic(w, "abrirToolStripMenuItem");
+                Campo<DataSet>(w, "dataSetT").Tables[0].Rows[0]["Importe"] = 111.0;
+                Clic(w, "guardarToolStripMenuItem");
+                Assert.DoesNotContain(r.Mensajes, m => m.Contains("inválidos"));
+            }
+
+            DataSet guardado = Campo<DataSet>(w, "dataSetT").Clone();
+            guardado.ReadXml(lote);
+            Assert.Equal(new[] { "0000000123", "0000000124" }, Cuentas(guardado.Tables[0]));
+            Assert.Equal(111.0, guardado.Tables[0].Rows[0]["Importe"]);
+            w.Dispose();
+        }
+
+        [Fact]
+        public void ElAutoguardadoSeRecuperaAlEmpezarYSeVuelveAEscribir()
+        {
+            string dir = Empresas("Acme");
+            Respaldo(dir);
+            using (Respondedor r = new Respondedor(f => { }))
+            {
+                frmPrincipalT w = Ventana();
+                Assert.Contains("archivo autoguardado", r.Mensajes.Single());
+                DataTable tabla = Campo<DataSet>(w, "dataSetT").Tables[0];
+                Assert.Equal(new[] { "0000000123", "0000000124" }, Cuentas(tabla));
+                Assert.StartsWith("autosave.xml.bkp - ", w.Text);
+
+                tabla.Rows[0]["Importe"] = 111.0;
+                Llamar(w, "timerAutoSave_Tick", null, EventArgs.Empty);
+                DataSet respaldo = tabla.DataSet.Clone();
+                respaldo.ReadXml(dir + "/Archivos Guardados/autosave.xml.bkp");
+                Assert.Equal(111.0, respaldo.Tables[0].Rows[0]["Importe"]);
+                Assert.True(Parametro.getAutosaveT());
+                w.Dispose();
+            }
+        }
+
+        [Fact]
+        public void ImportarTXTCargaLosSueldosEnSCOYRegistraLaCuenta()
+        {
+            string dir = Empresas("Acme");
+            string txt = dir + "/Archivos Guardados/sueldos.txt";
+            File.WriteAllLines(txt, new[] {
+                "*U*   02" + "0000077777".PadLeft(17) + " " + hoy,
+                "*M*   01" + "0000000123".PadLeft(17) + "000000000001234" + "50" });
+            frmPrincipalT w = Ventana();
+            using (new Respondedor(f => { if (f is frmCuentas2) f.Close(); else Respondedor.Elegir(f, txt); }))
+                Clic(w, "importarToolStripMenuItem");
+
+            DataRow fila = Campo<DataSet>(w, "dataSetT").Tables[0].Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { "0000000123", "3", "1", DateTime.Today, 1234.5 },
+                new[] { fila["NroCuenta"], fila["TipoArch"], fila["TipoCuenta"], fila["FechaTransf"], fila["Importe"] });
+            Assert.Equal("0000077777", Parametro.getCuentaSCO());
+            Assert.Contains("0000077777-5", Parametro.getCuentas());
+            w.Dispose();
+        }
+
+        [Fact]
+        public void ExportarEscribeLasTablasEnLaPlanilla()
+        {
+            string dir = Empresas("Acme");
+            Respaldo(dir);
+            string xls = dir + "/Archivos Exportados/lote.xls";
+            using (Respondedor r = new Respondedor(f => Respondedor.Elegir(f, xls)))
+            {
+                frmPrincipalT w = Ventana();
+                Clic(w, "exportarAExcelToolStripMenuItem");
+                w.Dispose();
+                Assert.DoesNotContain(r.Mensajes, m => m.Contains("inválidos"));
+            }
+            string planilla = File.ReadAllText(xls);
+            Assert.Contains("0110599520000001234567", planilla);
+            Assert.Contains("0000000124", planilla);
+        }
+
+        [Fact]
+        public void PegarAgregaLasFilasCopiadas()
+        {
+            Empresas("Acme");
+            frmPrincipalT w = Ventana();
+            DataGridView g = Campo<DataGridView>(w, "dataGridViewTransfInt");
+            Clipboard.SetText("0000000123\t" + DateTime.Today.ToString("dd/MM/yyyy") + "\t150,5\r\n");
+            using (Respondedor r = new Respondedor(f => { }))
+            {
+                g.CurrentCell = g[4, g.Rows.Count - 1];
+                Clic(w, "pegarToolStripMenuItem");
+                Assert.Empty(r.Mensajes);
+            }
+            DataRow fila = Campo<DataSet>(w, "dataSetT").Tables[0].Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { "0000000123", DateTime.Today, 150.5, "1" },
+                new[] { fila["NroCuenta"], fila["FechaTransf"], fila["Importe"], fila["TipoArch"] });
+            w.Dispose();
+        }
+
+        [Fact]
+        public void GenerarEscribeElArchivoTESYElDe24HsConSusTotales()
+        {
+            string dir = Empresas("Acme");
+            Respaldo(dir);
+            using (Respondedor r = new Respondedor(f =>
+            {
+                if (f is frmGenerarT) Campo<Button>(f, "btnAceptar").PerformClick();
+                else if (f is frmLogT) f.Close();
+            }))
+            {
+                frmPrincipalT w = Ventana();
+                Clic(w, "generarArchivoToolStripMenuItem");
+                w.Dispose();
+                Assert.DoesNotContain(r.Mensajes, m => m.Contains("inválidos"));
+            }
+            string[] archivos = Directory.GetFiles(dir + "/Archivos Generados").Select(Path.GetFileName).OrderBy(n => n).ToArray();
+            Assert.Equal(2, archivos.Length);
+            Assert.Matches("^TransfTES" + hoy + @"\d{6}\.txt$", archivos[0]);
+            Assert.Equal(archivos[0].Replace(".txt", "_24Hs.txt"), archivos[1]);
+            string[] tes = File.ReadAllLines(dir + "/Archivos Generados/" + archivos[0]);
+            string[] h24 = File.ReadAllLines(dir + "/Archivos Generados/" + archivos[1]);
+            Assert.Equal(5, tes.Length);
+            Assert.StartsWith("FT0000000005" + "00000000000000031050", tes[4]);
+            Assert.Equal(3, h24.Length);
+            Assert.StartsWith("FT0000000003" + "00000000000000005025", h24[2]);
+        }
+
+        [Fact]
+        public void ElArchivoLlevaLaCuentaElegidaYSeparaLas24Hs()
+        {
+            string dir = Empresas("Acme");
+            using (frmPrincipalT w = Ventana())
+                Campo<ComboBox>(w, "cmbTipCtaNro").SelectedValue = "0000067890";
+            Assert.Equal("4", Parametro.getTipoCtaTES());
+
+            DataSet ds = Transferencias();
+            using (frmLogT log = new frmLogT(ds.Tables[0], ds.Tables[1], 2, 1, 0, 0, 0, 0, 300.5m, 50.25m, 0, 0, 0, 0,
+                true, false, false, false, ds.Tables[2], 1, 0, 0, 0, 0, 10m))
+                log.Show();
+
+            string[] archivos = Directory.GetFiles(dir + "/Archivos Generados").OrderBy(n => n).ToArray();
+            string[] tes = File.ReadAllLines(archivos[0]);
+            string[] h24 = File.ReadAllLines(archivos[1]);
+            string cabecera = "FH20123456786TESORERIA  040000067890           2000".PadRight(420);
+            Assert.Equal(new[] { cabecera, cabecera }, new[] { tes[0], h24[0] });
+            Assert.All(tes.Concat(h24), l => Assert.Equal(420, l.Length));
+            Assert.StartsWith("FD1" + "01" + "0000000123" + hoy + "00000000000010050", tes[1]);
+            Assert.StartsWith("FD1" + "01" + "0000000124" + hoy + "00000000000020000", tes[2]);
+            Assert.StartsWith("FD3" + "1" + "2850590940090418135201" + "20123456786" + hoy + "00000000000001000", tes[3]);
+            Assert.Equal("FT0000000005" + "00000000000000031050", tes[4].Substring(0, 32));
+            Assert.StartsWith("FD2" + "1" + "0110599520000001234567" + "20123456786" + hoy + "00000000000005025", h24[1]);
+            Assert.Equal("FT0000000003" + "00000000000000005025", h24[2].Substring(0, 32));
+        }
+    }
+}
