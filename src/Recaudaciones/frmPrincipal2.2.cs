@@ -43,6 +43,7 @@ namespace GeneradorPO.Recaudaciones
 			// Mono binds a grid's columns only once its tab is first shown.
 			dataGridViewAutorizados.BindingContext = BindingContext;
 			if (Type.GetType("Mono.Runtime") != null)
+			{
 				foreach (DataGridView grilla in new DataGridView[] { dataGridViewPadrones, dataGridViewOrdenes, dataGridViewAutorizados })
 				{
 					grilla.CellEnter += grilla_CellEnter;
@@ -50,7 +51,11 @@ namespace GeneradorPO.Recaudaciones
 					grilla.RowLeave += grilla_PostergarRestricciones;
 					grilla.DataError += (s, e) => { if ((e.Context & DataGridViewDataErrorContexts.Commit) != 0) grilla_PostergarRestricciones(s, e); };
 					grilla.CurrentCellChanged += grilla_CurrentCellChanged;
+					grilla.EditingControlShowing += grilla_EditingControlShowing;
 				}
+				foreach (DataTable tabla in dataSetPrincipal.Tables)
+					tabla.ColumnChanging += tabla_ColumnChanging;
+			}
 		}
 
 		private void salirToolStripMenuItem_Click(object sender, EventArgs e)

@@ -250,6 +250,8 @@ namespace GeneradorPO.Recaudaciones
                                             FlatStyle.Standard;
                                         ((DataGridViewButtonCell)this.dataGridViewOrdenes[39, fila]).
                                             UseColumnTextForButtonValue = true;
+                                        // Mono ignores a button cell's FlatStyle, so the cell's Tag keeps it too.
+                                        this.dataGridViewOrdenes[39, fila].Tag = FlatStyle.Standard;
                                     }
                                     // Column 39 is rechecked right away so that Advertencia
                                     // reflects whether this order's vouchers are complete.
@@ -266,6 +268,7 @@ namespace GeneradorPO.Recaudaciones
                                         FlatStyle.Flat;
                                     ((DataGridViewButtonCell)this.dataGridViewOrdenes[39, fila]).
                                         UseColumnTextForButtonValue = false;
+                                    this.dataGridViewOrdenes[39, fila].Tag = FlatStyle.Flat;
                                     string nroOrd = this.dataGridViewOrdenes[1, fila].Value.ToString().Trim();
                                     // Removes every row of Tables[1] whose column 2 matches this
                                     // order number, compared after trimming.
@@ -572,8 +575,7 @@ namespace GeneradorPO.Recaudaciones
                             // Column 39 only matters while its button is active, which means
                             // Standard style, set for the "ICA" medium. Advertencia is shared form
                             // state that this case sets and CellPainting reads.
-                            // Mono ignores a button cell's FlatStyle; UseColumnTextForButtonValue is set with it.
-                            if (((DataGridViewButtonCell)this.dataGridViewOrdenes[39, fila]).UseColumnTextForButtonValue)
+                            if (FlatStyle.Standard.Equals(this.dataGridViewOrdenes[39, fila].Tag))
                             {
                                 // An active button with no vouchers at all makes the row invalid.
                                 if (this.dataSetPrincipal.Tables[1].Rows.Count == 0)
@@ -810,7 +812,7 @@ namespace GeneradorPO.Recaudaciones
             // Only an active (Standard style) vouchers button opens the dialog. Clicks on a flat
             // button do nothing.
             if (e.ColumnIndex == 39 && e.RowIndex >= 0 &&
-                ((DataGridViewButtonCell)this.dataGridViewOrdenes[39, e.RowIndex]).UseColumnTextForButtonValue)
+                FlatStyle.Standard.Equals(this.dataGridViewOrdenes[39, e.RowIndex].Tag))
                 try
                 {
                     // Moving the current cell one row down and back again commits any pending edit

@@ -571,6 +571,32 @@ namespace GeneradorPO.Recaudaciones
             }
         }
 
+        /// <summary>
+        /// Mono starts a combo cell's edit on the list's first item; .NET on the cell's value.
+        /// </summary>
+        private void grilla_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            ComboBox combo = e.Control as ComboBox;
+            if (combo != null && combo.DataSource != null)
+                combo.SelectedValue = ((DataGridView)sender).CurrentCell.Value;
+        }
+
+        /// <summary>
+        /// Mono commits the text a combo cell shows; .NET commits its selected value, and leaves
+        /// the cell as it was when nothing is selected.
+        /// </summary>
+        private void tabla_ColumnChanging(object sender, DataColumnChangeEventArgs e)
+        {
+            foreach (DataGridView grilla in new DataGridView[] { dataGridViewPadrones, dataGridViewOrdenes, dataGridViewAutorizados })
+            {
+                ComboBox combo = grilla.EditingControl as ComboBox;
+                if (combo != null && combo.DataSource != null && grilla.IsCurrentCellInEditMode
+                    && grilla.CurrentRow.DataBoundItem is DataRowView && ((DataRowView)grilla.CurrentRow.DataBoundItem).Row == e.Row
+                    && grilla.CurrentCell.OwningColumn.DataPropertyName == e.Column.ColumnName)
+                    e.ProposedValue = combo.SelectedIndex < 0 ? e.Row[e.Column] : combo.SelectedValue;
+            }
+        }
+
         private void dataGridViewPadrones_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
             //controlar la combinación de teclas que produce la eliminación la fila actual

@@ -2495,7 +2495,7 @@ namespace GeneradorPO.Recaudaciones
       // comprobantesDataGridViewTextBoxColumn
       // 
       this.comprobantesDataGridViewTextBoxColumn.DataPropertyName = "Comprobantes";
-      this.comprobantesDataGridViewTextBoxColumn.DataSource = this.Comprobantes;
+      this.comprobantesDataGridViewTextBoxColumn.DataSource = this.dataTable1;
       this.comprobantesDataGridViewTextBoxColumn.DefaultCellStyle = new global::System.Windows.Forms.DataGridViewCellStyle()
       {
         Font = new global::System.Drawing.Font("Courier New", 8.25F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)))

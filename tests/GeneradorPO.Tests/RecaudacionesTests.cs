@@ -177,8 +177,8 @@ namespace GeneradorPO.Tests
         }
 
         /// <summary>
-        /// Clicks a cell of the grid's first row. Under Mono the grid may commit a blank row and
-        /// move on when its current cell first reaches the new-row line, so the click is repeated.
+        /// Clicks a cell of the grid's first row, and again until the current cell stays there:
+        /// under Mono the new row is settled after the click (FilaNuevaMono) and may move it.
         /// </summary>
         static void Celda(Form w, string grilla, int tab, int col)
         {
@@ -468,6 +468,29 @@ namespace GeneradorPO.Tests
             string pd = File.ReadAllLines(Directory.GetFiles(dir + "/Archivos Generados", "EB77.*").Single()).Single();
             Assert.Equal("", new ValidarPD().ValRegDet(pd, 0));
             Assert.Contains("CBU(40,61) - No se encuentra informado", new ValidarPD().ValRegDet(pd.Substring(0, 39) + new string('0', 22) + pd.Substring(61), 0));
+        }
+
+        [Fact]
+        public void ValidarArchivosInformaLaLineaConElCampoRoto()
+        {
+            string dir = Convenio();
+            EnVentana(w => { Llenar(Datos(w)); Menu(w, "toolStripMenuItem9"); });
+            string mr = Directory.GetFiles(dir + "/Archivos Generados", "MR*").Single();
+            using (frmValidador validador = new frmValidador(dir))
+            {
+                validador.Show();
+                ((RadioButton)Campo(validador, "rbBaseDeuda")).Checked = true;
+                ((TextBox)Campo(validador, "txtArchivo")).Text = mr;
+                Boton(validador, "btnValidar");
+                Assert.Equal("El archivo es válido.", ((TextBox)Campo(validador, "txtResultado")).Text);
+
+                string[] lineas = File.ReadAllLines(mr);
+                lineas[1] = lineas[1].Substring(0, 59) + "20123456787" + lineas[1].Substring(70);
+                File.SetAttributes(mr, FileAttributes.Normal);
+                File.WriteAllLines(mr, lineas);
+                Boton(validador, "btnValidar");
+                Assert.StartsWith("Línea 2:", ((TextBox)Campo(validador, "txtResultado")).Text);
+            }
         }
 
         [Fact]

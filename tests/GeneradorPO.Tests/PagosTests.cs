@@ -1,0 +1,424 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GeneradorPO.Recaudaciones;
+using GeneradorPO.Utils;
+using Xunit;
+
+namespace GeneradorPO.Tests
+{
+    public class PagosTests
+    {
+        /// <summary>
+        /// Answers the modal windows a job opens, from a timer that ticks inside their modal loops
+        /// (as in RecaudacionesTests): a message box gets OK / Yes and its text is kept; any other
+        /// modal window is handed once to the test's answer.
+        /// </summary>
+        sealed class Dialogos : IDisposable
+        {
+            readonly Timer timer = new Timer { Interval = 50 };
+            readonly Dictionary<Form, DateTime> vistos = new Dictionary<Form, DateTime>();
+            public readonly List<string> Mensajes = new List<string>();
+            Exception error;
+
+            public Dialogos(Action<Form> responder = null)
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal);
+                    if (f == null || vistos.ContainsKey(f) && DateTime.Now - vistos[f] < TimeSpan.FromSeconds(3)) return;
+                    if (vistos.ContainsKey(f)) error = error ?? new Exception(f.GetType().Name + " quedó abierta");
+                    bool respondida = vistos.ContainsKey(f);
+                    vistos[f] = DateTime.Now;
+                    if (respondida) f.DialogResult = DialogResult.Cancel;
+                    else if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        Mensajes.Add((string)Campo(f, "msgbox_text"));
+                        MessageBoxButtons b = (MessageBoxButtons)Campo(f, "msgbox_buttons");
+                        f.DialogResult = b == MessageBoxButtons.YesNo || b == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
+                    }
+                    else
+                        f.BeginInvoke(new Action(() =>
+                        {
+                            try { (responder ?? Aceptar)(f); }
+                            catch (Exception ex) { error = error ?? ex; f.DialogResult = DialogResult.Cancel; }
+                        }));
+                };
+                timer.Start();
+            }
+
+            public void Dispose()
+            {
+                timer.Dispose();
+                if (error != null) throw new Exception("Falló la respuesta a un diálogo", error);
+            }
+        }
+
+        static object Campo(object x, string nombre)
+        {
+            for (Type t = x.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (f != null) return f.GetValue(x);
+            }
+            throw new MissingFieldException(x.GetType().Name, nombre);
+        }
+
+        static object Llamar(object x, string metodo, params object[] args)
+        {
+            return x.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(x, args);
+        }
+
+        static void Menu(Form f, string item) { ((ToolStripMenuItem)Campo(f, item)).PerformClick(); }
+        static void Boton(Form f, string nombre) { ((Button)Campo(f, nombre)).PerformClick(); }
+        static DataSet Datos(Form w) { return (DataSet)Campo(w, "dataSetPrincipal"); }
+        static void Textos(Form f, params string[] pares)
+        {
+            for (int i = 0; i < pares.Length; i += 2) ((TextBox)Campo(f, pares[i])).Text = pares[i + 1];
+        }
+
+        static void Esperar(int ms = 300)
+        {
+            for (int i = 0; i < ms / 50; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+        }
+
+        static DateTime Habil()
+        {
+            DateTime d = DateTime.Today.AddDays(7);
+            while (d.DayOfWeek == DayOfWeek.Saturday || d.DayOfWeek == DayOfWeek.Sunday) d = d.AddDays(1);
+            return d;
+        }
+
+        /// <summary>A fresh install with the Pagos agreement "p Acme" current, as InicioTests sets it up.</summary>
+        static string Convenio()
+        {
+            string dir = Instalacion.Nueva();
+            Parametro.addConvenio("p Acme");
+            File.Copy(dir + "/cfg/MiConvenio.xml", dir + "/cfg/p Acme.xml");
+            Parametro.setConvenioActual("p Acme");
+            Parametro.setMostrarConveniosInicio(false);
+            Parametro.setAdherente("0001234");
+            Parametro.setCheckSum(false);
+            foreach (string d in new[] { "PO", "PC", "PA" }) Directory.CreateDirectory(dir + "/" + d);
+            Parametro.setDirectorioDeSalidaPO(dir + "/PO");
+            Parametro.setDirectorioDeSalidaPC(dir + "/PC");
+            Parametro.setDirectorioDeSalidaPA(dir + "/PA");
+            return dir;
+        }
+
+        /// <summary>One order with two vouchers, one beneficiary and one authorised person, as Abrir puts them.</summary>
+        static void Llenar(Form w)
+        {
+            DataSet ds = Datos(w);
+            DataRow o = ds.Tables[0].NewRow();
+            // The orders grid shows the orders of the payment type and medium chosen above it.
+            o["TipoPago"] = ((ComboBox)Campo(w, "cmbTipoPago")).SelectedValue;
+            o["MediosComunicacion"] = ((ComboBox)Campo(w, "cmbMedios")).SelectedValue;
+            o["ReferenciaCliente"] = "REF1"; o["FechaEjecucion"] = Habil(); o["VencimientoCHPD"] = Habil().AddDays(14); o["Importe"] = 1234.5;
+            o["NroBeneficiario"] = "1001"; o["NombreBeneficiario"] = "JUAN PEREZ"; o["NroDocumentoBeneficiario"] = 20123456786UL;
+            o["Comprobantes"] = "ICA"; o["Sucursal"] = "001";
+            ds.Tables[0].Rows.Add(o);
+            foreach (int n in new[] { 1, 2 })
+            {
+                DataRow c = ds.Tables[1].NewRow();
+                c["NroBeneficiario"] = "1001"; c["ReferenciaOrdenPago"] = "REF1"; c["NroComprobante1"] = n; c["TipoCertificado"] = 1u;
+                c["Sucursal"] = "001"; c["TextoComprobante"] = "FACTURA " + n;
+                ds.Tables[1].Rows.Add(c);
+            }
+            DataRow p = ds.Tables[2].NewRow();
+            p["NroBeneficiario"] = "1001"; p["NombreBeneficiario"] = "JUAN PEREZ"; p["NroDocumentoBeneficiario"] = 20123456786L; p["SucursalBco"] = "001";
+            ds.Tables[2].Rows.Add(p);
+            DataRow a = ds.Tables[3].NewRow();
+            a["NroBenef"] = "1001"; a["NroDocBenef"] = 20123456786L; a["NbreApe1erAutoriz"] = "ANA GOMEZ";
+            ds.Tables[3].Rows.Add(a);
+        }
+
+        static List<string> EnVentana(Action<frmPrincipal> trabajo, Action<Form> responder = null)
+        {
+            using (var d = new Dialogos(responder))
+            using (var w = new frmPrincipal())
+            {
+                w.Show();
+                Esperar();
+                trabajo(w);
+                w.Hide();
+                return d.Mensajes;
+            }
+        }
+
+        static readonly List<string> Log = new List<string>();
+
+        /// <summary>Generar's selection: both files; its log is closed; anything else cancelled.</summary>
+        static void Aceptar(Form f)
+        {
+            if (f is GeneradorPO.Vista.frmGenerar)
+            {
+                ((CheckBox)Campo(f, "chkPadron")).Checked = true;
+                ((CheckBox)Campo(f, "chkOrdenes")).Checked = true;
+                Boton(f, "btnAceptar");
+            }
+            else if (f is frmLog) { Log.AddRange(((ListBox)Campo(f, "listBox1")).Items.Cast<object>().Select(i => i.ToString())); f.Close(); }
+            else f.DialogResult = DialogResult.Cancel;
+        }
+
+        static Action<Form> Archivo(string ruta)
+        {
+            return f =>
+            {
+                if (f.GetType().Name != "DialogForm") { f.DialogResult = DialogResult.Cancel; return; }
+                ((ComboBox)Campo(Campo(f, "owner"), "fileNameComboBox")).Text = ruta;
+                ((Button)Campo(Campo(f, "owner"), "openSaveButton")).PerformClick();
+            };
+        }
+
+        [Fact]
+        public void AgregarConvenioCopiaMiConvenioConElPrefijoP()
+        {
+            string dir = Convenio();
+            EnVentana(w => Menu(w, "agregarToolStripMenuItem"), f =>
+            {
+                if (!(f is frmAgregarConvenio)) { f.DialogResult = DialogResult.Cancel; return; }
+                Textos(f, "txtNombre", "Otro", "txtAdherente", "55");
+                Llamar(f, "textBox1_Validating", null, new System.ComponentModel.CancelEventArgs());
+                Llamar(f, "textBox4_Validating", null, new System.ComponentModel.CancelEventArgs());
+                Boton(f, "btnAgregar");
+            });
+            Assert.Contains("p Otro", Parametro.getConvenios());
+            Assert.True(File.Exists(dir + "/cfg/p Otro.xml"));
+        }
+
+        [Fact]
+        public void EliminarConvenioLoQuitaDeLaLista()
+        {
+            string dir = Convenio();
+            Parametro.addConvenio("p Otro");
+            File.Copy(dir + "/cfg/MiConvenio.xml", dir + "/cfg/p Otro.xml");
+            using (var d = new Dialogos())
+            using (var f = new GeneradorPO.Vista.frmSeleccionarConvenio())
+            {
+                f.Show();
+                var cmb = (ComboBox)Campo(f, "cmbConvenio");
+                cmb.SelectedIndex = cmb.Items.Cast<object>().ToList().FindIndex(i => i.ToString().StartsWith("p Otro"));
+                Boton(f, "btnEliminar");
+            }
+            Assert.Equal(new[] { "p Acme" }, Parametro.getConvenios());
+        }
+
+        [Fact]
+        public void ParametrosGuardaCarpetasYSecuencias()
+        {
+            string dir = Convenio();
+            string nueva = Directory.CreateDirectory(dir + "/Ordenes").FullName;
+            EnVentana(w => Menu(w, "parámetrosToolStripMenuItem1"), f =>
+            {
+                Textos(f, "txtSalidaPO", nueva, "txtSecDiariaPA", "007");
+                Boton(f, "btnAceptar");
+            });
+            Assert.Equal(nueva, Parametro.getDirectorioDeSalidaPO());
+            Assert.Equal("007", Parametro.getSecuenciaDiariaPA());
+            Assert.Equal(dir + "/PC", Parametro.getDirectorioDeSalidaPC());
+        }
+
+        [Fact]
+        public void ComprobantesAgregaConLaReferenciaDeLaOrden()
+        {
+            Convenio();
+            EnVentana(w =>
+            {
+                DataSet ds = Datos(w);
+                Llenar(w);
+                using (var c = new frmComprobantes(ds, "REF1", "1001", ""))
+                {
+                    c.Show();
+                    Assert.Equal(2, ((BindingSource)Campo(c, "bindingSourceComprobantes")).Count);
+                    Boton(c, "btnAgregar");
+                }
+                DataRow nuevo = ds.Tables[1].Rows[2];
+                Assert.Equal(new object[] { "REF1", "1001", Parametro.getSucursal() }, new[] { nuevo["ReferenciaOrdenPago"], nuevo["NroBeneficiario"], nuevo["Sucursal"] });
+            });
+        }
+
+        [Fact]
+        public void GuardarComoNuevoYAbrirRecuperanLasTablas()
+        {
+            string lote = Convenio() + @"\Archivos Guardados\lote.xml";
+            EnVentana(w =>
+            {
+                Llenar(w);
+                Menu(w, "guardarComoToolStripMenuItem");
+                Assert.True(File.Exists(lote));
+                Menu(w, "nuevoToolStripMenuItem");
+                Assert.Equal(0, Datos(w).Tables[0].Rows.Count);
+                Menu(w, "abrirToolStripMenuItem");
+                Assert.Equal("JUAN PEREZ", Datos(w).Tables[0].Rows[0]["NombreBeneficiario"]);
+                Assert.Equal(2, Datos(w).Tables[1].Rows.Count);
+                Assert.Equal("ANA GOMEZ", Datos(w).Tables[3].Rows[0]["NbreApe1erAutoriz"]);
+            }, Archivo(lote));
+        }
+
+        [Fact]
+        public void GuardarPadronEscribeSoloLosBeneficiarios()
+        {
+            string pb = Convenio() + @"\Archivos Guardados\padron.xml";
+            EnVentana(w => { Llenar(w); Menu(w, "guardarToolStripMenuItem1"); }, Archivo(pb));
+            string xml = File.ReadAllText(pb);
+            Assert.Contains("JUAN PEREZ", xml);
+            Assert.DoesNotContain("REF1", xml);
+            Assert.Equal(pb, Parametro.getArchivoDeEntradaPB());
+        }
+
+        [Fact]
+        public void ExportarAExcelEscribeLasCuatroTablas()
+        {
+            string xls = Convenio() + @"\Archivos Exportados\lote.xls";
+            EnVentana(w => { Llenar(w); Menu(w, "exportarAExcelToolStripMenuItem"); }, Archivo(xls));
+            string excel = File.ReadAllText(xls);
+            Assert.Equal(4, excel.Split(new[] { "<Worksheet " }, StringSplitOptions.None).Length - 1);
+            foreach (string dato in new[] { "JUAN PEREZ", "FACTURA 2", "ANA GOMEZ" }) Assert.Contains(dato, excel);
+        }
+
+        static string Generar()
+        {
+            Log.Clear();
+            var mensajes = EnVentana(w => { Llenar(w); Menu(w, "generarArchivoToolStripMenuItem"); });
+            return string.Join("\n", mensajes.Concat(Log));
+        }
+
+        static string[] Lineas(string carpeta) { return File.ReadAllLines(Directory.GetFiles(carpeta).Single()); }
+
+        [Fact]
+        public void GenerarEscribePAPOYPCEnSusCarpetas()
+        {
+            string dir = Convenio();
+            string log = Generar();
+            string[] po = Lineas(dir + "/PO"), pc = Lineas(dir + "/PC"), pa = Lineas(dir + "/PA");
+            Assert.True(po.Length == 3 && pc.Length == 8 && pa.Length == 5, log);
+            Assert.Equal("PO" + "Acme" + "0001234" + Parametro.getFechaActual() + "001.txt", Path.GetFileName(Directory.GetFiles(dir + "/PO").Single()));
+            Assert.Equal(new[] { 172, 77 }, new[] { po[0].Length, po[2].Length });
+            Assert.StartsWith("POREF1 ", po[1]);
+            Assert.Contains("002000000000123450ARS", po[1]);
+            Assert.StartsWith("FT0000000000000000000123450", po[2]);
+            Assert.StartsWith("H11001 ", pc[1]);
+            Assert.StartsWith("PC00002001FACTURA 2", pc[5]);
+            Assert.Contains(pa, l => l.Contains("ANA GOMEZ"));
+            Assert.Equal(77, pa.Last().Length);
+            Assert.Equal("                                        ", po[2].Substring(37, 40));
+        }
+
+        [Fact]
+        public void ConCheckSumCadaArchivoLoLlevaEnSuTotal()
+        {
+            string dir = Convenio();
+            Parametro.setCheckSum(true);
+            Parametro.setClaveCheckSum("1234");
+            string log = Generar();
+            foreach (string d in new[] { "PO", "PC", "PA" })
+                Assert.True(Lineas(dir + "/" + d).Last().Substring(37, 8).All(char.IsDigit), d + "\n" + log);
+        }
+
+        [Fact]
+        public void LaSecuenciaDelNombreEsLaDeLaCabecera()
+        {
+            string dir = Convenio();
+            Generar();
+            foreach (string f in Directory.GetFiles(dir + "/PO")) File.Delete(f);
+            Generar();
+            string po = Directory.GetFiles(dir + "/PO").Single();
+            Assert.EndsWith("002.txt", po);
+            Assert.Equal("002", File.ReadAllLines(po)[0].Substring(19, 3));
+        }
+
+        [Fact]
+        public void LosTotalesDeOrdenesCuentanYSuman()
+        {
+            Convenio();
+            EnVentana(w =>
+            {
+                Llenar(w);
+                DataRow o = Datos(w).Tables[0].NewRow();
+                o.ItemArray = Datos(w).Tables[0].Rows[0].ItemArray;
+                o["ReferenciaCliente"] = "REF2"; o["Importe"] = 10.25;
+                Datos(w).Tables[0].Rows.Add(o);
+                ((TabControl)Campo(w, "tabControl1")).SelectedIndex = 1;
+                Llamar(w, "timerRefresh_Tick", null, EventArgs.Empty);
+                Assert.Equal(new[] { "2", "1244,75" }, new[] { ((Label)Campo(w, "lblCantRegOrdenes")).Text, ((Label)Campo(w, "lblSuma")).Text });
+            });
+        }
+
+        [Fact]
+        public void ColumnasOpcionalesMuestraLaCuentaDeAdhesion()
+        {
+            Convenio();
+            Parametro.setDatosCtaAdhPO(false);
+            EnVentana(w =>
+            {
+                ((TabControl)Campo(w, "tabControl1")).SelectedIndex = 1;
+                Menu(w, "columnasOpcionalesToolStripMenuItem");
+                Assert.True(((DataGridView)Campo(w, "dataGridViewOrdenes")).Columns[34].Visible);
+            }, f => { ((CheckBox)Campo(f, "chkDatosCtaAdh")).Checked = true; Boton(f, "btnOK"); });
+            Assert.True(Parametro.getDatosCtaAdhPO());
+        }
+
+        [Fact]
+        public void SinComprobantesLaOrdenPierdeTodosLosSuyos()
+        {
+            Convenio();
+            EnVentana(w =>
+            {
+                Llenar(w);
+                Datos(w).Tables[0].Rows[0]["Comprobantes"] = "";
+                Llamar(w, "validarCeldaOrdenes", 0, 11);
+                Assert.DoesNotContain(Datos(w).Tables[1].Rows.Cast<DataRow>(), r => r.RowState != DataRowState.Deleted && r[2].ToString() == "REF1");
+            });
+        }
+
+        [Fact]
+        public void PegarUnaOrdenLeDaElCBUDelConvenioComoCBUAdherente()
+        {
+            Convenio();
+            Parametro.setDatosCtaAdhPO(true);
+            Parametro.setCBU("0110599520000001234567");
+            EnVentana(w =>
+            {
+                ((TabControl)Campo(w, "tabControl1")).SelectedIndex = 1;
+                var g = (DataGridView)Campo(w, "dataGridViewOrdenes");
+                for (int i = 0; i < 3 && !(g.CurrentCell != null && g.CurrentCell.ColumnIndex == 1 && g.CurrentCell.RowIndex == 0); i++)
+                {
+                    g.CurrentCell = g[1, 0];
+                    Esperar(100);
+                }
+                Clipboard.SetText("REF9\r\n");
+                Menu(w, "pegarToolStripMenuItem");
+                DataRow o = Datos(w).Tables[0].Rows.Cast<DataRow>().Single(r => r["ReferenciaCliente"].ToString() == "REF9");
+                Assert.Equal("0110599520000001234567", o["CBUAdherente"]);
+            });
+        }
+    
+        [Fact]
+        public void ElAutoguardadoSeRecuperaAlVolverAAbrir()
+        {
+            Convenio();
+            EnVentana(w =>
+            {
+                Llenar(w);
+                typeof(frmPrincipal).GetField("modificado", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(w, true);
+                Llamar(w, "timer1_Tick", null, EventArgs.Empty);
+            });
+            var mensajes = EnVentana(w => Assert.Equal("ANA GOMEZ", Datos(w).Tables[3].Rows.Cast<DataRow>().Single()["NbreApe1erAutoriz"]));
+            Assert.Contains("El sistema ha cargado un archivo autoguardado, antes de comenzar a trabajar debería guardar el archivo", mensajes);
+        }
+
+        [Fact]
+        public void AboutMuestraLaVersionDelPrograma()
+        {
+            Convenio();
+            string version = null;
+            EnVentana(w => Menu(w, "aboutToolStripMenuItem"), f => { version = ((Label)Campo(f, "lblVersion")).Text; Boton(f, "btnAceptar"); });
+            Assert.Equal("Versión " + typeof(frmPrincipal).Assembly.GetName().Version, version);
+        }
+    }
+}
