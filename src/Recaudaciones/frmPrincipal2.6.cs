@@ -573,17 +573,21 @@ namespace GeneradorPO.Recaudaciones
 
         /// <summary>
         /// Mono starts a combo cell's edit on the list's first item; .NET on the cell's value.
+        /// The item it starts on is kept in the combo's Tag.
         /// </summary>
         private void grilla_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
             ComboBox combo = e.Control as ComboBox;
             if (combo != null && combo.DataSource != null)
+            {
                 combo.SelectedValue = ((DataGridView)sender).CurrentCell.Value;
+                combo.Tag = combo.SelectedIndex;
+            }
         }
 
         /// <summary>
-        /// Mono commits the text a combo cell shows; .NET commits its selected value, and leaves
-        /// the cell as it was when nothing is selected.
+        /// Mono commits the text a combo cell shows, even when no other item was chosen; .NET
+        /// commits the chosen item's value, and leaves the cell as it is otherwise.
         /// </summary>
         private void tabla_ColumnChanging(object sender, DataColumnChangeEventArgs e)
         {
@@ -592,8 +596,8 @@ namespace GeneradorPO.Recaudaciones
                 ComboBox combo = grilla.EditingControl as ComboBox;
                 if (combo != null && combo.DataSource != null && grilla.IsCurrentCellInEditMode
                     && grilla.CurrentRow.DataBoundItem is DataRowView && ((DataRowView)grilla.CurrentRow.DataBoundItem).Row == e.Row
-                    && grilla.CurrentCell.OwningColumn.DataPropertyName == e.Column.ColumnName)
-                    e.ProposedValue = combo.SelectedIndex < 0 ? e.Row[e.Column] : combo.SelectedValue;
+                    && grilla.CurrentCell.OwningColumn.DataPropertyName == e.Column.ColumnName && Equals(e.ProposedValue, combo.Text))
+                    e.ProposedValue = Equals(combo.Tag, combo.SelectedIndex) ? e.Row[e.Column] : combo.SelectedValue;
             }
         }
 
