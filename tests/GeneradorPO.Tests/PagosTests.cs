@@ -8,90 +8,13 @@ using System.Windows.Forms;
 using GeneradorPO.Recaudaciones;
 using GeneradorPO.Utils;
 using Xunit;
+using static GeneradorPO.Tests.Ventanas;
 
 namespace GeneradorPO.Tests
 {
     public class PagosTests
     {
-        /// <summary>
-        /// Answers the modal windows a job opens, from a timer that ticks inside their modal loops
-        /// (as in RecaudacionesTests): a message box gets OK / Yes and its text is kept; any other
-        /// modal window is handed once to the test's answer.
-        /// </summary>
-        sealed class Dialogos : IDisposable
-        {
-            readonly Timer timer = new Timer { Interval = 50 };
-            readonly Dictionary<Form, DateTime> vistos = new Dictionary<Form, DateTime>();
-            public readonly List<string> Mensajes = new List<string>();
-            Exception error;
-
-            public Dialogos(Action<Form> responder = null)
-            {
-                timer.Tick += (s, e) =>
-                {
-                    Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal);
-                    if (f == null || vistos.ContainsKey(f) && DateTime.Now - vistos[f] < TimeSpan.FromSeconds(3)) return;
-                    if (vistos.ContainsKey(f)) error = error ?? new Exception(f.GetType().Name + " quedó abierta");
-                    bool respondida = vistos.ContainsKey(f);
-                    vistos[f] = DateTime.Now;
-                    if (respondida) f.DialogResult = DialogResult.Cancel;
-                    else if (f.GetType().Name == "MessageBoxForm")
-                    {
-                        Mensajes.Add((string)Campo(f, "msgbox_text"));
-                        MessageBoxButtons b = (MessageBoxButtons)Campo(f, "msgbox_buttons");
-                        f.DialogResult = b == MessageBoxButtons.YesNo || b == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
-                    }
-                    else
-                        f.BeginInvoke(new Action(() =>
-                        {
-                            try { (responder ?? Aceptar)(f); }
-                            catch (Exception ex) { error = error ?? ex; f.DialogResult = DialogResult.Cancel; }
-                        }));
-                };
-                timer.Start();
-            }
-
-            public void Dispose()
-            {
-                timer.Dispose();
-                if (error != null) throw new Exception("Falló la respuesta a un diálogo", error);
-            }
-        }
-
-        static object Campo(object x, string nombre)
-        {
-            for (Type t = x.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (f != null) return f.GetValue(x);
-            }
-            throw new MissingFieldException(x.GetType().Name, nombre);
-        }
-
-        static object Llamar(object x, string metodo, params object[] args)
-        {
-            return x.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(x, args);
-        }
-
-        static void Menu(Form f, string item) { ((ToolStripMenuItem)Campo(f, item)).PerformClick(); }
-        static void Boton(Form f, string nombre) { ((Button)Campo(f, nombre)).PerformClick(); }
         static DataSet Datos(Form w) { return (DataSet)Campo(w, "dataSetPrincipal"); }
-        static void Textos(Form f, params string[] pares)
-        {
-            for (int i = 0; i < pares.Length; i += 2) ((TextBox)Campo(f, pares[i])).Text = pares[i + 1];
-        }
-
-        static void Esperar(int ms = 300)
-        {
-            for (int i = 0; i < ms / 50; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
-        }
-
-        static DateTime Habil()
-        {
-            DateTime d = DateTime.Today.AddDays(7);
-            while (d.DayOfWeek == DayOfWeek.Saturday || d.DayOfWeek == DayOfWeek.Sunday) d = d.AddDays(1);
-            return d;
-        }
 
         /// <summary>A fresh install with the Pagos agreement "p Acme" current, as InicioTests sets it up.</summary>
         static string Convenio()
@@ -139,7 +62,7 @@ namespace GeneradorPO.Tests
 
         static List<string> EnVentana(Action<frmPrincipal> trabajo, Action<Form> responder = null)
         {
-            using (var d = new Dialogos(responder))
+            using (var d = new Dialogos(responder ?? Aceptar))
             using (var w = new frmPrincipal())
             {
                 w.Show();
@@ -165,16 +88,6 @@ namespace GeneradorPO.Tests
             else f.DialogResult = DialogResult.Cancel;
         }
 
-        static Action<Form> Archivo(string ruta)
-        {
-            return f =>
-            {
-                if (f.GetType().Name != "DialogForm") { f.DialogResult = DialogResult.Cancel; return; }
-                ((ComboBox)Campo(Campo(f, "owner"), "fileNameComboBox")).Text = ruta;
-                ((Button)Campo(Campo(f, "owner"), "openSaveButton")).PerformClick();
-            };
-        }
-
         [Fact]
         public void AgregarConvenioCopiaMiConvenioConElPrefijoP()
         {
@@ -197,7 +110,7 @@ namespace GeneradorPO.Tests
             string dir = Convenio();
             Parametro.addConvenio("p Otro");
             File.Copy(dir + "/cfg/MiConvenio.xml", dir + "/cfg/p Otro.xml");
-            using (var d = new Dialogos())
+            using (var d = new Dialogos(Aceptar))
             using (var f = new GeneradorPO.Vista.frmSeleccionarConvenio())
             {
                 f.Show();

@@ -8,101 +8,18 @@ using System.Windows.Forms;
 using GeneradorPO.Recaudaciones;
 using GeneradorPO.Utils;
 using Xunit;
+using static GeneradorPO.Tests.Ventanas;
 
 namespace GeneradorPO.Tests
 {
     public class RecaudacionesTests
     {
-        /// <summary>
-        /// Answers the modal windows a job opens, from a timer that ticks inside their modal loops:
-        /// a message box gets OK (Yes when it asks yes or no) and its text is kept; any other modal
-        /// window is handed once to the test's answer, by default Aceptar. A window still on top
-        /// seconds after its answer would block the test, so it is cancelled and the test fails.
-        /// </summary>
-        sealed class Dialogos : IDisposable
-        {
-            readonly Timer timer = new Timer { Interval = 50 };
-            readonly Dictionary<Form, DateTime> vistos = new Dictionary<Form, DateTime>();
-            public readonly List<string> Mensajes = new List<string>();
-            Exception error;
-
-            public Dialogos(Action<Form> responder = null)
-            {
-                timer.Tick += (s, e) =>
-                {
-                    Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal);
-                    if (f == null || vistos.ContainsKey(f) && DateTime.Now - vistos[f] < TimeSpan.FromSeconds(3)) return;
-                    if (vistos.ContainsKey(f)) error = error ?? new Exception(f.GetType().Name + " quedó abierta");
-                    bool respondida = vistos.ContainsKey(f);
-                    vistos[f] = DateTime.Now;
-                    if (respondida) f.DialogResult = DialogResult.Cancel;
-                    else if (f.GetType().Name == "MessageBoxForm")
-                    {
-                        Mensajes.Add((string)Campo(f, "msgbox_text"));
-                        MessageBoxButtons b = (MessageBoxButtons)Campo(f, "msgbox_buttons");
-                        f.DialogResult = b == MessageBoxButtons.YesNo || b == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
-                    }
-                    else
-                        // Posted, so this tick returns and the timer keeps ticking inside any
-                        // window the answer opens.
-                        f.BeginInvoke(new Action(() =>
-                        {
-                            try { (responder ?? Aceptar)(f); }
-                            catch (Exception ex) { error = error ?? ex; f.DialogResult = DialogResult.Cancel; }
-                        }));
-                };
-                timer.Start();
-            }
-
-            public void Dispose()
-            {
-                timer.Dispose();
-                if (error != null) throw new Exception("Falló la respuesta a un diálogo", error);
-            }
-        }
-
-        static object Campo(object x, string nombre)
-        {
-            for (Type t = x.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (f != null) return f.GetValue(x);
-            }
-            throw new MissingFieldException(x.GetType().Name, nombre);
-        }
-
-        static object Llamar(object x, string metodo, params object[] args)
-        {
-            return x.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(x, args);
-        }
-
-        static void Menu(Form f, string item) { ((ToolStripMenuItem)Campo(f, item)).PerformClick(); }
-        static void Boton(Form f, string nombre) { ((Button)Campo(f, nombre)).PerformClick(); }
         static DataSet Datos(Form w) { return (DataSet)Campo(w, "dataSetR"); }
         static void Pestaña(Form w, int i) { ((TabControl)Campo(w, "tabControl1")).SelectedIndex = i; }
         static string Etiqueta(Form w, string nombre) { return ((Label)Campo(w, nombre)).Text; }
 
-        static void Esperar(int ms = 300)
-        {
-            for (int i = 0; i < ms / 50; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
-        }
-
-        /// <summary>Fills text boxes given as name, value, name, value...</summary>
-        static void Textos(Form f, params string[] pares)
-        {
-            for (int i = 0; i < pares.Length; i += 2) ((TextBox)Campo(f, pares[i])).Text = pares[i + 1];
-        }
-
         /// <summary>Edits made straight in the tables leave the window's flag as typing sets it.</summary>
         static void Modificado(Form w) { typeof(frmPrincipalR).GetField("modificado", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(w, true); }
-
-        /// <summary>A weekday at least a week ahead, which every date rule of the three files accepts.</summary>
-        static DateTime Habil()
-        {
-            DateTime d = DateTime.Today.AddDays(7);
-            while (d.DayOfWeek == DayOfWeek.Saturday || d.DayOfWeek == DayOfWeek.Sunday) d = d.AddDays(1);
-            return d;
-        }
 
         static string Instalar()
         {
@@ -147,7 +64,7 @@ namespace GeneradorPO.Tests
         /// <summary>Runs a job in a new window with its dialogs answered; returns the messages shown.</summary>
         static List<string> EnVentana(Action<frmPrincipalR> trabajo, Action<Form> responder = null)
         {
-            using (var d = new Dialogos(responder))
+            using (var d = new Dialogos(responder ?? Aceptar))
             using (var w = new frmPrincipalR())
             {
                 w.Show();
@@ -163,17 +80,6 @@ namespace GeneradorPO.Tests
             if (f is frmGenerarR) Boton(f, "btnAceptar");
             else if (f is frmLogR) f.Close();
             else f.DialogResult = DialogResult.Cancel;
-        }
-
-        /// <summary>An answer that enters the path in a file dialog and clicks Open / Save, cancelling anything else.</summary>
-        static Action<Form> Archivo(string ruta)
-        {
-            return f =>
-            {
-                if (f.GetType().Name != "DialogForm") { f.DialogResult = DialogResult.Cancel; return; }
-                ((ComboBox)Campo(Campo(f, "owner"), "fileNameComboBox")).Text = ruta;
-                ((Button)Campo(Campo(f, "owner"), "openSaveButton")).PerformClick();
-            };
         }
 
         /// <summary>
@@ -239,7 +145,7 @@ namespace GeneradorPO.Tests
             string dir = Convenio();
             Parametro.addConvenioR("r Otro");
             File.Copy(dir + "/cfg/MiConvenioR.xml", dir + "/cfg/r Otro.xml");
-            using (var d = new Dialogos())
+            using (var d = new Dialogos(Aceptar))
             using (var f = new frmSeleccionarConvenioR())
             {
                 f.Show();
