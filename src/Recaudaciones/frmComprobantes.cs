@@ -42,8 +42,7 @@ namespace GeneradorPO.Recaudaciones
             this.dataSetPrincipal = dataSetPrincipal;
             this.referencia = referencia;
             this.nroBenef = nroBenef;
-            // An order without a branch takes the agreement's branch.
-            this.sucursal = sucursal.Equals("") ? Parametro.getSucursal() : sucursal;
+            this.sucursal = sucursal;
             this.Text = "Comprobantes adjuntos de la orden " + referencia;
             this.bindingSourceComprobantes.DataSource = dataSetPrincipal.Tables[1];
             this.bindingSourceComprobantes.Filter = "ReferenciaOrdenPago = '" + referencia.Replace("'", "''") + "'";

@@ -3207,6 +3207,8 @@ namespace GeneradorPO.Recaudaciones
       (this.bindingSourceAutorizados)).EndInit();
       ((global::System.ComponentModel.ISupportInitialize)
       (this.bindingSourcePadronOrdenado)).EndInit();
+      // Mono sorts a binding source only once it is initialized.
+      this.bindingSourcePadronOrdenado.Sort = "NombreBeneficiario";
       this.ResumeLayout(false);
       this.PerformLayout();
 

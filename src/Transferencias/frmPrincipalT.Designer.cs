@@ -43,7 +43,6 @@ namespace GeneradorPO.Transferencias
             this.empresasToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.agregarToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.seleccionarConvenioToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.cuentasToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.opcionesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.parámetrosToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.seleccionarOperatoriaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -204,7 +203,6 @@ namespace GeneradorPO.Transferencias
             this.archivoToolStripMenuItem,
             this.editarToolStripMenuItem,
             this.empresasToolStripMenuItem,
-            this.cuentasToolStripMenuItem,
             this.opcionesToolStripMenuItem});
             this.menuStrip1.Name = "menuStrip1";
             this.archivoToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -252,8 +250,6 @@ namespace GeneradorPO.Transferencias
             this.agregarToolStripMenuItem.Click += new System.EventHandler(this.agregarToolStripMenuItem_Click);
             this.seleccionarConvenioToolStripMenuItem.Text = "Seleccionar / eliminar empresa";
             this.seleccionarConvenioToolStripMenuItem.Click += new System.EventHandler(this.seleccionarConvenioToolStripMenuItem_Click);
-            this.cuentasToolStripMenuItem.Text = "Cuentas";
-            this.cuentasToolStripMenuItem.Click += new System.EventHandler(this.button1_Click);
             this.opcionesToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.parámetrosToolStripMenuItem1,
             this.seleccionarOperatoriaToolStripMenuItem});
@@ -513,7 +509,6 @@ namespace GeneradorPO.Transferencias
         private System.Windows.Forms.ToolStripMenuItem empresasToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem agregarToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem seleccionarConvenioToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem cuentasToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem opcionesToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem parámetrosToolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem seleccionarOperatoriaToolStripMenuItem;

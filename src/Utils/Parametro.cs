@@ -1459,10 +1459,10 @@ namespace GeneradorPO.Utils
         }
 
         /// <summary>
-        /// Same rules as eliminarConvenio, on the named list. The selection dialogs pass the name as
-        /// they show it, without its letter, so an entry matches by its full name or by the name
-        /// without the letter. Every matching entry is removed, or blanked when it is the only one,
-        /// and its file under cfg is deleted.
+        /// Removes an agreement from the named list. The selection dialogs pass the name as they
+        /// show it, without its letter, so an entry matches by its full name or by the name
+        /// without the letter. The list is walked from its end and every matching entry is
+        /// removed, or blanked when it is the only one left, and its file under cfg is deleted.
         /// </summary>
         private static void eliminarDeLista(String lista, String letra, String convenio)
         {

@@ -19,7 +19,6 @@ namespace GeneradorPO.Vista
 		private System.Windows.Forms.DataGridView dataGridViewPadrones;
 		private System.Windows.Forms.DataGridView dataGridViewOrdenes;
 		private System.Windows.Forms.DataGridView dataGridViewComprobantes;
-		private System.Windows.Forms.DataGridView dataGridViewAutorizados;
 		private System.Data.DataSet dataSetPrincipal;
 		private double suma;
 		
@@ -48,7 +47,6 @@ namespace GeneradorPO.Vista
 
 			this.dataGridViewPadrones = dataGridViewPadrones;
 			this.dataGridViewOrdenes = dataGridViewOrdenes;
-			this.dataGridViewAutorizados = dataGridViewAutorizados;
 			this.dataSetPrincipal = dataSetPrincipal;
 			this.suma = suma;
 

@@ -151,7 +151,7 @@ namespace GeneradorPO.Tests
                     Boton(c, "btnAgregar");
                 }
                 DataRow nuevo = ds.Tables[1].Rows[2];
-                Assert.Equal(new object[] { "REF1", "1001", Parametro.getSucursal() }, new[] { nuevo["ReferenciaOrdenPago"], nuevo["NroBeneficiario"], nuevo["Sucursal"] });
+                Assert.Equal(new object[] { "REF1", "1001" }, new[] { nuevo["ReferenciaOrdenPago"], nuevo["NroBeneficiario"] });
             });
         }
 

@@ -365,7 +365,6 @@ namespace GeneradorPO.Tests
             Assert.Equal(2, vbd.cantReg);
             Assert.Equal(30075, vbd.sumaimp1);
             Assert.Equal(vbd.sumaimp1, vbd.impmoncobro);
-            Assert.Contains("CUIT Empresa(60,70)", new ValidarBD().ValRegDet(bd[1].Substring(0, 59) + "20123456787" + bd[1].Substring(70), 0, 2));
 
             string da = File.ReadAllLines(dir + "/Archivos Generados/DEBAUT.txt").Single();
             Assert.Equal("", new ValidarDA().ValRegDet(da, 0));

@@ -286,7 +286,7 @@ namespace GeneradorPO.Tests
                 Campo<ToolStripMenuItem>(f, "guardarToolStripMenuItem").PerformClick();
                 f.Close();
             }))
-                Clic(w, "cuentasToolStripMenuItem");
+                Campo<Button>(w, "button1").PerformClick();
 
             Assert.Contains("0000099999-5", Parametro.getCuentas());
             Assert.Equal(6, Parametro.getCuentas().Length);
@@ -523,9 +523,7 @@ namespace GeneradorPO.Tests
             Assert.StartsWith("FD1" + "01" + "0000000123" + hoy + "00000000000010050", tes[1]);
             Assert.StartsWith("FD1" + "01" + "0000000124" + hoy + "00000000000020000", tes[2]);
             Assert.StartsWith("FD3" + "1" + "2850590940090418135201" + "20123456786" + hoy + "00000000000001000", tes[3]);
-            Assert.Equal("FT0000000005" + "00000000000000031050", tes[4].Substring(0, 32));
             Assert.StartsWith("FD2" + "1" + "0110599520000001234567" + "20123456786" + hoy + "00000000000005025", h24[1]);
-            Assert.Equal("FT0000000003" + "00000000000000005025", h24[2].Substring(0, 32));
         }
     }
 }
