@@ -44,17 +44,9 @@ namespace GeneradorPO.Recaudaciones
 			dataGridViewAutorizados.BindingContext = BindingContext;
 			if (Type.GetType("Mono.Runtime") != null)
 			{
-				foreach (DataGridView grilla in new DataGridView[] { dataGridViewPadrones, dataGridViewOrdenes, dataGridViewAutorizados })
-				{
-					grilla.CellEnter += grilla_CellEnter;
-					grilla.CellBeginEdit += grilla_CellBeginEdit;
-					grilla.RowLeave += grilla_PostergarRestricciones;
-					grilla.DataError += (s, e) => { if ((e.Context & DataGridViewDataErrorContexts.Commit) != 0) grilla_PostergarRestricciones(s, e); };
-					grilla.CurrentCellChanged += grilla_CurrentCellChanged;
-					grilla.EditingControlShowing += grilla_EditingControlShowing;
-				}
-				foreach (DataTable tabla in dataSetPrincipal.Tables)
-					tabla.ColumnChanging += tabla_ColumnChanging;
+				new GrillaMono(dataGridViewPadrones, null, dataGridViewPadrones_UserAddedRow);
+				new GrillaMono(dataGridViewOrdenes, dataGridViewOrdenes_NewRowNeeded, dataGridViewOrdenes_UserAddedRow);
+				new GrillaMono(dataGridViewAutorizados, dataGridViewAutorizados_NewRowNeeded, dataGridViewAutorizados_UserAddedRow);
 			}
 		}
 

@@ -330,7 +330,7 @@ namespace GeneradorPO.Recaudaciones
             try
             {
                 // Copy errors, such as an empty selection, are swallowed.
-                DataObject dataObject = grid2Copy.GetClipboardContent();
+                DataObject dataObject = GrillaMono.Copiar(grid2Copy);
                 Clipboard.SetDataObject(dataObject);
             }
             catch (Exception) { }

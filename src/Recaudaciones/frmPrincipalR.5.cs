@@ -588,7 +588,7 @@ namespace GeneradorPO.Recaudaciones
             {
                 // GetClipboardContent returns null when nothing is selected. In that case the
                 // exception from SetDataObject is swallowed and the clipboard is left as it was.
-                DataObject dataObj = grid2Copy.GetClipboardContent();
+                DataObject dataObj = GrillaMono.Copiar(grid2Copy);
                 Clipboard.SetDataObject(dataObj);
             }
             catch (Exception)

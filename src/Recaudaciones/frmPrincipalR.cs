@@ -19,9 +19,9 @@ namespace GeneradorPO.Recaudaciones
 			InitializeComponent();
 			if (Type.GetType("Mono.Runtime") != null)
 			{
-				new FilaNuevaMono(dataGridViewRecaudaciones, dataGridViewRecaudaciones_DefaultValuesNeeded, dataGridViewRecaudaciones_UserAddedRow);
-				new FilaNuevaMono(dataGridViewDebAutomaticos, dataGridViewDebAutomaticos_DefaultValuesNeeded, dataGridViewDebAutomaticos_UserAddedRow);
-				new FilaNuevaMono(dataGridViewPagDirectos, dataGridViewPagDirectos_DefaultValuesNeeded, dataGridViewPagDirectos_UserAddedRow);
+				new GrillaMono(dataGridViewRecaudaciones, dataGridViewRecaudaciones_DefaultValuesNeeded, dataGridViewRecaudaciones_UserAddedRow);
+				new GrillaMono(dataGridViewDebAutomaticos, dataGridViewDebAutomaticos_DefaultValuesNeeded, dataGridViewDebAutomaticos_UserAddedRow);
+				new GrillaMono(dataGridViewPagDirectos, dataGridViewPagDirectos_DefaultValuesNeeded, dataGridViewPagDirectos_UserAddedRow);
 			}
 		}
 

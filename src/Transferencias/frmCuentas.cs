@@ -107,12 +107,15 @@ namespace GeneradorPO.Transferencias
             // The grid is bound once the stored rows are loaded: under Mono, rows added to the table
             // of a bound grid that only holds its new-row line leave the grid out of step with it.
             dataGridViewCuentas.DataSource = bindingSourceCuentas;
+            if (Type.GetType("Mono.Runtime") != null)
+                new GrillaMono(dataGridViewCuentas, null, null);
 
             if (Import)
             {
 
 
-                // An account number that is already there is not added again.
+                // The Cuentas table has a primary key on Cuenta. Adding an account number that is
+                // already there would throw a ConstraintException, so a duplicate is not added.
                 if (!cuentaexiste())
                 {
                     DataRow row = dataSetTCuentas.Tables["Cuentas"].NewRow();
@@ -211,11 +214,9 @@ namespace GeneradorPO.Transferencias
                 // back. Rows hidden by the current type filter are saved as well, because the loop
                 // reads the DataTable and not the grid.
                 Parametro.eliminarCuentas();
-                // Ending the edit and the row in progress makes the typed value reach the table
-                // before the rows are copied. Under Mono, moving the current cell to the new-row
-                // line instead adds a blank row, which would be stored as "-1".
-                dataGridViewCuentas.EndEdit();
-                bindingSourceCuentas.EndEdit();
+                // Moving the current cell to the grid's last row ends any edit in progress, so the
+                // typed value reaches the table before the rows are copied.
+                dataGridViewCuentas.CurrentCell = dataGridViewCuentas[dataGridViewCuentas.CurrentCell.ColumnIndex, dataGridViewCuentas.Rows.Count-1];
 
                 for (int i = 0; i < dataSetTCuentas.Tables["Cuentas"].Rows.Count; i++)
                     Parametro.addCuentas(System.Convert.ToString(dataSetTCuentas.Tables["Cuentas"].Rows[i][0].ToString() + "-" + dataSetTCuentas.Tables["Cuentas"].Rows[i][1].ToString()));
@@ -494,10 +495,16 @@ namespace GeneradorPO.Transferencias
             this.Cuentas.Columns.AddRange(new System.Data.DataColumn[] {
             this.dataColumn2,
             this.dataColumn4});
+            this.Cuentas.Constraints.AddRange(new System.Data.Constraint[] {
+            new System.Data.UniqueConstraint("Constraint1", new string[] {
+                        "Cuenta"}, true)});
+            this.Cuentas.PrimaryKey = new System.Data.DataColumn[] {
+        this.dataColumn2};
             this.Cuentas.TableName = "Cuentas";
             // 
             // dataColumn2
             // 
+            this.dataColumn2.AllowDBNull = false;
             this.dataColumn2.ColumnName = "Cuenta";
             // 
             // dataColumn4

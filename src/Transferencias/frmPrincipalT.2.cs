@@ -186,7 +186,7 @@ namespace GeneradorPO.Transferencias
                 try
                 {
                     DataObject dataTransport;
-                    dataTransport = grid2Copy.GetClipboardContent();
+                    dataTransport = GrillaMono.Copiar(grid2Copy);
                     Clipboard.SetDataObject(dataTransport);
 
                 }

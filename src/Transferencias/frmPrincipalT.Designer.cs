@@ -12,9 +12,9 @@ namespace GeneradorPO.Transferencias
             InitializeComponent();
             if (Type.GetType("Mono.Runtime") != null)
             {
-                new FilaNuevaMono(dataGridViewTransfInt, null, dataGridViewTransfInt_UserAddedRow);
-                new FilaNuevaMono(dataGridViewTransfExt, null, dataGridViewTransfExt_UserAddedRow);
-                new FilaNuevaMono(dataGridViewTransfExtInme, null, dataGridViewTransfExtInme_UserAddedRow);
+                new GrillaMono(dataGridViewTransfInt, null, dataGridViewTransfInt_UserAddedRow);
+                new GrillaMono(dataGridViewTransfExt, null, dataGridViewTransfExt_UserAddedRow);
+                new GrillaMono(dataGridViewTransfExtInme, null, dataGridViewTransfExtInme_UserAddedRow);
             }
         }
 

@@ -1,0 +1,272 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+
+namespace GeneradorPO.Utils
+{
+    /// <summary>
+    /// The one answer to where Mono's DataGridView differs from .NET's, attached to each bound grid
+    /// of the program only when it runs on Mono:
+    /// - Mono adds a row to the table as soon as the new row is entered, commits it after its first
+    ///   cell and shows every committed row twice. This adds the pending row itself once the new row
+    ///   is entered, shows the next new row when the pending one is first edited, and settles it
+    ///   when the current row changes, as .NET does: an untouched row is dropped.
+    /// - A combo cell starts its edit on the list's first item and commits the text it shows; here
+    ///   it starts on the cell's value and commits the chosen item's value, or nothing.
+    /// - An amount cell (currency format) commits its formatted text even unchanged, which Mono
+    ///   cannot parse back; its edit shows the amount as a plain number.
+    /// </summary>
+    class GrillaMono
+    {
+        private DataGridView grilla;
+        private BindingSource origen;
+        private DataSet datos;
+        private DataGridViewRowEventHandler valoresPorDefecto;
+        private DataGridViewRowEventHandler filaAgregada;
+        private DataRowView filaNueva = null;
+        private object[] valoresFilaNueva;
+        private bool resolviendoFilaNueva = false;
+        private bool sinAgregar = false;
+
+        /// <summary>
+        /// Mono never raises DefaultValuesNeeded or NewRowNeeded, nor UserAddedRow once the new row
+        /// adds nothing when entered, so the grid's handlers for them (either may be null) are
+        /// called here.
+        /// </summary>
+        public GrillaMono(DataGridView grilla, DataGridViewRowEventHandler valoresPorDefecto, DataGridViewRowEventHandler filaAgregada)
+        {
+            this.grilla = grilla;
+            origen = (BindingSource)grilla.DataSource;
+            DataTable tabla = ((DataView)origen.List).Table;
+            datos = tabla.DataSet;
+            this.valoresPorDefecto = valoresPorDefecto;
+            this.filaAgregada = filaAgregada;
+            grilla.CellEnter += grilla_CellEnter;
+            origen.ListChanged += (s, e) => permitirAgregar();
+            grilla.CellBeginEdit += grilla_CellBeginEdit;
+            grilla.RowLeave += grilla_Postergar;
+            grilla.DataError += (s, e) => { if ((e.Context & DataGridViewDataErrorContexts.Commit) != 0) grilla_Postergar(s, e); };
+            grilla.CurrentCellChanged += grilla_CurrentCellChanged;
+            grilla.CellValueChanged += (s, e) => { if (e.RowIndex >= 0 && grilla.Rows[e.RowIndex].DataBoundItem == filaNueva) tocarFilaNueva(); };
+            grilla.EditingControlShowing += grilla_EditingControlShowing;
+            tabla.ColumnChanging += tabla_ColumnChanging;
+        }
+
+        private void grilla_CellEnter(object sender, DataGridViewCellEventArgs e)
+        {
+            if (resolviendoFilaNueva || e.RowIndex != grilla.NewRowIndex)
+                return;
+            // Entering the new row adds nothing until the message is done.
+            bool avisa = origen.RaiseListChangedEvents;
+            origen.RaiseListChangedEvents = false;
+            origen.AllowNew = false;
+            origen.RaiseListChangedEvents = avisa;
+            sinAgregar = true;
+            grilla.BeginInvoke((MethodInvoker)delegate
+            {
+                permitirAgregar();
+                // As in .NET, the new row left current is a pending row, shown without another new row.
+                if (grilla.CurrentCell != null && grilla.CurrentCell.RowIndex == grilla.NewRowIndex)
+                    agregarFilaNueva(grilla.CurrentCell.ColumnIndex);
+            });
+        }
+
+        /// <summary>
+        /// The new row adds again once the message is done, or once the grid has followed a change
+        /// of its list (a filter or a load that entered the new row while the grid was rebuilt).
+        /// </summary>
+        private void permitirAgregar()
+        {
+            if (!sinAgregar)
+                return;
+            sinAgregar = false;
+            origen.ResetAllowNew();
+            if (grilla.Rows.Count == origen.Count)
+            {
+                grilla.AllowUserToAddRows = false;
+                grilla.AllowUserToAddRows = true;
+            }
+        }
+
+        private void grilla_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+        {
+            // Mono also starts an edit on Ctrl+C and Ctrl+V, which .NET leaves to the grid.
+            if ((Control.ModifierKeys & Keys.Control) == Keys.Control)
+                e.Cancel = true;
+            if (e.Cancel || resolviendoFilaNueva)
+                return;
+            if (e.RowIndex == origen.Count)
+            {
+                e.Cancel = true;
+                agregarFilaNueva(e.ColumnIndex);
+                tocarFilaNueva();
+                grilla.BeginEdit(true);
+            }
+            else if (grilla.Rows[e.RowIndex].DataBoundItem == filaNueva)
+                tocarFilaNueva();
+        }
+
+        private void agregarFilaNueva(int columna)
+        {
+            resolviendoFilaNueva = true;
+            grilla.AllowUserToAddRows = false;
+            filaNueva = (DataRowView)origen.AddNew();
+            grilla.CurrentCell = grilla[columna, origen.IndexOf(filaNueva)];
+            if (valoresPorDefecto != null)
+                valoresPorDefecto(grilla, new DataGridViewRowEventArgs(grilla.CurrentRow));
+            valoresFilaNueva = filaNueva.Row.ItemArray;
+            resolviendoFilaNueva = false;
+        }
+
+        /// <summary>
+        /// The first edit of the pending row brings the new row back, as .NET does.
+        /// </summary>
+        private void tocarFilaNueva()
+        {
+            if (filaNueva == null || resolviendoFilaNueva || grilla.AllowUserToAddRows)
+                return;
+            grilla.AllowUserToAddRows = true;
+            if (filaAgregada != null)
+                filaAgregada(grilla, new DataGridViewRowEventArgs(grilla.Rows[grilla.NewRowIndex]));
+        }
+
+        /// <summary>
+        /// Mono ends the pending row's edit when the current row moves and when a cell cannot be
+        /// committed; until the row is settled its table's constraints wait and its list does not
+        /// announce the row a second time.
+        /// </summary>
+        private void grilla_Postergar(object sender, EventArgs e)
+        {
+            if (filaNueva != null && !resolviendoFilaNueva)
+            {
+                origen.RaiseListChangedEvents = false;
+                datos.EnforceConstraints = false;
+            }
+        }
+
+        private void grilla_CurrentCellChanged(object sender, EventArgs e)
+        {
+            if (filaNueva == null || resolviendoFilaNueva)
+                return;
+            resolviendoFilaNueva = true;
+            if (grilla.CurrentRow == null || grilla.CurrentRow.DataBoundItem != filaNueva)
+                resolverFilaNueva();
+            else
+                try
+                {
+                    datos.EnforceConstraints = true;
+                    origen.RaiseListChangedEvents = true;
+                }
+                catch (ConstraintException)
+                {
+                    // Mono may have committed the row early, before its key was typed.
+                    foreach (DataRow conError in filaNueva.Row.Table.GetErrors())
+                        conError.ClearErrors();
+                }
+            resolviendoFilaNueva = false;
+        }
+
+        /// <summary>
+        /// An untouched pending row is dropped. A typed one stays in its table unless it breaks one
+        /// of the table's constraints; then it is dropped and the constraint's message is shown.
+        /// </summary>
+        private void resolverFilaNueva()
+        {
+            DataRowView fila = filaNueva;
+            filaNueva = null;
+            // A row its table has already dropped (Nuevo, Abrir) counts as untouched.
+            bool vacia = true;
+            if (fila.IsNew || fila.Row.RowState != DataRowState.Detached)
+                for (int i = 0; i < valoresFilaNueva.Length; i++)
+                    if (!Equals(fila.Row[i], valoresFilaNueva[i]))
+                        vacia = false;
+            string error = null;
+            origen.RaiseListChangedEvents = false;
+            datos.EnforceConstraints = false;
+            if (fila.IsNew && !vacia)
+                fila.EndEdit();
+            origen.RaiseListChangedEvents = true;
+            try
+            {
+                datos.EnforceConstraints = true;
+            }
+            catch (ConstraintException ex)
+            {
+                error = fila.Row.RowError.Equals("") ? ex.Message : fila.Row.RowError;
+                foreach (DataRow conError in fila.Row.Table.GetErrors())
+                    conError.ClearErrors();
+            }
+            if (vacia || error != null)
+            {
+                if (fila.IsNew)
+                    fila.CancelEdit();
+                else if (fila.Row.RowState != DataRowState.Detached)
+                    fila.Row.Table.Rows.Remove(fila.Row);
+                datos.EnforceConstraints = true;
+            }
+            grilla.AllowUserToAddRows = true;
+            if (error != null)
+                MessageBox.Show(error);
+        }
+
+        /// <summary>
+        /// A combo's edit starts on the cell's value, kept in the combo's Tag. An amount's edit
+        /// starts on the plain number.
+        /// </summary>
+        private void grilla_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            ComboBox combo = e.Control as ComboBox;
+            if (combo != null && combo.DataSource != null)
+            {
+                combo.SelectedValue = grilla.CurrentCell.Value;
+                combo.Tag = combo.SelectedIndex;
+            }
+            else if (e.CellStyle.Format.StartsWith("C") && grilla.CurrentCell.Value is IFormattable)
+                e.Control.Text = Convert.ToString(grilla.CurrentCell.Value);
+        }
+
+        /// <summary>
+        /// When the edited combo commits its text, its chosen item's value goes to the table
+        /// instead, or the cell keeps its value when no other item was chosen.
+        /// </summary>
+        private void tabla_ColumnChanging(object sender, DataColumnChangeEventArgs e)
+        {
+            ComboBox combo = grilla.EditingControl as ComboBox;
+            if (combo != null && combo.DataSource != null && grilla.IsCurrentCellInEditMode
+                && grilla.CurrentRow.DataBoundItem is DataRowView && ((DataRowView)grilla.CurrentRow.DataBoundItem).Row == e.Row
+                && grilla.CurrentCell.OwningColumn.DataPropertyName == e.Column.ColumnName && Equals(e.ProposedValue, combo.Text))
+                e.ProposedValue = Equals(combo.Tag, combo.SelectedIndex) ? e.Row[e.Column] : combo.SelectedValue;
+        }
+
+        /// <summary>
+        /// What Copiar puts on the clipboard: the grid's content as GetClipboardContent gives it,
+        /// but for Mono's hidden columns. Mono copies every column inside the selection, hidden
+        /// ones too, where .NET copies only the visible ones, so under Mono the text is made here:
+        /// the rows and visible columns from the first selected cell to the last, the cells not
+        /// selected empty, led by an empty row header when whole rows are selected.
+        /// </summary>
+        public static DataObject Copiar(DataGridView grilla)
+        {
+            DataGridViewCell[] celdas = grilla.SelectedCells.Cast<DataGridViewCell>().ToArray();
+            if (Type.GetType("Mono.Runtime") == null || celdas.Length == 0)
+                return grilla.GetClipboardContent();
+            int primera = celdas.Min(c => c.OwningColumn.DisplayIndex), ultima = celdas.Max(c => c.OwningColumn.DisplayIndex);
+            DataGridViewColumn[] columnas = grilla.Columns.Cast<DataGridViewColumn>()
+                .Where(c => c.Visible && c.DisplayIndex >= primera && c.DisplayIndex <= ultima).OrderBy(c => c.DisplayIndex).ToArray();
+            StringBuilder texto = new StringBuilder();
+            for (int fila = celdas.Min(c => c.RowIndex); fila <= celdas.Max(c => c.RowIndex); fila++)
+            {
+                if (texto.Length > 0)
+                    texto.Append("\r\n");
+                if (grilla.RowHeadersVisible && grilla.SelectedRows.Count > 0)
+                    texto.Append("\t");
+                texto.Append(string.Join("\t", columnas.Select(c => grilla[c.Index, fila].Selected ? Convert.ToString(grilla[c.Index, fila].FormattedValue) : "")));
+            }
+            DataObject contenido = new DataObject();
+            contenido.SetText(texto.ToString());
+            return contenido;
+        }
+    }
+}
