@@ -235,18 +235,25 @@ namespace GeneradorPO.Transferencias
         }
 
         /// <summary>
-        /// Stores the rows of the Cuentas table that are not stored yet. Unlike Guardar, the stored
-        /// list is not cleared first and the per-tab accounts are left as they are.
+        /// Stores for TES, TER, SCO and SOB the type of its current account, read from the stored
+        /// "NNNNNNNNNN-T" entries, so each generated header carries its own account's type. An
+        /// account that is not stored gets "00", as in obtenerTipoCta.
         /// </summary>
         public void guardarCuentas()
         {
-            Cuent = Parametro.getCuentas();
-            for (int i = 0; i < Cuentas.Rows.Count; i++)
-            {
-                string entrada = Cuentas.Rows[i][0].ToString() + "-" + Cuentas.Rows[i][1].ToString();
-                if (Array.IndexOf(Cuent, entrada) < 0)
-                    Parametro.addCuentas(entrada);
-            }
+            Parametro.setTipoCtaTES(tipoDe(Parametro.getCuentaTES()));
+            Parametro.setTipoCtaTER(tipoDe(Parametro.getCuentaTER()));
+            Parametro.setTipoCtaSCO(tipoDe(Parametro.getCuentaSCO()));
+            Parametro.setTipoCtaSOB(tipoDe(Parametro.getCuentaSOB()));
+        }
+
+        private string tipoDe(string cuenta)
+        {
+            string tipo = "00";
+            foreach (string c in Parametro.getCuentas())
+                if (c != null && c != "" && c.Substring(0, 10) == cuenta)
+                    tipo = c.Substring(11, 1);
+            return tipo;
         }
 
         private bool validCuentas()

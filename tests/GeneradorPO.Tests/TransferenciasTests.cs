@@ -276,9 +276,9 @@ namespace GeneradorPO.Tests
         }
 
         [Fact]
-        public void CuentasGuardaLasCuentasYLasOfreceEnLaVentana()
+        public void CuentasGuardaLasCuentasYLasCabecerasLlevanSuTipo()
         {
-            Empresas("Acme");
+            string dir = Empresas("Acme");
             frmPrincipalT w = Ventana();
             using (new Respondedor(f =>
             {
@@ -291,6 +291,16 @@ namespace GeneradorPO.Tests
             Assert.Contains("0000099999-5", Parametro.getCuentas());
             Assert.Equal(6, Parametro.getCuentas().Length);
             Assert.Contains("0000099999", Campo<DataSet>(w, "dataSetCombosT").Tables["Cuentas"].Rows.Cast<DataRow>().Select(r => r["numero"]));
+
+            // Saving left every tab on the first account, 0000012345 of type 1; one transfer per file.
+            DataSet ds = Campo<DataSet>(w, "dataSetT");
+            foreach (string tipoArch in new[] { "1", "2", "3" })
+                ds.Tables[0].Rows.Add("FD", "1", "1", "0000000123", DateTime.Today, 100.5, null, "01", "", null, "", null, tipoArch);
+            ds.Tables[1].Rows.Add("FD", "2", "2", "0110599520000001234567", 20123456786, DateTime.Today, 50.25, "", "", "", "01", "", null, "", null, "4");
+            using (new Respondedor(f => { if (f is frmGenerarT) Campo<Button>(f, "btnAceptar").PerformClick(); else if (f is frmLogT) f.Close(); }))
+                Clic(w, "generarArchivoToolStripMenuItem");
+            string[] cabeceras = Directory.GetFiles(dir + "/Archivos Generados").Select(a => File.ReadLines(a).First().Substring(13, 23)).OrderBy(c => c).ToArray();
+            Assert.Equal(new[] { "SUELDCOMAFI", "SUELDOTRBAN", "TERCEROS   ", "TESORERIA  " }.Select(c => c + "010000012345"), cabeceras);
             w.Dispose();
         }
 
