@@ -20,7 +20,6 @@ namespace GeneradorPO.Recaudaciones
         /// </summary>
         private bool salioBien = true;
         private bool modificar;
-        private DataSet dataSetR;
         private System.ComponentModel.IContainer components = null;
         private ErrorProvider errorProvider1;
         private GroupBox groupBox1;
@@ -52,7 +51,6 @@ namespace GeneradorPO.Recaudaciones
         {
             InitializeComponent();
             this.modificar = modificar;
-            this.dataSetR = dataSetR;
         }
 
         protected override void Dispose(bool disposing)

@@ -363,6 +363,7 @@ namespace GeneradorPO.Recaudaciones
 				{
 					try
 					{
+						dataSetR.Clear();
 						dataSetR.ReadXml(directorioInstalacion + "\\Archivos Guardados\\autosave.xml.bkp");
 						validarTodoDebAutomaticos();
 						validarTodoPagDirectos();
@@ -389,6 +390,7 @@ namespace GeneradorPO.Recaudaciones
 					// exists. Loaded data starts unmodified.
 					try
 					{
+						dataSetR.Clear();
 						dataSetR.ReadXml(Parametro.getArchivoDeEntradaPR());
 						modificado = false;
 					}

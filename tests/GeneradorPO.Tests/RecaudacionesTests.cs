@@ -98,11 +98,20 @@ namespace GeneradorPO.Tests
         }
 
         [Fact]
-        public void ElPrimerInicioPideAgregarYElegirUnConvenio()
+        public void ElPrimerInicioPideUnConvenioYModificarloNoDuplicaLasFilas()
         {
             string dir = Instalar();
             string titulo = null;
-            var mensajes = EnVentana(w => titulo = w.Text, f =>
+            var mensajes = EnVentana(w =>
+            {
+                titulo = w.Text;
+                // This session skips Nuevo when Load runs again after Modificar adherente.
+                Llenar(Datos(w));
+                Modificado(w);
+                Llamar(w, "timerAutoSave_Tick", null, EventArgs.Empty);
+                Menu(w, "modificarAdherenteToolStripMenuItem");
+                Assert.Equal(new[] { 1, 1, 1 }, Datos(w).Tables.Cast<DataTable>().Select(t => t.Rows.Count));
+            }, f =>
             {
                 if (f is frmSeleccionarConvenioR) { Boton(f, "btnAceptar"); return; }
                 Textos(f, "txtNombre", "Nuevo", "txtCUIT", "20123456786", "txtRazSoc", "NUEVA SA", "txtNroConvenio", "555", "txtAbrevConv", "NUE");
