@@ -3,6 +3,7 @@ namespace GeneradorPO;
 using System;
 using System.Windows.Forms;
 using GeneradorPO.Recaudaciones;
+using GeneradorPO.Utils;
 
 static class Program
 {
@@ -16,6 +17,8 @@ static class Program
         // created, so these calls come before Application.Run.
         Application.EnableVisualStyles();
         Application.SetCompatibleTextRenderingDefault(false);
+        if (Type.GetType("Mono.Runtime") != null)
+            GrillaMono.Cultura();
         Application.Run(new frmPrincipal());
     }    
 }

@@ -1,7 +1,9 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace GeneradorPO.Utils
@@ -44,7 +46,7 @@ namespace GeneradorPO.Utils
             this.valoresPorDefecto = valoresPorDefecto;
             this.filaAgregada = filaAgregada;
             grilla.CellEnter += grilla_CellEnter;
-            origen.ListChanged += (s, e) => permitirAgregar();
+            origen.ListChanged += origen_ListChanged;
             grilla.CellBeginEdit += grilla_CellBeginEdit;
             grilla.RowLeave += grilla_Postergar;
             grilla.DataError += (s, e) => { if ((e.Context & DataGridViewDataErrorContexts.Commit) != 0) grilla_Postergar(s, e); };
@@ -71,6 +73,21 @@ namespace GeneradorPO.Utils
                 if (grilla.CurrentCell != null && grilla.CurrentCell.RowIndex == grilla.NewRowIndex)
                     agregarFilaNueva(grilla.CurrentCell.ColumnIndex);
             });
+        }
+
+        /// <summary>
+        /// A row the program adds itself (pegar) while the pending row is open settles that row,
+        /// so that the new row comes back.
+        /// </summary>
+        private void origen_ListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
+        {
+            permitirAgregar();
+            if (e.ListChangedType != System.ComponentModel.ListChangedType.ItemAdded || filaNueva == null || resolviendoFilaNueva
+                || e.NewIndex < origen.Count && origen[e.NewIndex] == filaNueva)
+                return;
+            resolviendoFilaNueva = true;
+            resolverFilaNueva();
+            resolviendoFilaNueva = false;
         }
 
         /// <summary>
@@ -207,7 +224,7 @@ namespace GeneradorPO.Utils
                 datos.EnforceConstraints = true;
             }
             grilla.AllowUserToAddRows = true;
-            if (error != null)
+            if (!vacia && error != null)
                 MessageBox.Show(error);
         }
 
@@ -238,6 +255,17 @@ namespace GeneradorPO.Utils
                 && grilla.CurrentRow.DataBoundItem is DataRowView && ((DataRowView)grilla.CurrentRow.DataBoundItem).Row == e.Row
                 && grilla.CurrentCell.OwningColumn.DataPropertyName == e.Column.ColumnName && Equals(e.ProposedValue, combo.Text))
                 e.ProposedValue = Equals(combo.Tag, combo.SelectedIndex) ? e.Row[e.Column] : combo.SelectedValue;
+        }
+
+        /// <summary>
+        /// Mono's es-AR currency format is "$1.500,50"; the program reads amounts as .NET writes
+        /// them, "$ 1.500,50", so the program's culture takes that pattern at the start.
+        /// </summary>
+        public static void Cultura()
+        {
+            CultureInfo cultura = (CultureInfo)CultureInfo.CurrentCulture.Clone();
+            cultura.NumberFormat.CurrencyPositivePattern = 2;
+            Thread.CurrentThread.CurrentCulture = cultura;
         }
 
         /// <summary>

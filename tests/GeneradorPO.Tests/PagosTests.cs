@@ -311,6 +311,47 @@ namespace GeneradorPO.Tests
             });
         }
     
+        /// <summary>Leaves the grid's first row for the new row and comes back, as a user does.</summary>
+        static void Salir(DataGridView g)
+        {
+            g.CurrentCell = g[5, 1];
+            Esperar(100);
+            g.CurrentCell = g[5, 0];
+            Esperar(100);
+        }
+
+        [Fact]
+        public void LasGrillasTomanCadaFilaTecleadaUnaVezYUnImporteSinCambiosNoDaError()
+        {
+            Convenio();
+            var mensajes = EnVentana(w =>
+            {
+                ((TabControl)Campo(w, "tabControl1")).SelectedIndex = 0;
+                var padron = (DataGridView)Campo(w, "dataGridViewPadrones");
+                Teclear(padron, 0, "NroDocumentoBeneficiario", "20123456786");
+                Teclear(padron, 0, "NombreBeneficiario", "JUAN PEREZ");
+                Teclear(padron, 0, "DomicilioBeneficiario", "CALLE 1");
+                // The new row entered and left untouched adds nothing.
+                Salir(padron);
+                Assert.Equal("JUAN PEREZ", Datos(w).Tables[2].Rows.Cast<DataRow>().Single()["NombreBeneficiario"]);
+                Assert.Equal(2, padron.Rows.Count);
+
+                ((TabControl)Campo(w, "tabControl1")).SelectedIndex = 1;
+                var ordenes = (DataGridView)Campo(w, "dataGridViewOrdenes");
+                Teclear(ordenes, 0, "ReferenciaCliente", "REF1");
+                Teclear(ordenes, 0, "Importe", "1500,5");
+                Teclear(ordenes, 0, "MotivoPago", "HONORARIOS");
+                Salir(ordenes);
+                ordenes.CurrentCell = ordenes[5, 0];
+                Esperar(100);
+                ordenes.BeginEdit(true);
+                ordenes.CurrentCell = ordenes[2, 0];
+                Esperar(100);
+                Assert.Equal(1500.5, Datos(w).Tables[0].Rows.Cast<DataRow>().Single()["Importe"]);
+            });
+            Assert.Empty(mensajes);
+        }
+
         [Fact]
         public void ElAutoguardadoSeRecuperaAlVolverAAbrir()
         {

@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using GeneradorPO.Recaudaciones;
 using GeneradorPO.Utils;
@@ -265,6 +267,40 @@ namespace GeneradorPO.Tests
                 Assert.Equal("CUOTA", fila("0000134567")["conceptdeb"]);
             });
             Assert.Empty(mensajes);
+        }
+
+        [Fact]
+        public void LasFilasCopiadasSePeganConSusValoresYQuedaLaFilaNueva()
+        {
+            Convenio();
+            CultureInfo cultura = Thread.CurrentThread.CurrentCulture;
+            GrillaMono.Cultura();
+            try
+            {
+                EnVentana(w =>
+                {
+                    Llenar(Datos(w));
+                    Pestaña(w, 2);
+                    var g = (DataGridView)Campo(w, "dataGridViewPagDirectos");
+                    // From Vencimiento to Referencia unívoca, over hidden columns and the amount.
+                    g.ClearSelection();
+                    for (int c = 1; c <= 10; c++)
+                        g[c, 0].Selected = g.Columns[c].Visible;
+                    Menu(w, "toolStripMenuItem18");
+                    g.CurrentCell = g[1, 1];
+                    Esperar(200);
+                    Menu(w, "toolStripMenuItem19");
+                    DataRow[] filas = Datos(w).Tables[2].Rows.Cast<DataRow>().ToArray();
+                    Assert.Equal(2, filas.Length);
+                    foreach (string c in new[] { "fvencimiento", "identcli", "cbu", "import", "refeunivoca" })
+                        Assert.Equal(filas[0][c], filas[1][c]);
+                    Assert.Equal(new[] { 3, 2 }, new[] { g.Rows.Count, g.NewRowIndex });
+                });
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = cultura;
+            }
         }
 
         [Fact]

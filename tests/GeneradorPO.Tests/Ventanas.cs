@@ -83,6 +83,15 @@ namespace GeneradorPO.Tests
             for (int i = 0; i < ms / 50; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
         }
 
+        /// <summary>Enters a grid's cell, named by its column's data, and types the text in it as a user does.</summary>
+        internal static void Teclear(DataGridView g, int fila, string columna, string texto)
+        {
+            g.CurrentCell = g[g.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == columna).Index, fila];
+            Esperar(100);
+            g.BeginEdit(true);
+            g.EditingControl.Text = texto;
+        }
+
         /// <summary>Fills text boxes given as name, value, name, value...</summary>
         internal static void Textos(Form f, params string[] pares)
         {
