@@ -175,6 +175,36 @@ namespace GeneradorPO.Tests
             Parametro.setAutosaveT(true);
         }
 
+        /// <summary>
+        /// Types a row in the grid's new row as a user does, given column and text pairs: each
+        /// cell is entered and edited, a combo cell by choosing the item with that text on its
+        /// editing combo; then the row is left for the next new row.
+        /// </summary>
+        static void Escribir(DataGridView g, params object[] celdas)
+        {
+            int fila = g.NewRowIndex;
+            for (int i = 0; i < celdas.Length; i += 2)
+            {
+                g.CurrentCell = g[(int)celdas[i], fila];
+                Esperar(100);
+                g.BeginEdit(true);
+                ComboBox combo = g.EditingControl as ComboBox;
+                if (combo != null)
+                    combo.SelectedIndex = combo.FindStringExact((string)celdas[i + 1]);
+                else
+                    g.EditingControl.Text = (string)celdas[i + 1];
+            }
+            g.CurrentCell = g[(int)celdas[0], g.NewRowIndex];
+            Esperar(300);
+        }
+
+        /// <summary>Types an account of a type in the accounts dialog, picking the type above the grid first.</summary>
+        static void Teclear(Form f, string tipo, string cuenta)
+        {
+            Campo<ComboBox>(f, "cmbTipoCta").SelectedValue = tipo;
+            Escribir(Campo<DataGridView>(f, "dataGridViewCuentas"), 0, cuenta);
+        }
+
         static string[] Cuentas(DataTable t) => t.Rows.Cast<DataRow>().Select(r => r["NroCuenta"].ToString()).ToArray();
 
         [Fact]
@@ -193,15 +223,14 @@ namespace GeneradorPO.Tests
                     Campo<Button>(f, "btnAgregar").PerformClick();
                 }
                 else if (f is frmSeleccionarConvenioT)
-                {
-                    // The new company has no accounts; typing them in frmCuentas under Mono is not
-                    // reliable, so they are stored as that dialog stores them, and it is just closed.
-                    foreach (string c in cuentas)
-                        Parametro.addCuentas(c);
                     Campo<Button>(f, "btnAceptar").PerformClick();
-                }
                 else if (f is frmCuentas2)
+                {
+                    // The new company has no accounts: the dialog closes once each type has one.
+                    foreach (string c in cuentas)
+                        Teclear(f, c.Substring(11), c.Substring(0, 10));
                     f.Close();
+                }
             }))
             {
                 w.Show();
@@ -211,6 +240,7 @@ namespace GeneradorPO.Tests
             Assert.Equal(new[] { "t Acme" }, Parametro.getConveniosT());
             Assert.Equal("t Acme", Parametro.getConvenioActualT());
             Assert.Equal("20123456786", Parametro.getCUITT());
+            Assert.Equal(cuentas, Parametro.getCuentas());
             Assert.Equal(dir + "\\Archivos Generados", Parametro.getDirectorioDeSalidaSOB());
             Assert.StartsWith("autosave.xml.bkp - Empresa: Acme - ", w.Text);
             w.Dispose();
@@ -282,7 +312,7 @@ namespace GeneradorPO.Tests
             frmPrincipalT w = Ventana();
             using (new Respondedor(f =>
             {
-                Campo<DataSet>(f, "dataSetTCuentas").Tables["Cuentas"].Rows.Add("0000099999", "5");
+                Teclear(f, "5", "99999");
                 Campo<ToolStripMenuItem>(f, "guardarToolStripMenuItem").PerformClick();
                 f.Close();
             }))
@@ -470,16 +500,75 @@ namespace GeneradorPO.Tests
             Empresas("Acme");
             frmPrincipalT w = Ventana();
             DataGridView g = Campo<DataGridView>(w, "dataGridViewTransfInt");
-            Clipboard.SetText("0000000123\t" + DateTime.Today.ToString("dd/MM/yyyy") + "\t150,5\r\n");
+            Clipboard.SetText("0000000123\t" + DateTime.Today.ToString("dd/MM/yyyy") + "\t150,5\ta@b.com\tHola\r\n");
             using (Respondedor r = new Respondedor(f => { }))
             {
                 g.CurrentCell = g[4, g.Rows.Count - 1];
                 Clic(w, "pegarToolStripMenuItem");
+                // The row copied from Nro. de Cuenta to Texto, over the hidden columns between them,
+                // pastes back as the same row.
+                g.ClearSelection();
+                for (int c = 4; c <= 11; c++)
+                    g[c, 0].Selected = g.Columns[c].Visible;
+                Clic(w, "copiarToolStripMenuItem");
+                g.CurrentCell = g[4, g.Rows.Count - 1];
+                Clic(w, "pegarToolStripMenuItem");
                 Assert.Empty(r.Mensajes);
             }
-            DataRow fila = Campo<DataSet>(w, "dataSetT").Tables[0].Rows.Cast<DataRow>().Single();
-            Assert.Equal(new object[] { "0000000123", DateTime.Today, 150.5, "1" },
-                new[] { fila["NroCuenta"], fila["FechaTransf"], fila["Importe"], fila["TipoArch"] });
+            DataRow[] filas = Campo<DataSet>(w, "dataSetT").Tables[0].Rows.Cast<DataRow>().ToArray();
+            Assert.Equal(2, filas.Length);
+            Assert.All(filas, fila => Assert.Equal(new object[] { "0000000123", DateTime.Today, 150.5, "a@b.com", "Hola", "1" },
+                new[] { fila["NroCuenta"], fila["FechaTransf"], fila["Importe"], fila["Email"], fila["TextoEmail"], fila["TipoArch"] }));
+            w.Dispose();
+        }
+
+        [Fact]
+        public void ElTipoDeCuentaYElDestinoElegidosSeGuardanComoCodigosYLasLineasMiden420()
+        {
+            string dir = Empresas("Acme");
+            frmPrincipalT w = Ventana();
+            string fecha = DateTime.Today.ToString("dd/MM/yyyy");
+            // A "Caja de Ahorros U$S" credit on the TES, TER and SCO tabs, each debiting the
+            // Cta. Cte. Especial U$S account (whose type, 4, new rows take), and a TES transfer to
+            // another own account in 24 Hs (new rows take 1, Cuenta Corriente Propia).
+            for (int tab = 0; tab < 3; tab++)
+            {
+                Campo<TabControl>(w, "tabControl1").SelectedIndex = tab;
+                Campo<ComboBox>(w, "cmbTipCtaNro").SelectedValue = "0000067890";
+                Escribir(Campo<DataGridView>(w, "dataGridViewTransfInt"), 3, "Caja de Ahorros U$S", 4, "123", 5, fecha, 6, "100,5");
+            }
+            Campo<TabControl>(w, "tabControl1").SelectedIndex = 0;
+            Campo<ComboBox>(w, "cmbTipoTrans").SelectedIndex = 1;
+            Escribir(Campo<DataGridView>(w, "dataGridViewTransfExt"), 3, "Otra Cuenta Propia", 4, "0110599520000001234567", 5, "20123456786", 6, fecha, 7, "50,25");
+
+            DataSet ds = Campo<DataSet>(w, "dataSetT");
+            Assert.Equal(new[] { "6", "6", "6" }, ds.Tables[0].Rows.Cast<DataRow>().Select(r => r["TipoCuenta"]));
+            Assert.Equal("3", ds.Tables[1].Rows.Cast<DataRow>().Single()["DestFondos"]);
+            using (Respondedor r = new Respondedor(f => { if (f is frmGenerarT) Campo<Button>(f, "btnAceptar").PerformClick(); else if (f is frmLogT) f.Close(); }))
+            {
+                Clic(w, "generarArchivoToolStripMenuItem");
+                Assert.DoesNotContain(r.Mensajes, m => m.Contains("inválidos"));
+            }
+            string[] archivos = Directory.GetFiles(dir + "/Archivos Generados").Select(Path.GetFileName).OrderBy(n => n).ToArray();
+            Assert.Equal(new[] { "SCO", "TER", "TES", "TES" }, archivos.Select(a => a.Substring(6, 3)));
+            Assert.All(archivos.SelectMany(a => File.ReadAllLines(dir + "/Archivos Generados/" + a)), l => Assert.Equal(420, l.Length));
+            w.Dispose();
+        }
+
+        [Fact]
+        public void UnCreditoEnDolaresDesdeUnaCuentaEnPesosSeMarca()
+        {
+            Empresas("Acme");
+            frmPrincipalT w = Ventana();
+            DataGridView g = Campo<DataGridView>(w, "dataGridViewTransfInt");
+            // The TES debit account, 0000012345, is a Cta. Cte. $.
+            Escribir(g, 3, "Caja de Ahorros U$S", 4, "123", 5, DateTime.Today.ToString("dd/MM/yyyy"), 6, "100,5");
+            using (Respondedor r = new Respondedor(f => f.Close()))
+            {
+                Clic(w, "generarArchivoToolStripMenuItem");
+                Assert.Contains("Hay datos inválidos", string.Join("", r.Mensajes));
+            }
+            Assert.Equal("El Tipo de Cuenta debe ser en '$'.", g[3, 0].ErrorText);
             w.Dispose();
         }
 
