@@ -283,12 +283,14 @@ namespace GeneradorPO.Utils
             int primera = celdas.Min(c => c.OwningColumn.DisplayIndex), ultima = celdas.Max(c => c.OwningColumn.DisplayIndex);
             DataGridViewColumn[] columnas = grilla.Columns.Cast<DataGridViewColumn>()
                 .Where(c => c.Visible && c.DisplayIndex >= primera && c.DisplayIndex <= ultima).OrderBy(c => c.DisplayIndex).ToArray();
+            int ultimaFila = celdas.Max(c => c.RowIndex);
+            bool cabecera = grilla.RowHeadersVisible && grilla.SelectedRows.Count > 0;
             StringBuilder texto = new StringBuilder();
-            for (int fila = celdas.Min(c => c.RowIndex); fila <= celdas.Max(c => c.RowIndex); fila++)
+            for (int fila = celdas.Min(c => c.RowIndex); fila <= ultimaFila; fila++)
             {
                 if (texto.Length > 0)
                     texto.Append("\r\n");
-                if (grilla.RowHeadersVisible && grilla.SelectedRows.Count > 0)
+                if (cabecera)
                     texto.Append("\t");
                 texto.Append(string.Join("\t", columnas.Select(c => grilla[c.Index, fila].Selected ? Convert.ToString(grilla[c.Index, fila].FormattedValue) : "")));
             }
