@@ -47,6 +47,7 @@ namespace GeneradorPO.Recaudaciones
 				new GrillaMono(dataGridViewPadrones, null, dataGridViewPadrones_UserAddedRow);
 				new GrillaMono(dataGridViewOrdenes, dataGridViewOrdenes_NewRowNeeded, dataGridViewOrdenes_UserAddedRow);
 				new GrillaMono(dataGridViewAutorizados, dataGridViewAutorizados_NewRowNeeded, dataGridViewAutorizados_UserAddedRow);
+				GrillaMono.Combos(this);
 			}
 		}
 

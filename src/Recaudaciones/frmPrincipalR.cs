@@ -22,6 +22,7 @@ namespace GeneradorPO.Recaudaciones
 				new GrillaMono(dataGridViewRecaudaciones, dataGridViewRecaudaciones_DefaultValuesNeeded, dataGridViewRecaudaciones_UserAddedRow);
 				new GrillaMono(dataGridViewDebAutomaticos, dataGridViewDebAutomaticos_DefaultValuesNeeded, dataGridViewDebAutomaticos_UserAddedRow);
 				new GrillaMono(dataGridViewPagDirectos, dataGridViewPagDirectos_DefaultValuesNeeded, dataGridViewPagDirectos_UserAddedRow);
+				GrillaMono.Combos(this);
 			}
 		}
 

@@ -15,6 +15,7 @@ namespace GeneradorPO.Transferencias
                 new GrillaMono(dataGridViewTransfInt, null, dataGridViewTransfInt_UserAddedRow);
                 new GrillaMono(dataGridViewTransfExt, null, dataGridViewTransfExt_UserAddedRow);
                 new GrillaMono(dataGridViewTransfExtInme, null, dataGridViewTransfExtInme_UserAddedRow);
+                GrillaMono.Combos(this);
             }
         }
 

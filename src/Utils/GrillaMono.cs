@@ -53,6 +53,7 @@ namespace GeneradorPO.Utils
             grilla.CurrentCellChanged += grilla_CurrentCellChanged;
             grilla.CellValueChanged += (s, e) => { if (e.RowIndex >= 0 && grilla.Rows[e.RowIndex].DataBoundItem == filaNueva) tocarFilaNueva(); };
             grilla.EditingControlShowing += grilla_EditingControlShowing;
+            grilla.RowsRemoved += (s, e) => { if (grilla.IsHandleCreated && grilla.Rows.Count < origen.Count) grilla.BeginInvoke((MethodInvoker)seguirLista); };
             tabla.ColumnChanging += tabla_ColumnChanging;
         }
 
@@ -105,6 +106,25 @@ namespace GeneradorPO.Utils
                 grilla.AllowUserToAddRows = false;
                 grilla.AllowUserToAddRows = true;
             }
+        }
+
+        /// <summary>
+        /// Mono's Rows.RemoveAt takes a bound row off the grid only, so the last item of the list
+        /// is left with no row; when the pending row is that item it is dropped, as an untouched
+        /// one is, and the grid shows its list again with the new row.
+        /// </summary>
+        private void seguirLista()
+        {
+            if (grilla.Rows.Count >= origen.Count)
+                return;
+            origen.RaiseListChangedEvents = false;
+            if (filaNueva != null && filaNueva.IsNew)
+                filaNueva.CancelEdit();
+            filaNueva = null;
+            origen.RaiseListChangedEvents = true;
+            datos.EnforceConstraints = true;
+            origen.ResetBindings(false);
+            grilla.AllowUserToAddRows = true;
         }
 
         private void grilla_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
@@ -224,6 +244,9 @@ namespace GeneradorPO.Utils
                 datos.EnforceConstraints = true;
             }
             grilla.AllowUserToAddRows = true;
+            // A filtered list drops a row that leaves its filter while it announces nothing.
+            if (grilla.Rows.Count != origen.Count + 1)
+                origen.ResetBindings(false);
             if (!vacia && error != null)
                 MessageBox.Show(error);
         }
@@ -255,6 +278,35 @@ namespace GeneradorPO.Utils
                 && grilla.CurrentRow.DataBoundItem is DataRowView && ((DataRowView)grilla.CurrentRow.DataBoundItem).Row == e.Row
                 && grilla.CurrentCell.OwningColumn.DataPropertyName == e.Column.ColumnName && Equals(e.ProposedValue, combo.Text))
                 e.ProposedValue = Equals(combo.Tag, combo.SelectedIndex) ? e.Row[e.Column] : combo.SelectedValue;
+        }
+
+        /// <summary>
+        /// Mono's bound ComboBox loses its selection when its list gains, loses or reloads rows,
+        /// but for a one-item list, where .NET takes the list's position again; each combo inside
+        /// the control takes it again here.
+        /// </summary>
+        public static void Combos(Control contenedor)
+        {
+            foreach (Control control in contenedor.Controls)
+            {
+                ComboBox combo = control as ComboBox;
+                if (combo != null)
+                {
+                    CurrencyManager lista = null;
+                    ItemChangedEventHandler tomarPosicion = (s, e) => { if (e.Index == -1) combo.SelectedIndex = lista.Position; };
+                    EventHandler enlazar = (s, e) =>
+                    {
+                        if (lista != null)
+                            lista.ItemChanged -= tomarPosicion;
+                        lista = combo.DataSource == null ? null : (CurrencyManager)combo.BindingContext[combo.DataSource];
+                        if (lista != null)
+                            lista.ItemChanged += tomarPosicion;
+                    };
+                    combo.DataSourceChanged += enlazar;
+                    enlazar(combo, EventArgs.Empty);
+                }
+                Combos(control);
+            }
         }
 
         /// <summary>

@@ -367,6 +367,50 @@ namespace GeneradorPO.Tests
         }
 
         [Fact]
+        public void UnaFilaNuevaDejadaEnAutorizadosNoQuedaEnBlancoYLaTecleadaTomaSuBeneficiario()
+        {
+            Convenio();
+            EnVentana(w =>
+            {
+                Llenar(w);
+                ((TabControl)Campo(w, "tabControl1")).SelectedIndex = 2;
+                var g = (DataGridView)Campo(w, "dataGridViewAutorizados");
+                // An authorised person edited, then Return into the new row, then back.
+                Teclear(g, 0, "NbreApe1erAutoriz", "ANA B GOMEZ");
+                g.EndEdit();
+                g.CurrentCell = g[5, 1];
+                Esperar(100);
+                Salir(g);
+                Assert.Equal(2, g.Rows.Count);
+                Teclear(g, 1, "NroDocBenef", "20333333334");
+                Teclear(g, 1, "NbreApe1erAutoriz", "LUIS ROJAS");
+                Salir(g);
+                Assert.Equal("1001", Datos(w).Tables[3].Rows.Cast<DataRow>().Single(r => r["NbreApe1erAutoriz"].Equals("LUIS ROJAS"))["NroBenef"]);
+            });
+        }
+
+        [Fact]
+        public void ElBeneficiarioDeAutorizadosSigueTrasCambiarElPadron()
+        {
+            Convenio();
+            EnVentana(w =>
+            {
+                Llenar(w);
+                Datos(w).Tables[2].Rows.Add(Datos(w).Tables[2].Rows[0].ItemArray.Select((v, i) => i == 1 ? "1002" : i == 5 ? "ANA ZETA" : v).ToArray());
+                var tab = (TabControl)Campo(w, "tabControl1");
+                tab.SelectedIndex = 2;
+                Esperar(100);
+                // The padrón's new row entered and left: Mono adds it to the table and takes it out.
+                tab.SelectedIndex = 0;
+                Esperar(100);
+                Salir((DataGridView)Campo(w, "dataGridViewPadrones"));
+                tab.SelectedIndex = 1;
+                tab.SelectedIndex = 2;
+                Assert.Equal("1001", ((ComboBox)Campo(w, "CboNroBenef")).SelectedValue);
+            });
+        }
+
+        [Fact]
         public void AboutMuestraLaVersionDelPrograma()
         {
             Convenio();

@@ -129,6 +129,31 @@ namespace GeneradorPO.Tests
         }
 
         [Fact]
+        public void ModificarAdherenteEnLaSesionDelPrimerConvenioDejaLasGrillasComoSusTablas()
+        {
+            Instalar();
+            EnVentana(w =>
+            {
+                Llenar(Datos(w));
+                Modificado(w);
+                Llamar(w, "timerAutoSave_Tick", null, EventArgs.Empty);
+                Celda(w, "dataGridViewPagDirectos", 2, 1);
+                Menu(w, "modificarAdherenteToolStripMenuItem");
+                Celda(w, "dataGridViewPagDirectos", 2, 1);
+                Assert.Equal(2, ((DataGridView)Campo(w, "dataGridViewPagDirectos")).Rows.Count);
+                Assert.Equal("051", ((ComboBox)Campo(w, "CboTransaccion")).SelectedValue);
+                Assert.True((bool)Llamar(w, "validarTodoPagDirectos"));
+            }, f =>
+            {
+                if (f is frmSeleccionarConvenioR) { Boton(f, "btnAceptar"); return; }
+                Textos(f, "txtNombre", "Nuevo", "txtCUIT", "20123456786", "txtRazSoc", "NUEVA SA", "txtNroEmpP", "77", "txtCUITP", "20123456786",
+                    "txtPrestP", "SERVICIO", "txtCuentaP", "123456789", "txtIdentificadorP", "6");
+                ((CheckBox)Campo(f, "chkPag")).Checked = true;
+                Boton(f, "btnAgregar");
+            });
+        }
+
+        [Fact]
         public void AgregarOtroConvenioNoCambiaElActualYSeleccionarloSi()
         {
             Convenio();
@@ -267,6 +292,29 @@ namespace GeneradorPO.Tests
                 Assert.Equal("CUOTA", fila("0000134567")["conceptdeb"]);
             });
             Assert.Empty(mensajes);
+        }
+
+        [Fact]
+        public void TrasUnPegarFallidoVuelveLaFilaNuevaYTomaLoTecleado()
+        {
+            Convenio();
+            var mensajes = EnVentana(w =>
+            {
+                Llenar(Datos(w));
+                Pestaña(w, 1);
+                var g = (DataGridView)Campo(w, "dataGridViewDebAutomaticos");
+                g.CurrentCell = g[0, 1];
+                Esperar(100);
+                Clipboard.SetText("X\r\n");
+                Menu(w, "toolStripMenuItem19");
+                Esperar(100);
+                Assert.Equal(new[] { 2, 1 }, new[] { g.Rows.Count, g.NewRowIndex });
+                Teclear(g, 1, "nrocuenta", "0001034567");
+                g.EndEdit();
+                Celda(w, "dataGridViewDebAutomaticos", 1, 6);
+                Assert.Equal(2, Datos(w).Tables[1].Rows.Count);
+            });
+            Assert.Single(mensajes);
         }
 
         [Fact]
