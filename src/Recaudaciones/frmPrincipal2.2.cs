@@ -47,6 +47,8 @@ namespace GeneradorPO.Recaudaciones
 				new GrillaMono(dataGridViewPadrones, null, dataGridViewPadrones_UserAddedRow);
 				new GrillaMono(dataGridViewOrdenes, dataGridViewOrdenes_NewRowNeeded, dataGridViewOrdenes_UserAddedRow);
 				new GrillaMono(dataGridViewAutorizados, dataGridViewAutorizados_NewRowNeeded, dataGridViewAutorizados_UserAddedRow);
+				// Mono raises no Activated when a modal dialog closes; it enables the windows again then.
+				EnabledChanged += (s, e) => { if (Enabled && Visible) frmPrincipal_Activated(s, e); };
 			}
 		}
 

@@ -263,17 +263,20 @@ namespace GeneradorPO.Tests
         }
 
         [Fact]
-        public void ColumnasOpcionalesMuestraLaCuentaDeAdhesion()
+        public void ColumnasOpcionalesOcultaLasColumnasQueSeDesmarcan()
         {
             Convenio();
-            Parametro.setDatosCtaAdhPO(false);
             EnVentana(w =>
             {
-                ((TabControl)Campo(w, "tabControl1")).SelectedIndex = 1;
+                var pestañas = (TabControl)Campo(w, "tabControl1");
+                pestañas.SelectedIndex = 0;
                 Menu(w, "columnasOpcionalesToolStripMenuItem");
-                Assert.True(((DataGridView)Campo(w, "dataGridViewOrdenes")).Columns[34].Visible);
-            }, f => { ((CheckBox)Campo(f, "chkDatosCtaAdh")).Checked = true; Boton(f, "btnOK"); });
-            Assert.True(Parametro.getDatosCtaAdhPO());
+                Assert.False(((DataGridView)Campo(w, "dataGridViewPadrones")).Columns[28].Visible);
+                pestañas.SelectedIndex = 1;
+                Menu(w, "columnasOpcionalesToolStripMenuItem");
+                Assert.False(((DataGridView)Campo(w, "dataGridViewOrdenes")).Columns[2].Visible);
+            }, f => { ((CheckBox)Campo(f, f is frmOpcionesPB ? "chkGrupo5" : "chkMotivo")).Checked = false; Boton(f, "btnOK"); });
+            Assert.False(Parametro.getMotivoPO());
         }
 
         [Fact]
