@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Xml;
 using GeneradorPO.Utils;
@@ -492,7 +493,8 @@ namespace GeneradorPO.Recaudaciones
                                             }
                                             else
                                             {
-                                                grid2Paste[a, iRow].Value = Convert.ChangeType(s3[i], grid2Paste[a, iRow].ValueType);
+                                                // Amounts are read as the grid shows them, "$ 1.500,50", or as plain numbers.
+                                                grid2Paste[a, iRow].Value = aTable.Columns[a].DataType == typeof(double) ? double.Parse(s3[i], NumberStyles.Currency) : Convert.ChangeType(s3[i], grid2Paste[a, iRow].ValueType);
                                                 if (Autorizados)
                                                 {
                                                     // For authorised people the type-and-number column
@@ -604,7 +606,7 @@ namespace GeneradorPO.Recaudaciones
                                         }
                                         else
                                         {
-                                            dr[a] = Convert.ChangeType(s3[i], grid2Paste[a, iRow].ValueType);
+                                            dr[a] = aTable.Columns[a].DataType == typeof(double) ? double.Parse(s3[i], NumberStyles.Currency) : Convert.ChangeType(s3[i], grid2Paste[a, iRow].ValueType);
                                             
                                         }
                                         break;

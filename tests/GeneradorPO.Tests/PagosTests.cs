@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using GeneradorPO.Recaudaciones;
 using GeneradorPO.Utils;
@@ -314,6 +316,48 @@ namespace GeneradorPO.Tests
             });
         }
     
+        [Fact]
+        public void LosImportesCopiadosSePeganComoLosMismosImportes()
+        {
+            Convenio();
+            // The pasted new row takes a generated reference.
+            Parametro.setAutoGenerarPO(true);
+            CultureInfo cultura = Thread.CurrentThread.CurrentCulture;
+            GrillaMono.Cultura();
+            try
+            {
+                var mensajes = EnVentana(w =>
+                {
+                    Llenar(w);
+                    DataTable t = Datos(w).Tables[0];
+                    DataRow o = t.NewRow();
+                    o.ItemArray = t.Rows[0].ItemArray;
+                    o["ReferenciaCliente"] = "REF2"; o["Importe"] = 2500.75;
+                    t.Rows.Add(o);
+                    t.Rows[0]["Importe"] = 1500.5;
+                    ((TabControl)Campo(w, "tabControl1")).SelectedIndex = 1;
+                    var g = (DataGridView)Campo(w, "dataGridViewOrdenes");
+                    int c = g.Columns.Cast<DataGridViewColumn>().First(x => x.DataPropertyName == "Importe").Index;
+                    // "$ 1.500,50" and "$ 2.500,75" pasted from the second row on: over it and onto the new row.
+                    g.ClearSelection();
+                    g[c, 0].Selected = g[c, 1].Selected = true;
+                    Menu(w, "copiarToolStripMenuItem");
+                    g.CurrentCell = g[c, 1];
+                    Esperar(200);
+                    Menu(w, "pegarToolStripMenuItem");
+                    Clipboard.SetText("1234,56\r\n");
+                    g.CurrentCell = g[c, 0];
+                    Menu(w, "pegarToolStripMenuItem");
+                    Assert.Equal(new object[] { 1234.56, 1500.5, 2500.75 }, t.Rows.Cast<DataRow>().Select(r => r["Importe"]));
+                });
+                Assert.Empty(mensajes);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = cultura;
+            }
+        }
+
         /// <summary>Leaves the grid's first row for the new row and comes back, as a user does.</summary>
         static void Salir(DataGridView g)
         {
