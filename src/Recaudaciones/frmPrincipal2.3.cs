@@ -465,6 +465,10 @@ namespace GeneradorPO.Recaudaciones
                                     {
                                         if (grid2Paste.Columns[a].Visible)
                                         {
+                                            // Each value goes to the table column of its grid column's data. The
+                                            // vouchers button (39) has none: its copied text is left out.
+                                            int columnaTabla = aTable.Columns.IndexOf(grid2Paste.Columns[a].DataPropertyName);
+                                            if (columnaTabla < 0) break;
 
                                             // Combo cells need an open edit so the pasted value is
                                             // taken by the combo.
@@ -473,7 +477,7 @@ namespace GeneradorPO.Recaudaciones
                                                 grid2Paste.CurrentCell = grid2Paste[a, iRow];
                                                 grid2Paste.BeginEdit(false);
                                             }
-                                            if (aTable.Columns[a].DataType.Equals(System.Type.GetType("System.DateTime")))
+                                            if (aTable.Columns[columnaTabla].DataType.Equals(System.Type.GetType("System.DateTime")))
                                             {
                                                 try
                                                 {
@@ -494,7 +498,7 @@ namespace GeneradorPO.Recaudaciones
                                             else
                                             {
                                                 // Amounts are read as the grid shows them, "$ 1.500,50", or as plain numbers.
-                                                grid2Paste[a, iRow].Value = aTable.Columns[a].DataType == typeof(double) ? double.Parse(s3[i], NumberStyles.Currency) : Convert.ChangeType(s3[i], grid2Paste[a, iRow].ValueType);
+                                                grid2Paste[a, iRow].Value = aTable.Columns[columnaTabla].DataType == typeof(double) ? double.Parse(s3[i], NumberStyles.Currency) : Convert.ChangeType(s3[i], grid2Paste[a, iRow].ValueType);
                                                 if (Autorizados)
                                                 {
                                                     // For authorised people the type-and-number column
@@ -587,26 +591,28 @@ namespace GeneradorPO.Recaudaciones
 
                                     if (grid2Paste.Columns[a].Visible)
                                     {
+                                        int columnaTabla = aTable.Columns.IndexOf(grid2Paste.Columns[a].DataPropertyName);
+                                        if (columnaTabla < 0) break;
                                         if (grid2Paste.Columns[a].GetType().Equals(new DataGridViewComboBoxColumn().GetType()))
                                         {
                                             combos.Add(a);
                                         }
                                         // Dates for new rows are stored as dd/MM/yyyy text in the
                                         // DataRow.
-                                        if (aTable.Columns[a].DataType.Equals(System.Type.GetType("System.DateTime")))
+                                        if (aTable.Columns[columnaTabla].DataType.Equals(System.Type.GetType("System.DateTime")))
                                         {
                                             try
                                             {
-                                                dr[a] = DateTime.Parse(s3[i].Trim()).ToString("dd/MM/yyyy");
+                                                dr[columnaTabla] = DateTime.Parse(s3[i].Trim()).ToString("dd/MM/yyyy");
                                             }
                                             catch (Exception ex)
                                             {
-                                                dr[a] = Convert.ChangeType(s3[i], grid2Paste[a, iRow].ValueType);
+                                                dr[columnaTabla] = Convert.ChangeType(s3[i], grid2Paste[a, iRow].ValueType);
                                             }
                                         }
                                         else
                                         {
-                                            dr[a] = aTable.Columns[a].DataType == typeof(double) ? double.Parse(s3[i], NumberStyles.Currency) : Convert.ChangeType(s3[i], grid2Paste[a, iRow].ValueType);
+                                            dr[columnaTabla] = aTable.Columns[columnaTabla].DataType == typeof(double) ? double.Parse(s3[i], NumberStyles.Currency) : Convert.ChangeType(s3[i], grid2Paste[a, iRow].ValueType);
                                             
                                         }
                                         break;

@@ -665,6 +665,7 @@ namespace GeneradorPO.Recaudaciones
             this.monedaOtrosBancosDataGridViewTextBoxColumn,
             this.filler3DataGridViewTextBoxColumn});
       this.dataGridViewPadrones.AutoSizeColumnsMode = global::System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
+      this.dataGridViewPadrones.ClipboardCopyMode = global::System.Windows.Forms.DataGridViewClipboardCopyMode.EnableWithoutHeaderText;
       this.dataGridViewPadrones.ContextMenuStrip = this.contextMenuStrip1;
       this.dataGridViewPadrones.DataSource = this.bindingSourcePadron;
       this.dataGridViewPadrones.Name = "dataGridViewPadrones";
@@ -2312,6 +2313,7 @@ namespace GeneradorPO.Recaudaciones
             this.ComprobantesAdjuntos,
             this.ChequeCruzado});
       this.dataGridViewOrdenes.AutoSizeColumnsMode = global::System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
+      this.dataGridViewOrdenes.ClipboardCopyMode = global::System.Windows.Forms.DataGridViewClipboardCopyMode.EnableWithoutHeaderText;
       this.dataGridViewOrdenes.ContextMenuStrip = this.contextMenuStrip1;
       this.dataGridViewOrdenes.DataSource = this.bindingSourceOrdenes;
       this.dataGridViewOrdenes.Name = "dataGridViewOrdenes";
@@ -2997,6 +2999,7 @@ namespace GeneradorPO.Recaudaciones
             this.dataGridViewTextBoxColumn1,
             this.dataGridViewTextBoxColumn2});
       this.dataGridViewAutorizados.AutoSizeColumnsMode = global::System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
+      this.dataGridViewAutorizados.ClipboardCopyMode = global::System.Windows.Forms.DataGridViewClipboardCopyMode.EnableWithoutHeaderText;
       this.dataGridViewAutorizados.ContextMenuStrip = this.contextMenuStrip1;
       this.dataGridViewAutorizados.DataSource = this.bindingSourceAutorizados;
       this.dataGridViewAutorizados.Name = "dataGridViewAutorizados";

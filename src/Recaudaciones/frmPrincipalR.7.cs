@@ -655,6 +655,7 @@ namespace GeneradorPO.Recaudaciones
             this.fecha3VencDataGridViewTextBoxColumn,
             this.conceptoDataGridViewTextBoxColumn,
             this.fillerDataGridViewTextBoxColumn});
+            this.dataGridViewRecaudaciones.ClipboardCopyMode = System.Windows.Forms.DataGridViewClipboardCopyMode.EnableWithoutHeaderText;
             this.dataGridViewRecaudaciones.ContextMenuStrip = this.contextMenuStrip1;
             this.dataGridViewRecaudaciones.DataSource = this.bindingSourceRecaudaciones;
             dataGridViewCellStyle11.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
@@ -1427,6 +1428,7 @@ namespace GeneradorPO.Recaudaciones
             this.identclienteDataGridViewTextBoxColumn,
             this.usoreservado3DataGridViewTextBoxColumn,
             this.usoreservado4DataGridViewTextBoxColumn});
+            this.dataGridViewDebAutomaticos.ClipboardCopyMode = System.Windows.Forms.DataGridViewClipboardCopyMode.EnableWithoutHeaderText;
             this.dataGridViewDebAutomaticos.ContextMenuStrip = this.contextMenuStrip1;
             this.dataGridViewDebAutomaticos.DataSource = this.bindingSourceDebAutomaticos;
             dataGridViewCellStyle21.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
@@ -1737,6 +1739,7 @@ namespace GeneradorPO.Recaudaciones
             this.cuentaempresaDataGridViewTextBoxColumn,
             this.idclienteDataGridViewTextBoxColumn,
             this.codrechazoDataGridViewTextBoxColumn});
+            this.dataGridViewPagDirectos.ClipboardCopyMode = System.Windows.Forms.DataGridViewClipboardCopyMode.EnableWithoutHeaderText;
             this.dataGridViewPagDirectos.ContextMenuStrip = this.contextMenuStrip1;
             this.dataGridViewPagDirectos.DataSource = this.bindingSourcePagDirectos;
             dataGridViewCellStyle34.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;

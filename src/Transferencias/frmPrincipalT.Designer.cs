@@ -374,6 +374,7 @@ namespace GeneradorPO.Transferencias
             new System.Windows.Forms.DataGridViewTextBoxColumn() { DataPropertyName = "TextoEmail", HeaderText = "Texto del e-mail", MaxInputLength = 249, Width = 250 },
             new System.Windows.Forms.DataGridViewTextBoxColumn() { DataPropertyName = "Filler2", Visible = false }});
             this.dataGridViewTransfInt.DataSource = this.bindingSourceTransfInternas;
+            this.dataGridViewTransfInt.ClipboardCopyMode = System.Windows.Forms.DataGridViewClipboardCopyMode.EnableWithoutHeaderText;
             this.dataGridViewTransfInt.ContextMenuStrip = this.contextMenuStrip1;
             this.dataGridViewTransfInt.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dataGridViewTransfInt.Name = "dataGridViewTransfInt";
@@ -407,6 +408,7 @@ namespace GeneradorPO.Transferencias
             new System.Windows.Forms.DataGridViewTextBoxColumn() { DataPropertyName = "TextoEmail", HeaderText = "Texto del e-mail", MaxInputLength = 249, Width = 250 },
             new System.Windows.Forms.DataGridViewTextBoxColumn() { DataPropertyName = "Filler", Visible = false }});
             this.dataGridViewTransfExt.DataSource = this.bindingSourceTransfExternas;
+            this.dataGridViewTransfExt.ClipboardCopyMode = System.Windows.Forms.DataGridViewClipboardCopyMode.EnableWithoutHeaderText;
             this.dataGridViewTransfExt.ContextMenuStrip = this.contextMenuStrip1;
             this.dataGridViewTransfExt.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dataGridViewTransfExt.Name = "dataGridViewTransfExt";
@@ -441,6 +443,7 @@ namespace GeneradorPO.Transferencias
             new System.Windows.Forms.DataGridViewTextBoxColumn() { DataPropertyName = "TextoEmail", HeaderText = "Texto del e-mail", MaxInputLength = 249, Width = 250 },
             new System.Windows.Forms.DataGridViewTextBoxColumn() { DataPropertyName = "Filler", Visible = false }});
             this.dataGridViewTransfExtInme.DataSource = this.bindingSourceTransfInmediatas;
+            this.dataGridViewTransfExtInme.ClipboardCopyMode = System.Windows.Forms.DataGridViewClipboardCopyMode.EnableWithoutHeaderText;
             this.dataGridViewTransfExtInme.ContextMenuStrip = this.contextMenuStrip1;
             this.dataGridViewTransfExtInme.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dataGridViewTransfExtInme.Name = "dataGridViewTransfExtInme";

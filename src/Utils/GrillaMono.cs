@@ -273,7 +273,8 @@ namespace GeneradorPO.Utils
         /// but for Mono's hidden columns. Mono copies every column inside the selection, hidden
         /// ones too, where .NET copies only the visible ones, so under Mono the text is made here:
         /// the rows and visible columns from the first selected cell to the last, the cells not
-        /// selected empty, led by an empty row header when whole rows are selected.
+        /// selected empty. Like the grids' ClipboardCopyMode, EnableWithoutHeaderText, it leaves out
+        /// header text, so whole rows paste back from their first column.
         /// </summary>
         public static DataObject Copiar(DataGridView grilla)
         {
@@ -284,14 +285,11 @@ namespace GeneradorPO.Utils
             DataGridViewColumn[] columnas = grilla.Columns.Cast<DataGridViewColumn>()
                 .Where(c => c.Visible && c.DisplayIndex >= primera && c.DisplayIndex <= ultima).OrderBy(c => c.DisplayIndex).ToArray();
             int ultimaFila = celdas.Max(c => c.RowIndex);
-            bool cabecera = grilla.RowHeadersVisible && grilla.SelectedRows.Count > 0;
             StringBuilder texto = new StringBuilder();
             for (int fila = celdas.Min(c => c.RowIndex); fila <= ultimaFila; fila++)
             {
                 if (texto.Length > 0)
                     texto.Append("\r\n");
-                if (cabecera)
-                    texto.Append("\t");
                 texto.Append(string.Join("\t", columnas.Select(c => grilla[c.Index, fila].Selected ? Convert.ToString(grilla[c.Index, fila].FormattedValue) : "")));
             }
             DataObject contenido = new DataObject();

@@ -317,6 +317,31 @@ namespace GeneradorPO.Tests
         }
     
         [Fact]
+        public void UnaOrdenCopiadaPorSuCabeceraSePegaEnSusColumnas()
+        {
+            Convenio();
+            var mensajes = EnVentana(w =>
+            {
+                Llenar(w);
+                DataTable t = Datos(w).Tables[0];
+                ((TabControl)Campo(w, "tabControl1")).SelectedIndex = 1;
+                var g = (DataGridView)Campo(w, "dataGridViewOrdenes");
+                g.ClearSelection();
+                g.Rows[0].Selected = true;
+                Menu(w, "copiarToolStripMenuItem");
+                // Renamed, so that the copied order pastes back as a new one.
+                t.Rows[0]["ReferenciaCliente"] = "REF0";
+                g.CurrentCell = g[0, g.NewRowIndex];
+                Esperar(200);
+                Menu(w, "pegarToolStripMenuItem");
+                Assert.Equal(2, t.Rows.Count);
+                Assert.Equal("REF1", t.Rows[1]["ReferenciaCliente"]);
+                Assert.Equal(string.Join("|", t.Rows[0].ItemArray.Skip(2)), string.Join("|", t.Rows[1].ItemArray.Skip(2)));
+            });
+            Assert.Empty(mensajes);
+        }
+
+        [Fact]
         public void LosImportesCopiadosSePeganComoLosMismosImportes()
         {
             Convenio();
