@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using GeneradorPO.Recaudaciones;
 using GeneradorPO.Utils;
@@ -263,17 +265,20 @@ namespace GeneradorPO.Tests
         }
 
         [Fact]
-        public void ColumnasOpcionalesMuestraLaCuentaDeAdhesion()
+        public void ColumnasOpcionalesOcultaLasColumnasQueSeDesmarcan()
         {
             Convenio();
-            Parametro.setDatosCtaAdhPO(false);
             EnVentana(w =>
             {
-                ((TabControl)Campo(w, "tabControl1")).SelectedIndex = 1;
+                var pestañas = (TabControl)Campo(w, "tabControl1");
+                pestañas.SelectedIndex = 0;
                 Menu(w, "columnasOpcionalesToolStripMenuItem");
-                Assert.True(((DataGridView)Campo(w, "dataGridViewOrdenes")).Columns[34].Visible);
-            }, f => { ((CheckBox)Campo(f, "chkDatosCtaAdh")).Checked = true; Boton(f, "btnOK"); });
-            Assert.True(Parametro.getDatosCtaAdhPO());
+                Assert.False(((DataGridView)Campo(w, "dataGridViewPadrones")).Columns[28].Visible);
+                pestañas.SelectedIndex = 1;
+                Menu(w, "columnasOpcionalesToolStripMenuItem");
+                Assert.False(((DataGridView)Campo(w, "dataGridViewOrdenes")).Columns[2].Visible);
+            }, f => { ((CheckBox)Campo(f, f is frmOpcionesPB ? "chkGrupo5" : "chkMotivo")).Checked = false; Boton(f, "btnOK"); });
+            Assert.False(Parametro.getMotivoPO());
         }
 
         [Fact]
@@ -311,6 +316,73 @@ namespace GeneradorPO.Tests
             });
         }
     
+        [Fact]
+        public void UnaOrdenCopiadaPorSuCabeceraSePegaEnSusColumnas()
+        {
+            Convenio();
+            var mensajes = EnVentana(w =>
+            {
+                Llenar(w);
+                DataTable t = Datos(w).Tables[0];
+                ((TabControl)Campo(w, "tabControl1")).SelectedIndex = 1;
+                var g = (DataGridView)Campo(w, "dataGridViewOrdenes");
+                g.ClearSelection();
+                g.Rows[0].Selected = true;
+                Menu(w, "copiarToolStripMenuItem");
+                // Renamed, so that the copied order pastes back as a new one.
+                t.Rows[0]["ReferenciaCliente"] = "REF0";
+                g.CurrentCell = g[0, g.NewRowIndex];
+                Esperar(200);
+                Menu(w, "pegarToolStripMenuItem");
+                Assert.Equal(2, t.Rows.Count);
+                Assert.Equal("REF1", t.Rows[1]["ReferenciaCliente"]);
+                Assert.Equal(string.Join("|", t.Rows[0].ItemArray.Skip(2)), string.Join("|", t.Rows[1].ItemArray.Skip(2)));
+            });
+            Assert.Empty(mensajes);
+        }
+
+        [Fact]
+        public void LosImportesCopiadosSePeganComoLosMismosImportes()
+        {
+            Convenio();
+            // The pasted new row takes a generated reference.
+            Parametro.setAutoGenerarPO(true);
+            CultureInfo cultura = Thread.CurrentThread.CurrentCulture;
+            GrillaMono.Cultura();
+            try
+            {
+                var mensajes = EnVentana(w =>
+                {
+                    Llenar(w);
+                    DataTable t = Datos(w).Tables[0];
+                    DataRow o = t.NewRow();
+                    o.ItemArray = t.Rows[0].ItemArray;
+                    o["ReferenciaCliente"] = "REF2"; o["Importe"] = 2500.75;
+                    t.Rows.Add(o);
+                    t.Rows[0]["Importe"] = 1500.5;
+                    ((TabControl)Campo(w, "tabControl1")).SelectedIndex = 1;
+                    var g = (DataGridView)Campo(w, "dataGridViewOrdenes");
+                    int c = g.Columns.Cast<DataGridViewColumn>().First(x => x.DataPropertyName == "Importe").Index;
+                    // "$ 1.500,50" and "$ 2.500,75" pasted from the second row on: over it and onto the new row.
+                    g.ClearSelection();
+                    g[c, 0].Selected = g[c, 1].Selected = true;
+                    Menu(w, "copiarToolStripMenuItem");
+                    g.CurrentCell = g[c, 1];
+                    Esperar(200);
+                    Menu(w, "pegarToolStripMenuItem");
+                    Clipboard.SetText("1234,56\r\n");
+                    g.CurrentCell = g[c, 0];
+                    Menu(w, "pegarToolStripMenuItem");
+                    Assert.Equal(new object[] { 1234.56, 1500.5, 2500.75 }, t.Rows.Cast<DataRow>().Select(r => r["Importe"]));
+                });
+                Assert.Empty(mensajes);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = cultura;
+            }
+        }
+
         /// <summary>Leaves the grid's first row for the new row and comes back, as a user does.</summary>
         static void Salir(DataGridView g)
         {
