@@ -307,9 +307,6 @@ namespace GeneradorPO.Recaudaciones
 			base.Show();
 			tabControl1.SelectedTab = tabControl1.TabPages[1];
 			llenarCombos();
-			// Under Mono a bound combo does not move to its first item when its table is filled.
-			cmbTipoPago.SelectedIndex = 0;
-			cmbMedios.SelectedIndex = 0;
 			cmbMedios.Enabled = false;
 			cmbMedios.Visible = false;
 			label4.Visible = false;
