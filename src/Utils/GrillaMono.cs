@@ -244,7 +244,8 @@ namespace GeneradorPO.Utils
                 datos.EnforceConstraints = true;
             }
             grilla.AllowUserToAddRows = true;
-            // A filtered list drops a row that leaves its filter while it announces nothing.
+            // A pending row that left a filtered list (Autorizados) while its list announced nothing
+            // still has a grid row; the grid follows its list again.
             if (grilla.Rows.Count != origen.Count + 1)
                 origen.ResetBindings(false);
             if (!vacia && error != null)
