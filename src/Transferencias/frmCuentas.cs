@@ -215,8 +215,10 @@ namespace GeneradorPO.Transferencias
                 // reads the DataTable and not the grid.
                 Parametro.eliminarCuentas();
                 // Moving the current cell to the grid's last row ends any edit in progress, so the
-                // typed value reaches the table before the rows are copied.
-                dataGridViewCuentas.CurrentCell = dataGridViewCuentas[dataGridViewCuentas.CurrentCell.ColumnIndex, dataGridViewCuentas.Rows.Count-1];
+                // typed value reaches the table before the rows are copied. A type with no
+                // accounts leaves the grid with no current cell, and so nothing to end.
+                if (dataGridViewCuentas.CurrentCell != null)
+                    dataGridViewCuentas.CurrentCell = dataGridViewCuentas[dataGridViewCuentas.CurrentCell.ColumnIndex, dataGridViewCuentas.Rows.Count-1];
 
                 for (int i = 0; i < dataSetTCuentas.Tables["Cuentas"].Rows.Count; i++)
                     Parametro.addCuentas(System.Convert.ToString(dataSetTCuentas.Tables["Cuentas"].Rows[i][0].ToString() + "-" + dataSetTCuentas.Tables["Cuentas"].Rows[i][1].ToString()));

@@ -335,6 +335,33 @@ namespace GeneradorPO.Tests
         }
 
         [Fact]
+        public void CuentasGuardaTrasElegirUnTipoSinCuentas()
+        {
+            Empresas("Acme");
+            Parametro.eliminarCuentas();
+            Parametro.addCuentas(cuentas[0]);
+            frmPrincipalT w = Ventana();
+            string[] guardadas = null;
+            using (new Respondedor(f =>
+            {
+                // Chosen with the mouse, the type leaves the grid with no current cell.
+                ComboBox tipo = Campo<ComboBox>(f, "cmbTipoCta");
+                tipo.Focus();
+                tipo.SelectedValue = "6";
+                Esperar(100);
+                Campo<ToolStripMenuItem>(f, "guardarToolStripMenuItem").PerformClick();
+                guardadas = Parametro.getCuentas();
+                // The dialog closes once each type has an account.
+                foreach (string c in cuentas.Skip(1))
+                    Teclear(f, c.Substring(11), c.Substring(0, 10));
+                f.Close();
+            }))
+                Campo<Button>(w, "button1").PerformClick();
+            Assert.Equal(new[] { cuentas[0] }, guardadas);
+            w.Dispose();
+        }
+
+        [Fact]
         public void LosTotalesYLaValidacionSiguenALasFilasDeLaPestana()
         {
             string dir = Empresas("Acme");
