@@ -531,7 +531,8 @@ namespace GeneradorPO.Recaudaciones
             Form nuevoAdh = new frmAgragarConvenioR(true,dataSetR);
             nuevoAdh.ShowDialog();
             // The form's data is loaded again after the dialog closes, so that changes made in it
-            // are shown.
+            // are shown; Load reads the autosave, so the rows typed since the last tick are saved first.
+            timerAutoSave_Tick(sender, e);
             frmPrincipalR_Load(sender, e);
             
         }

@@ -213,6 +213,25 @@ namespace GeneradorPO.Tests
         }
 
         [Fact]
+        public void ModificarAdherenteConservaLoTecleadoTrasElUltimoAutoguardado()
+        {
+            Convenio();
+            EnVentana(w =>
+            {
+                Llenar(Datos(w));
+                Modificado(w);
+                Llamar(w, "timerAutoSave_Tick", null, EventArgs.Empty);
+                Pestaña(w, 2);
+                var g = (DataGridView)Campo(w, "dataGridViewPagDirectos");
+                Teclear(g, 1, "identcli", "CLIENTE00004");
+                g.EndEdit();
+                Celda(w, "dataGridViewPagDirectos", 2, 1);
+                Menu(w, "modificarAdherenteToolStripMenuItem");
+                Assert.Equal(new[] { "CLI001", "CLIENTE00004" }, Datos(w).Tables[2].Rows.Cast<DataRow>().Select(r => r["identcli"]));
+            }, f => Boton(f, "btnAgregar"));
+        }
+
+        [Fact]
         public void ParametrosGuardaSoloCarpetasQueExisten()
         {
             string dir = Convenio();
