@@ -67,11 +67,14 @@ namespace GeneradorPO.Utils
             origen.AllowNew = false;
             origen.RaiseListChangedEvents = avisa;
             sinAgregar = true;
+            // Entered from a row above the last one, the list's position cannot reach the new row
+            // and Mono's grid follows it to the last row first; the new row was entered all the same.
+            bool desplazada = grilla.CurrentCell != null && grilla.CurrentCell.RowIndex != e.RowIndex;
             grilla.BeginInvoke((MethodInvoker)delegate
             {
                 permitirAgregar();
                 // As in .NET, the new row left current is a pending row, shown without another new row.
-                if (grilla.CurrentCell != null && grilla.CurrentCell.RowIndex == grilla.NewRowIndex)
+                if (grilla.CurrentCell != null && (desplazada || grilla.CurrentCell.RowIndex == grilla.NewRowIndex))
                     agregarFilaNueva(grilla.CurrentCell.ColumnIndex);
             });
         }
@@ -213,12 +216,17 @@ namespace GeneradorPO.Utils
         {
             DataRowView fila = filaNueva;
             filaNueva = null;
-            // A row its table has already dropped (Nuevo, Abrir) counts as untouched.
+            // A row its table has already dropped (Nuevo, Abrir) leaves nothing to settle while the
+            // table is still being cleared.
+            if (!fila.IsNew && fila.Row.RowState == DataRowState.Detached)
+            {
+                grilla.BeginInvoke((MethodInvoker)mostrarLista);
+                return;
+            }
             bool vacia = true;
-            if (fila.IsNew || fila.Row.RowState != DataRowState.Detached)
-                for (int i = 0; i < valoresFilaNueva.Length; i++)
-                    if (!Equals(fila.Row[i], valoresFilaNueva[i]))
-                        vacia = false;
+            for (int i = 0; i < valoresFilaNueva.Length; i++)
+                if (!Equals(fila.Row[i], valoresFilaNueva[i]))
+                    vacia = false;
             string error = null;
             origen.RaiseListChangedEvents = false;
             datos.EnforceConstraints = false;
@@ -243,13 +251,20 @@ namespace GeneradorPO.Utils
                     fila.Row.Table.Rows.Remove(fila.Row);
                 datos.EnforceConstraints = true;
             }
+            mostrarLista();
+            if (!vacia && error != null)
+                MessageBox.Show(error);
+        }
+
+        private void mostrarLista()
+        {
+            origen.RaiseListChangedEvents = true;
+            datos.EnforceConstraints = true;
             grilla.AllowUserToAddRows = true;
             // A pending row that left a filtered list (Autorizados) while its list announced nothing
             // still has a grid row; the grid follows its list again.
             if (grilla.Rows.Count != origen.Count + 1)
                 origen.ResetBindings(false);
-            if (!vacia && error != null)
-                MessageBox.Show(error);
         }
 
         /// <summary>

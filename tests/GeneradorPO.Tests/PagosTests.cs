@@ -176,6 +176,40 @@ namespace GeneradorPO.Tests
         }
 
         [Fact]
+        public void AbrirYNuevoSobreCambiosSinGuardarDejanLasGrillasComoSusTablas()
+        {
+            string lote = Convenio() + @"\Archivos Guardados\lote.xml";
+            var mensajes = EnVentana(w =>
+            {
+                Llenar(w);
+                DataSet ds = Datos(w);
+                ds.WriteXml(lote);
+                ds.Tables[0].Rows[0]["ReferenciaCliente"] = "REF2";
+                ((TabControl)Campo(w, "tabControl1")).SelectedIndex = 1;
+                Esperar();
+                var g = (DataGridView)Campo(w, "dataGridViewOrdenes");
+                Action<string> sobreCambios = menu =>
+                {
+                    typeof(frmPrincipal).GetField("modificado", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(w, true);
+                    g.CurrentCell = g[1, 0];
+                    Esperar(200);
+                    Menu(w, menu);
+                    Esperar(200);
+                };
+                sobreCambios("abrirToolStripMenuItem");
+                Assert.Equal("REF1", ds.Tables[0].Rows.Cast<DataRow>().Single()["ReferenciaCliente"]);
+                Assert.Equal(2, g.Rows.Count);
+                sobreCambios("nuevoToolStripMenuItem");
+                Assert.Equal(0, ds.Tables.Cast<DataTable>().Sum(t => t.Rows.Count));
+                Assert.Equal(1, g.Rows.Count);
+                // The grids follow their tables again.
+                Llenar(w);
+                Assert.Equal(2, g.Rows.Count);
+            }, Archivo(lote));
+            Assert.Equal(new[] { "Se perderán los cambios efectuados", "Se perderán los registros actuales" }, mensajes);
+        }
+
+        [Fact]
         public void GuardarPadronEscribeSoloLosBeneficiarios()
         {
             string pb = Convenio() + @"\Archivos Guardados\padron.xml";

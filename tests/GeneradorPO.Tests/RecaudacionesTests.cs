@@ -337,6 +337,28 @@ namespace GeneradorPO.Tests
         }
 
         [Fact]
+        public void UnClicEnLaFilaNuevaDesdeUnaFilaDeArribaEmpiezaUnaFila()
+        {
+            Convenio();
+            EnVentana(w =>
+            {
+                DataTable t = Datos(w).Tables[2];
+                Llenar(Datos(w));
+                t.Rows.Add(t.Rows[0].ItemArray);
+                var g = (DataGridView)Campo(w, "dataGridViewPagDirectos");
+                int identcli = g.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "identcli").Index;
+                Celda(w, "dataGridViewPagDirectos", 2, identcli);
+                g.CurrentCell = g[identcli, g.NewRowIndex];
+                Esperar(100);
+                g.BeginEdit(true);
+                g.EditingControl.Text = "CLIENTE00003";
+                g.EndEdit();
+                Celda(w, "dataGridViewPagDirectos", 2, identcli);
+                Assert.Equal(new[] { "CLI001", "CLI001", "CLIENTE00003" }, t.Rows.Cast<DataRow>().Select(r => r["identcli"]));
+            });
+        }
+
+        [Fact]
         public void LasFilasCopiadasSePeganConSusValoresYQuedaLaFilaNueva()
         {
             Convenio();
