@@ -55,6 +55,7 @@ namespace GeneradorPO.Utils
             grilla.EditingControlShowing += grilla_EditingControlShowing;
             grilla.RowsRemoved += (s, e) => { if (grilla.IsHandleCreated && grilla.Rows.Count < origen.Count) grilla.BeginInvoke((MethodInvoker)seguirLista); };
             tabla.ColumnChanging += tabla_ColumnChanging;
+            tabla.TableNewRow += tabla_TableNewRow;
         }
 
         private void grilla_CellEnter(object sender, DataGridViewCellEventArgs e)
@@ -88,6 +89,19 @@ namespace GeneradorPO.Utils
             permitirAgregar();
             if (e.ListChangedType != System.ComponentModel.ListChangedType.ItemAdded || filaNueva == null || resolviendoFilaNueva
                 || e.NewIndex < origen.Count && origen[e.NewIndex] == filaNueva)
+                return;
+            resolviendoFilaNueva = true;
+            resolverFilaNueva();
+            resolviendoFilaNueva = false;
+        }
+
+        /// <summary>
+        /// A row the program makes to add it itself (pegar) settles the open pending row first, so
+        /// that the pending row is added before it and no add starts inside another.
+        /// </summary>
+        private void tabla_TableNewRow(object sender, DataTableNewRowEventArgs e)
+        {
+            if (filaNueva == null || resolviendoFilaNueva)
                 return;
             resolviendoFilaNueva = true;
             resolverFilaNueva();
@@ -285,15 +299,19 @@ namespace GeneradorPO.Utils
 
         /// <summary>
         /// When the edited combo commits its text, its chosen item's value goes to the table
-        /// instead, or the cell keeps its value when no other item was chosen.
+        /// instead, or the cell keeps its value when no other item was chosen. An empty edit is the
+        /// cell's null value, as .NET parses it; Mono commits the empty text.
         /// </summary>
         private void tabla_ColumnChanging(object sender, DataColumnChangeEventArgs e)
         {
+            if (!grilla.IsCurrentCellInEditMode || !(grilla.CurrentRow.DataBoundItem is DataRowView)
+                || ((DataRowView)grilla.CurrentRow.DataBoundItem).Row != e.Row || grilla.CurrentCell.OwningColumn.DataPropertyName != e.Column.ColumnName)
+                return;
             ComboBox combo = grilla.EditingControl as ComboBox;
-            if (combo != null && combo.DataSource != null && grilla.IsCurrentCellInEditMode
-                && grilla.CurrentRow.DataBoundItem is DataRowView && ((DataRowView)grilla.CurrentRow.DataBoundItem).Row == e.Row
-                && grilla.CurrentCell.OwningColumn.DataPropertyName == e.Column.ColumnName && Equals(e.ProposedValue, combo.Text))
+            if (combo != null && combo.DataSource != null && Equals(e.ProposedValue, combo.Text))
                 e.ProposedValue = Equals(combo.Tag, combo.SelectedIndex) ? e.Row[e.Column] : combo.SelectedValue;
+            else if (Equals(e.ProposedValue, grilla.CurrentCell.InheritedStyle.NullValue))
+                e.ProposedValue = grilla.CurrentCell.InheritedStyle.DataSourceNullValue;
         }
 
         /// <summary>

@@ -359,6 +359,49 @@ namespace GeneradorPO.Tests
         }
 
         [Fact]
+        public void LasFilasPegadasSobreLaFilaPendienteQuedanEnSuOrden()
+        {
+            Convenio();
+            EnVentana(w =>
+            {
+                DataTable t = Datos(w).Tables[1];
+                Llenar(Datos(w));
+                DataRow otra = t.NewRow();
+                otra.ItemArray = t.Rows[0].ItemArray;
+                otra["nrocuenta"] = "0011999999";
+                t.Rows.Add(otra);
+                Pestaña(w, 1);
+                var g = (DataGridView)Campo(w, "dataGridViewDebAutomaticos");
+                g.ClearSelection();
+                g.Rows[0].Selected = g.Rows[1].Selected = true;
+                Menu(w, "toolStripMenuItem18");
+                // A click on the pending row's Fecha de envío, current already, starts its edit.
+                g.CurrentCell = g[0, 2];
+                Esperar(100);
+                g.BeginEdit(true);
+                Menu(w, "toolStripMenuItem19");
+                Assert.Equal(new[] { "0011234567", "0011999999", "0011234567", "0011999999" }, t.Rows.Cast<DataRow>().Select(r => r["nrocuenta"]));
+                Assert.All(t.Rows.Cast<DataRow>(), r => Assert.Equal(DateTime.Today, r["fenvio"]));
+            });
+        }
+
+        [Fact]
+        public void UnaFilaPendienteEditadaSinEscribirNadaNoQueda()
+        {
+            Convenio();
+            EnVentana(w =>
+            {
+                Llenar(Datos(w));
+                Pestaña(w, 2);
+                var g = (DataGridView)Campo(w, "dataGridViewPagDirectos");
+                Teclear(g, 1, "identcli", "");
+                g.EndEdit();
+                Celda(w, "dataGridViewPagDirectos", 2, 1);
+                Assert.Equal(1, Datos(w).Tables[2].Rows.Count);
+            });
+        }
+
+        [Fact]
         public void LasFilasCopiadasSePeganConSusValoresYQuedaLaFilaNueva()
         {
             Convenio();
