@@ -290,6 +290,8 @@ namespace GeneradorPO.Utils
             ComboBox combo = e.Control as ComboBox;
             if (combo != null && combo.DataSource != null)
             {
+                // Mono's reused combo keeps its last item when the value is not in the list.
+                combo.SelectedIndex = -1;
                 combo.SelectedValue = grilla.CurrentCell.Value;
                 combo.Tag = combo.SelectedIndex;
             }

@@ -517,6 +517,30 @@ namespace GeneradorPO.Tests
         }
 
         [Fact]
+        public void ElPrimerBeneficiarioDeLaListaSeEligeEnUnaOrdenNueva()
+        {
+            Convenio();
+            EnVentana(w =>
+            {
+                Llenar(w);
+                // Listed by name: ANA ZETA, then JUAN PEREZ.
+                Datos(w).Tables[2].Rows.Add(Datos(w).Tables[2].Rows[0].ItemArray.Select((v, i) => i == 1 ? "1002" : i == 5 ? "ANA ZETA" : v).ToArray());
+                ((TabControl)Campo(w, "tabControl1")).SelectedIndex = 1;
+                var g = (DataGridView)Campo(w, "dataGridViewOrdenes");
+                int c = g.Columns.Cast<DataGridViewColumn>().First(x => x.DataPropertyName == "NroBeneficiario").Index;
+                foreach (int fila in new[] { 0, 1 })
+                {
+                    g.CurrentCell = g[c, fila];
+                    Esperar(100);
+                    g.BeginEdit(true);
+                    ((ComboBox)g.EditingControl).SelectedIndex = 1 - fila;
+                    g.EndEdit();
+                }
+                Assert.Equal(new object[] { "1001", "1002" }, new[] { g[c, 0].Value, g[c, 1].Value });
+            });
+        }
+
+        [Fact]
         public void AboutMuestraLaVersionDelPrograma()
         {
             Convenio();
