@@ -276,9 +276,14 @@ namespace GeneradorPO.Utils
             datos.EnforceConstraints = true;
             grilla.AllowUserToAddRows = true;
             // A pending row that left a filtered list (Autorizados) while its list announced nothing
-            // still has a grid row; the grid follows its list again.
+            // still has a grid row; the grid follows its list again, on the cell it was on.
             if (grilla.Rows.Count != origen.Count + 1)
+            {
+                int columna = grilla.CurrentCellAddress.X, fila = grilla.CurrentCellAddress.Y;
                 origen.ResetBindings(false);
+                if (fila >= 0 && fila < grilla.Rows.Count)
+                    grilla.CurrentCell = grilla[columna, fila];
+            }
         }
 
         /// <summary>

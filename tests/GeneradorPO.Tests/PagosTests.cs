@@ -496,6 +496,23 @@ namespace GeneradorPO.Tests
         }
 
         [Fact]
+        public void TrasDejarLaFilaNuevaDeAutorizadosSeTecleaEnLaCeldaElegida()
+        {
+            Convenio();
+            EnVentana(w =>
+            {
+                Llenar(w);
+                ((TabControl)Campo(w, "tabControl1")).SelectedIndex = 2;
+                var g = (DataGridView)Campo(w, "dataGridViewAutorizados");
+                g.CurrentCell = g[5, g.NewRowIndex];
+                Esperar(100);
+                Teclear(g, 0, "NbreApe1erAutoriz", "ANA B GOMEZ");
+                g.EndEdit();
+                Assert.Equal("ANA B GOMEZ", Datos(w).Tables[3].Rows[0]["NbreApe1erAutoriz"]);
+            });
+        }
+
+        [Fact]
         public void ElBeneficiarioDeAutorizadosSigueTrasCambiarElPadron()
         {
             Convenio();
