@@ -56,6 +56,11 @@ namespace GeneradorPO.Utils
             grilla.RowsRemoved += (s, e) => { if (grilla.IsHandleCreated && grilla.Rows.Count < origen.Count) grilla.BeginInvoke((MethodInvoker)seguirLista); };
             tabla.ColumnChanging += tabla_ColumnChanging;
             tabla.TableNewRow += tabla_TableNewRow;
+            // Mono leaves a bound column's ValueType empty, where .NET gives it its data's type; the
+            // windows' DataError handlers read it.
+            foreach (DataGridViewColumn columna in grilla.Columns)
+                if (tabla.Columns.Contains(columna.DataPropertyName))
+                    columna.ValueType = tabla.Columns[columna.DataPropertyName].DataType;
         }
 
         private void grilla_CellEnter(object sender, DataGridViewCellEventArgs e)

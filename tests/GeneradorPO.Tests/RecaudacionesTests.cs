@@ -402,6 +402,22 @@ namespace GeneradorPO.Tests
         }
 
         [Fact]
+        public void UnImporteMalEscritoSeInformaYQuedaVacio()
+        {
+            Convenio();
+            var mensajes = EnVentana(w =>
+            {
+                Llenar(Datos(w));
+                Pestaña(w, 1);
+                var g = (DataGridView)Campo(w, "dataGridViewDebAutomaticos");
+                Teclear(g, 0, "importe", "12x");
+                g.EndEdit();
+                Assert.Equal(DBNull.Value, Datos(w).Tables[1].Rows[0]["importe"]);
+            });
+            Assert.Contains("Se produjo el siguiente error en la columna: 'Importe' \nLa cadena de entrada no tiene el formato correcto.", mensajes);
+        }
+
+        [Fact]
         public void LasFilasCopiadasSePeganConSusValoresYQuedaLaFilaNueva()
         {
             Convenio();
