@@ -149,7 +149,9 @@ namespace GeneradorPO.Utils
         {
             resolviendoFilaNueva = true;
             grilla.AllowUserToAddRows = false;
-            filaNueva = (DataRowView)origen.AddNew();
+            // A refused row may have left its place to the pending row already (resolverFilaNueva).
+            if (filaNueva == null)
+                filaNueva = (DataRowView)origen.AddNew();
             grilla.CurrentCell = grilla[columna, origen.IndexOf(filaNueva)];
             if (valoresPorDefecto != null)
                 valoresPorDefecto(grilla, new DataGridViewRowEventArgs(grilla.CurrentRow));
@@ -207,7 +209,9 @@ namespace GeneradorPO.Utils
 
         /// <summary>
         /// An untouched pending row is dropped. A typed one stays in its table unless it breaks one
-        /// of the table's constraints; then it is dropped and the constraint's message is shown.
+        /// of the table's constraints; then it is dropped and the constraint's message is shown once
+        /// the grid has ended the move that left the row (the message's loop would change the grid
+        /// under it).
         /// </summary>
         private void resolverFilaNueva()
         {
@@ -219,12 +223,16 @@ namespace GeneradorPO.Utils
                 for (int i = 0; i < valoresFilaNueva.Length; i++)
                     if (!Equals(fila.Row[i], valoresFilaNueva[i]))
                         vacia = false;
+            // Mono ends a move by the row index it was given, after CurrentCellChanged: when it moves to
+            // the new row, a row dropped above it leaves its place, unannounced, to the pending row the
+            // new row starts, so the grid keeps its rows.
+            bool aNueva = !vacia && grilla.CurrentCell != null && grilla.CurrentCell.RowIndex == origen.Count;
             string error = null;
             origen.RaiseListChangedEvents = false;
             datos.EnforceConstraints = false;
             if (fila.IsNew && !vacia)
                 fila.EndEdit();
-            origen.RaiseListChangedEvents = true;
+            origen.RaiseListChangedEvents = !aNueva;
             try
             {
                 datos.EnforceConstraints = true;
@@ -237,19 +245,22 @@ namespace GeneradorPO.Utils
             }
             if (vacia || error != null)
             {
+                if (aNueva)
+                    filaNueva = ((DataView)origen.List).AddNew();
                 if (fila.IsNew)
                     fila.CancelEdit();
                 else if (fila.Row.RowState != DataRowState.Detached)
                     fila.Row.Table.Rows.Remove(fila.Row);
                 datos.EnforceConstraints = true;
             }
+            origen.RaiseListChangedEvents = true;
             grilla.AllowUserToAddRows = true;
             // A pending row that left a filtered list (Autorizados) while its list announced nothing
             // still has a grid row; the grid follows its list again.
             if (grilla.Rows.Count != origen.Count + 1)
                 origen.ResetBindings(false);
             if (!vacia && error != null)
-                MessageBox.Show(error);
+                grilla.BeginInvoke((MethodInvoker)delegate { MessageBox.Show(error); });
         }
 
         /// <summary>

@@ -362,6 +362,55 @@ namespace GeneradorPO.Tests
         }
 
         [Fact]
+        public void UnaCuentaRepetidaEnLasPrimerasCuentasDejaLaCuentaDebito()
+        {
+            Instalar();
+            frmPrincipalT w = new frmPrincipalT();
+            Respondedor r;
+            using (r = new Respondedor(f =>
+            {
+                if (f is frmAgregarCuenta)
+                {
+                    Campo<TextBox>(f, "txtEmpresaEmp").Text = "Acme";
+                    Campo<TextBox>(f, "txtCUITEmp").Text = "20123456786";
+                    Llamar(f, "txtEmpresaEmp_Validating", null, null);
+                    Llamar(f, "txtCUITEmp_Validating", null, null);
+                    Campo<Button>(f, "btnAgregar").PerformClick();
+                }
+                else if (f is frmSeleccionarConvenioT)
+                    Campo<Button>(f, "btnAceptar").PerformClick();
+                else if (f is frmCuentas2)
+                {
+                    // The account typed again leaves its row with Enter, taken by the dialog's own loop;
+                    // the rest is typed once the refusal has been answered.
+                    Teclear(f, "1", "12345");
+                    DataGridView g = Campo<DataGridView>(f, "dataGridViewCuentas");
+                    g.BeginEdit(true);
+                    g.EditingControl.Text = "12345";
+                    Ventanas.Tecla(g.EditingControl, Keys.Enter);
+                    f.BeginInvoke((Action)(() =>
+                    {
+                        Esperar();
+                        foreach (string c in cuentas.Skip(1))
+                            Teclear(f, c.Substring(11), c.Substring(0, 10));
+                        Campo<ToolStripMenuItem>(f, "salirToolStripMenuItem").PerformClick();
+                    }));
+                }
+            }))
+            {
+                w.Show();
+                Esperar(3000);
+            }
+
+            Assert.Contains("Column 'Cuenta' is constrained to be unique.  Value '0000012345' is already present.", r.Mensajes);
+            Assert.Equal(cuentas, Parametro.getCuentas());
+            ComboBox cmb = Campo<ComboBox>(w, "cmbTipCtaNro");
+            Assert.Equal(5, cmb.Items.Count);
+            Assert.Equal("0000012345", cmb.SelectedValue);
+            w.Dispose();
+        }
+
+        [Fact]
         public void LosTotalesYLaValidacionSiguenALasFilasDeLaPestana()
         {
             string dir = Empresas("Acme");

@@ -83,6 +83,20 @@ namespace GeneradorPO.Tests
             for (int i = 0; i < ms / 50; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
         }
 
+        /// <summary>
+        /// Queues a key press for the control as a typed key comes, so the running message loop takes
+        /// it (through PreProcessMessage, as a user's key). SendKeys needs an active window, which
+        /// Xvfb without a window manager never has.
+        /// </summary>
+        internal static void Tecla(Control c, Keys tecla)
+        {
+            Assembly swf = typeof(Control).Assembly;
+            Type msg = swf.GetType("System.Windows.Forms.Msg");
+            swf.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic,
+                null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null)
+                .Invoke(null, new object[] { c.Handle, Enum.ToObject(msg, 0x100), (IntPtr)tecla, IntPtr.Zero });
+        }
+
         /// <summary>Enters a grid's cell, named by its column's data, and types the text in it as a user does.</summary>
         internal static void Teclear(DataGridView g, int fila, string columna, string texto)
         {
