@@ -31,6 +31,7 @@ namespace GeneradorPO.Utils
         private object[] valoresFilaNueva;
         private bool resolviendoFilaNueva = false;
         private bool sinAgregar = false;
+        private bool confirmando = false;
 
         /// <summary>
         /// Mono never raises DefaultValuesNeeded or NewRowNeeded, nor UserAddedRow once the new row
@@ -51,10 +52,12 @@ namespace GeneradorPO.Utils
             grilla.RowLeave += grilla_Postergar;
             grilla.DataError += (s, e) => { if ((e.Context & DataGridViewDataErrorContexts.Commit) != 0) grilla_Postergar(s, e); };
             grilla.CurrentCellChanged += grilla_CurrentCellChanged;
-            grilla.CellValueChanged += (s, e) => { if (e.RowIndex >= 0 && grilla.Rows[e.RowIndex].DataBoundItem == filaNueva) tocarFilaNueva(); };
+            grilla.CellValueChanged += grilla_CellValueChanged;
             grilla.EditingControlShowing += grilla_EditingControlShowing;
             grilla.RowsRemoved += (s, e) => { if (grilla.IsHandleCreated && grilla.Rows.Count < origen.Count) grilla.BeginInvoke((MethodInvoker)seguirLista); };
             tabla.ColumnChanging += tabla_ColumnChanging;
+            // Mono raises CellValidated just before it writes the edit's value.
+            grilla.CellValidated += (s, e) => confirmando = grilla.IsCurrentCellInEditMode;
             tabla.TableNewRow += tabla_TableNewRow;
             // Mono leaves a bound column's ValueType empty, where .NET gives it its data's type; the
             // windows' DataError handlers read it.
@@ -147,6 +150,18 @@ namespace GeneradorPO.Utils
             datos.EnforceConstraints = true;
             origen.ResetBindings(false);
             grilla.AllowUserToAddRows = true;
+        }
+
+        private void grilla_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0 && grilla.Rows[e.RowIndex].DataBoundItem == filaNueva)
+                tocarFilaNueva();
+            // A value the program writes into the cell being edited (pegar) is what its edit holds (an
+            // amount as a plain number, as its edit starts), as in .NET; Mono would commit the edit's
+            // old text over it.
+            DataGridViewCell celda = grilla.CurrentCell;
+            if (grilla.IsCurrentCellInEditMode && grilla.EditingControl != null && celda.ColumnIndex == e.ColumnIndex && celda.RowIndex == e.RowIndex)
+                grilla.EditingControl.Text = Convert.ToString(celda.InheritedStyle.Format.StartsWith("C") && celda.Value is IFormattable ? celda.Value : celda.FormattedValue);
         }
 
         private void grilla_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
@@ -322,17 +337,19 @@ namespace GeneradorPO.Utils
         /// <summary>
         /// When the edited combo commits its text, its chosen item's value goes to the table
         /// instead, or the cell keeps its value when no other item was chosen. An empty edit is the
-        /// cell's null value, as .NET parses it; Mono commits the empty text.
+        /// cell's null value, as .NET parses it; Mono commits the empty text, or a date's least value.
         /// </summary>
         private void tabla_ColumnChanging(object sender, DataColumnChangeEventArgs e)
         {
+            bool confirmacion = confirmando;
+            confirmando = false;
             if (!grilla.IsCurrentCellInEditMode || !(grilla.CurrentRow.DataBoundItem is DataRowView)
                 || ((DataRowView)grilla.CurrentRow.DataBoundItem).Row != e.Row || grilla.CurrentCell.OwningColumn.DataPropertyName != e.Column.ColumnName)
                 return;
             ComboBox combo = grilla.EditingControl as ComboBox;
             if (combo != null && combo.DataSource != null && Equals(e.ProposedValue, combo.Text))
                 e.ProposedValue = Equals(combo.Tag, combo.SelectedIndex) ? e.Row[e.Column] : combo.SelectedValue;
-            else if (Equals(e.ProposedValue, grilla.CurrentCell.InheritedStyle.NullValue))
+            else if (confirmacion && Equals(grilla.CurrentCell.EditedFormattedValue, grilla.CurrentCell.InheritedStyle.NullValue))
                 e.ProposedValue = grilla.CurrentCell.InheritedStyle.DataSourceNullValue;
         }
 

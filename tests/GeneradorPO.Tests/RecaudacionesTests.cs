@@ -380,6 +380,7 @@ namespace GeneradorPO.Tests
                 Esperar(100);
                 g.BeginEdit(true);
                 Menu(w, "toolStripMenuItem19");
+                g.EndEdit();
                 Assert.Equal(new[] { "0011234567", "0011999999", "0011234567", "0011999999" }, t.Rows.Cast<DataRow>().Select(r => r["nrocuenta"]));
                 Assert.All(t.Rows.Cast<DataRow>(), r => Assert.Equal(DateTime.Today, r["fenvio"]));
             });
@@ -392,12 +393,12 @@ namespace GeneradorPO.Tests
             EnVentana(w =>
             {
                 Llenar(Datos(w));
-                Pestaña(w, 2);
-                var g = (DataGridView)Campo(w, "dataGridViewPagDirectos");
-                Teclear(g, 1, "identcli", "");
+                Pestaña(w, 1);
+                var g = (DataGridView)Campo(w, "dataGridViewDebAutomaticos");
+                Teclear(g, 1, "fenvio", "");
                 g.EndEdit();
-                Celda(w, "dataGridViewPagDirectos", 2, 1);
-                Assert.Equal(1, Datos(w).Tables[2].Rows.Count);
+                Celda(w, "dataGridViewDebAutomaticos", 1, 4);
+                Assert.Equal(1, Datos(w).Tables[1].Rows.Count);
             });
         }
 
