@@ -19,6 +19,8 @@ namespace GeneradorPO.Utils
     ///   it starts on the cell's value and commits the chosen item's value, or nothing.
     /// - An amount cell (currency format) commits its formatted text even unchanged, which Mono
     ///   cannot parse back; its edit shows the amount as a plain number.
+    /// - An empty edit commits the cell's null value, and bound columns get their data's type, as
+    ///   in .NET.
     /// </summary>
     class GrillaMono
     {
