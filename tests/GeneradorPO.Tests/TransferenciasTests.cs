@@ -207,31 +207,35 @@ namespace GeneradorPO.Tests
 
         static string[] Cuentas(DataTable t) => t.Rows.Cast<DataRow>().Select(r => r["NroCuenta"].ToString()).ToArray();
 
+        /// <summary>The first start's answers: the company Acme is added and chosen, and the accounts dialog gets the given answer.</summary>
+        static Action<Form> PrimeraVez(Action<Form> enCuentas) => f =>
+        {
+            if (f is frmAgregarCuenta)
+            {
+                Campo<TextBox>(f, "txtEmpresaEmp").Text = "Acme";
+                Campo<TextBox>(f, "txtCUITEmp").Text = "20123456786";
+                Llamar(f, "txtEmpresaEmp_Validating", null, null);
+                Llamar(f, "txtCUITEmp_Validating", null, null);
+                Campo<Button>(f, "btnAgregar").PerformClick();
+            }
+            else if (f is frmSeleccionarConvenioT)
+                Campo<Button>(f, "btnAceptar").PerformClick();
+            else if (f is frmCuentas2)
+                enCuentas(f);
+        };
+
         [Fact]
         public void LaPrimeraVezPideLaEmpresaYLaMuestraEnElTitulo()
         {
             string dir = Instalar();
             frmPrincipalT w = new frmPrincipalT();
-            using (new Respondedor(f =>
+            using (new Respondedor(PrimeraVez(f =>
             {
-                if (f is frmAgregarCuenta)
-                {
-                    Campo<TextBox>(f, "txtEmpresaEmp").Text = "Acme";
-                    Campo<TextBox>(f, "txtCUITEmp").Text = "20123456786";
-                    Llamar(f, "txtEmpresaEmp_Validating", null, null);
-                    Llamar(f, "txtCUITEmp_Validating", null, null);
-                    Campo<Button>(f, "btnAgregar").PerformClick();
-                }
-                else if (f is frmSeleccionarConvenioT)
-                    Campo<Button>(f, "btnAceptar").PerformClick();
-                else if (f is frmCuentas2)
-                {
-                    // The new company has no accounts: the dialog closes once each type has one.
-                    foreach (string c in cuentas)
-                        Teclear(f, c.Substring(11), c.Substring(0, 10));
-                    f.Close();
-                }
-            }))
+                // The new company has no accounts: the dialog closes once each type has one.
+                foreach (string c in cuentas)
+                    Teclear(f, c.Substring(11), c.Substring(0, 10));
+                f.Close();
+            })))
             {
                 w.Show();
                 Esperar();
@@ -367,36 +371,23 @@ namespace GeneradorPO.Tests
             Instalar();
             frmPrincipalT w = new frmPrincipalT();
             Respondedor r;
-            using (r = new Respondedor(f =>
+            using (r = new Respondedor(PrimeraVez(f =>
             {
-                if (f is frmAgregarCuenta)
+                // The account typed again leaves its row with Enter, taken by the dialog's own loop;
+                // the rest is typed once the refusal has been answered.
+                Teclear(f, "1", "12345");
+                DataGridView g = Campo<DataGridView>(f, "dataGridViewCuentas");
+                g.BeginEdit(true);
+                g.EditingControl.Text = "12345";
+                Ventanas.Tecla(g.EditingControl, Keys.Enter);
+                f.BeginInvoke((Action)(() =>
                 {
-                    Campo<TextBox>(f, "txtEmpresaEmp").Text = "Acme";
-                    Campo<TextBox>(f, "txtCUITEmp").Text = "20123456786";
-                    Llamar(f, "txtEmpresaEmp_Validating", null, null);
-                    Llamar(f, "txtCUITEmp_Validating", null, null);
-                    Campo<Button>(f, "btnAgregar").PerformClick();
-                }
-                else if (f is frmSeleccionarConvenioT)
-                    Campo<Button>(f, "btnAceptar").PerformClick();
-                else if (f is frmCuentas2)
-                {
-                    // The account typed again leaves its row with Enter, taken by the dialog's own loop;
-                    // the rest is typed once the refusal has been answered.
-                    Teclear(f, "1", "12345");
-                    DataGridView g = Campo<DataGridView>(f, "dataGridViewCuentas");
-                    g.BeginEdit(true);
-                    g.EditingControl.Text = "12345";
-                    Ventanas.Tecla(g.EditingControl, Keys.Enter);
-                    f.BeginInvoke((Action)(() =>
-                    {
-                        Esperar();
-                        foreach (string c in cuentas.Skip(1))
-                            Teclear(f, c.Substring(11), c.Substring(0, 10));
-                        Campo<ToolStripMenuItem>(f, "salirToolStripMenuItem").PerformClick();
-                    }));
-                }
-            }))
+                    Esperar();
+                    foreach (string c in cuentas.Skip(1))
+                        Teclear(f, c.Substring(11), c.Substring(0, 10));
+                    Campo<ToolStripMenuItem>(f, "salirToolStripMenuItem").PerformClick();
+                }));
+            })))
             {
                 w.Show();
                 Esperar(3000);
