@@ -60,7 +60,7 @@ namespace GeneradorPO.Utils
             tabla.ColumnChanging += tabla_ColumnChanging;
             // Mono raises CellValidated just before it writes the edit's value.
             grilla.CellValidated += (s, e) => confirmando = grilla.IsCurrentCellInEditMode;
-            tabla.TableNewRow += tabla_TableNewRow;
+            tabla.TableNewRow += (s, e) => resolverAntesDeAgregar();
             // Mono leaves a bound column's ValueType empty, where .NET gives it its data's type; the
             // windows' DataError handlers read it.
             foreach (DataGridViewColumn columna in grilla.Columns)
@@ -90,26 +90,20 @@ namespace GeneradorPO.Utils
             });
         }
 
-        /// <summary>
-        /// A row the program adds itself (pegar) while the pending row is open settles that row,
-        /// so that the new row comes back.
-        /// </summary>
         private void origen_ListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
         {
             permitirAgregar();
-            if (e.ListChangedType != System.ComponentModel.ListChangedType.ItemAdded || filaNueva == null || resolviendoFilaNueva
-                || e.NewIndex < origen.Count && origen[e.NewIndex] == filaNueva)
-                return;
-            resolviendoFilaNueva = true;
-            resolverFilaNueva();
-            resolviendoFilaNueva = false;
+            if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemAdded
+                && !(e.NewIndex < origen.Count && origen[e.NewIndex] == filaNueva))
+                resolverAntesDeAgregar();
         }
 
         /// <summary>
-        /// A row the program makes to add it itself (pegar) settles the open pending row first, so
-        /// that the pending row is added before it and no add starts inside another.
+        /// A row the program adds itself (pegar) while the pending row is open settles that row:
+        /// when the program makes it (TableNewRow), so that the pending row is added before it and
+        /// no add starts inside another, or else once it is added, so that the new row comes back.
         /// </summary>
-        private void tabla_TableNewRow(object sender, DataTableNewRowEventArgs e)
+        private void resolverAntesDeAgregar()
         {
             if (filaNueva == null || resolviendoFilaNueva)
                 return;
@@ -163,7 +157,13 @@ namespace GeneradorPO.Utils
             // old text over it.
             DataGridViewCell celda = grilla.CurrentCell;
             if (grilla.IsCurrentCellInEditMode && grilla.EditingControl != null && celda.ColumnIndex == e.ColumnIndex && celda.RowIndex == e.RowIndex)
-                grilla.EditingControl.Text = Convert.ToString(celda.InheritedStyle.Format.StartsWith("C") && celda.Value is IFormattable ? celda.Value : celda.FormattedValue);
+                grilla.EditingControl.Text = Convert.ToString(esImporte(celda) ? celda.Value : celda.FormattedValue);
+        }
+
+        /// <summary>An amount cell (currency format) holding a number; its edit shows the plain number.</summary>
+        private static bool esImporte(DataGridViewCell celda)
+        {
+            return celda.InheritedStyle.Format.StartsWith("C") && celda.Value is IFormattable;
         }
 
         private void grilla_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
@@ -332,7 +332,7 @@ namespace GeneradorPO.Utils
                 combo.SelectedValue = grilla.CurrentCell.Value;
                 combo.Tag = combo.SelectedIndex;
             }
-            else if (e.CellStyle.Format.StartsWith("C") && grilla.CurrentCell.Value is IFormattable)
+            else if (esImporte(grilla.CurrentCell))
                 e.Control.Text = Convert.ToString(grilla.CurrentCell.Value);
         }
 
