@@ -149,16 +149,6 @@ namespace GeneradorPO.Transferencias
         {
             if (validarTodoTransfInt() && validarTodoTransfExt())
             {
-                Parametro.setArchivoDeEntradaT("");
-                dataSetT.Tables[0].Clear();
-                dataSetT.Tables[0].TableName = Parametro.getConvenioActualT() + "-TransfInt";
-                dataSetT.Tables[1].Clear();
-                dataSetT.Tables[1].TableName = Parametro.getConvenioActualT() + "-TransfExt";
-
-                //Cambio el origen del dataSet al convenio actual
-                bindingSourceTransfInternas.DataMember = Parametro.getConvenioActualT() + "-TransfInt";
-                bindingSourceTransfExternas.DataMember = Parametro.getConvenioActualT() + "-TransfExt";
-
                 if (dataGridViewTransfInt.CurrentCell != null)
                     dataGridViewTransfInt.CurrentCell = dataGridViewTransfInt[dataGridViewTransfInt.CurrentCell.ColumnIndex, dataGridViewTransfInt.Rows.Count - 1];
                 if (dataGridViewTransfExt.CurrentCell != null)
@@ -173,6 +163,16 @@ namespace GeneradorPO.Transferencias
                     if (MessageBox.Show("Se perderán los cambios efectuados", "Advertencia:", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.Cancel)
                         return;
                 }
+
+                Parametro.setArchivoDeEntradaT("");
+                dataSetT.Tables[0].Clear();
+                dataSetT.Tables[0].TableName = Parametro.getConvenioActualT() + "-TransfInt";
+                dataSetT.Tables[1].Clear();
+                dataSetT.Tables[1].TableName = Parametro.getConvenioActualT() + "-TransfExt";
+
+                //Cambio el origen del dataSet al convenio actual
+                bindingSourceTransfInternas.DataMember = Parametro.getConvenioActualT() + "-TransfInt";
+                bindingSourceTransfExternas.DataMember = Parametro.getConvenioActualT() + "-TransfExt";
 
                 OpenFileDialog openFile = new OpenFileDialog();
                 openFile.Filter = "Archivos XML (*.xml)|*.xml";

@@ -467,9 +467,15 @@ namespace GeneradorPO.Tests
             string dir = Empresas("Acme");
             string lote = dir + "/Archivos Guardados/lote.xml";
             Transferencias().WriteXml(lote);
-            frmPrincipalT w = Ventana();
-            using (new Respondedor(f => Respondedor.Elegir(f, lote)))
+            // The restored autosave counts as unsaved work, which Abrir warns about first.
+            Respaldo(dir);
+            frmPrincipalT w;
+            using (Respondedor r = new Respondedor(f => Respondedor.Elegir(f, lote)))
+            {
+                w = Ventana();
                 Clic(w, "abrirToolStripMenuItem");
+                Assert.Contains("Se perderán los cambios efectuados", r.Mensajes);
+            }
 
             Assert.Equal(Path.GetFullPath(lote), Path.GetFullPath(Parametro.getArchivoDeEntradaT()));
             Assert.True(Campo<ToolStripMenuItem>(w, "guardarToolStripMenuItem").Enabled);
