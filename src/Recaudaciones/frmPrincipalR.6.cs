@@ -531,7 +531,11 @@ namespace GeneradorPO.Recaudaciones
             Form nuevoAdh = new frmAgragarConvenioR(true,dataSetR);
             nuevoAdh.ShowDialog();
             // The form's data is loaded again after the dialog closes, so that changes made in it
-            // are shown; Load reads the autosave, so the rows typed since the last tick are saved first.
+            // are shown; Load reads the autosave, so the rows typed since the last tick, the one
+            // still being typed too (clearing the current cells commits it), are saved first.
+            dataGridViewRecaudaciones.CurrentCell = null;
+            dataGridViewDebAutomaticos.CurrentCell = null;
+            dataGridViewPagDirectos.CurrentCell = null;
             timerAutoSave_Tick(sender, e);
             frmPrincipalR_Load(sender, e);
             

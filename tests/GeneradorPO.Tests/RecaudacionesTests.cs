@@ -224,8 +224,8 @@ namespace GeneradorPO.Tests
                 Pestaña(w, 2);
                 var g = (DataGridView)Campo(w, "dataGridViewPagDirectos");
                 Teclear(g, 1, "identcli", "CLIENTE00004");
+                // The row is still being typed: it is not in its table yet.
                 g.EndEdit();
-                Celda(w, "dataGridViewPagDirectos", 2, 1);
                 Menu(w, "modificarAdherenteToolStripMenuItem");
                 Assert.Equal(new[] { "CLI001", "CLIENTE00004" }, Datos(w).Tables[2].Rows.Cast<DataRow>().Select(r => r["identcli"]));
             }, f => Boton(f, "btnAgregar"));
