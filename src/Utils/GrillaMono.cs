@@ -20,9 +20,10 @@ namespace GeneradorPO.Utils
     /// - An amount cell (currency format) commits its formatted text even unchanged, which Mono
     ///   cannot parse back; its edit shows the amount as a plain number.
     /// - An empty edit commits the cell's null value, and bound columns get their data's type, as
-    ///   in .NET.
+    ///   in .NET; a cell the program empties while it is edited ends its edit.
+    /// - The form, activated again, does not leave the grid (which would commit its edit again).
     /// </summary>
-    class GrillaMono
+    class GrillaMono : IMessageFilter
     {
         private DataGridView grilla;
         private BindingSource origen;
@@ -61,6 +62,8 @@ namespace GeneradorPO.Utils
             // Mono raises CellValidated just before it writes the edit's value.
             grilla.CellValidated += (s, e) => confirmando = grilla.IsCurrentCellInEditMode;
             tabla.TableNewRow += (s, e) => resolverAntesDeAgregar();
+            Application.AddMessageFilter(this);
+            grilla.Disposed += (s, e) => Application.RemoveMessageFilter(this);
             // Mono leaves a bound column's ValueType empty, where .NET gives it its data's type; the
             // windows' DataError handlers read it.
             foreach (DataGridViewColumn columna in grilla.Columns)
@@ -157,7 +160,34 @@ namespace GeneradorPO.Utils
             // old text over it.
             DataGridViewCell celda = grilla.CurrentCell;
             if (grilla.IsCurrentCellInEditMode && grilla.EditingControl != null && celda.ColumnIndex == e.ColumnIndex && celda.RowIndex == e.RowIndex)
-                grilla.EditingControl.Text = Convert.ToString(esImporte(celda) ? celda.Value : celda.FormattedValue);
+            {
+                // An emptied cell (a window's DataError handler) ends its edit, as Mono cannot commit
+                // an empty edit of a number.
+                if (celda.Value == DBNull.Value)
+                    grilla.CancelEdit();
+                else
+                    grilla.EditingControl.Text = Convert.ToString(esImporte(celda) ? celda.Value : celda.FormattedValue);
+            }
+        }
+
+        /// <summary>
+        /// Mono's form, activated again (a message box closed), selects its ActiveControl, the
+        /// container around the grid, and so leaves the grid and commits its edit once more: a
+        /// mistyped value gave its message twice. Before the form takes that message, the control
+        /// focused inside the grid becomes the form's ActiveControl, which it selects without a leave.
+        /// </summary>
+        public bool PreFilterMessage(ref Message m)
+        {
+            const int WM_ACTIVATE = 6;
+            Form ventana = m.Msg == WM_ACTIVATE && m.WParam != IntPtr.Zero ? grilla.FindForm() : null;
+            if (ventana == null || m.HWnd != ventana.Handle)
+                return false;
+            Control activa = ventana.ActiveControl;
+            while (activa is ContainerControl && ((ContainerControl)activa).ActiveControl != null)
+                activa = ((ContainerControl)activa).ActiveControl;
+            if (activa != null && (activa == grilla || activa.Parent == grilla))
+                ventana.ActiveControl = activa;
+            return false;
         }
 
         /// <summary>An amount cell (currency format) holding a number; its edit shows the plain number.</summary>

@@ -351,6 +351,26 @@ namespace GeneradorPO.Tests
         }
     
         [Fact]
+        public void UnImporteMalEscritoSeInformaUnaVezYQuedaParaCorregir()
+        {
+            Convenio();
+            var mensajes = EnVentana(w =>
+            {
+                Llenar(w);
+                ((TabControl)Campo(w, "tabControl1")).SelectedIndex = 1;
+                Esperar();
+                var g = (DataGridView)Campo(w, "dataGridViewOrdenes");
+                Teclear(g, 0, "Importe", "12x");
+                g.EditingControl.Focus();
+                g.EndEdit();
+                Activar(w);
+                Esperar();
+                Assert.Equal("12x", g.EditingControl.Text);
+            });
+            Assert.Single(mensajes);
+        }
+
+        [Fact]
         public void UnaOrdenCopiadaPorSuCabeceraSePegaEnSusColumnas()
         {
             Convenio();

@@ -413,9 +413,11 @@ namespace GeneradorPO.Tests
                 var g = (DataGridView)Campo(w, "dataGridViewDebAutomaticos");
                 Teclear(g, 0, "importe", "12x");
                 g.EndEdit();
+                // The emptied cell is left as it is, with no other message.
+                g.EndEdit();
                 Assert.Equal(DBNull.Value, Datos(w).Tables[1].Rows[0]["importe"]);
             });
-            Assert.Contains("Se produjo el siguiente error en la columna: 'Importe' \nLa cadena de entrada no tiene el formato correcto.", mensajes);
+            Assert.Equal(new[] { "Se produjo el siguiente error en la columna: 'Importe' \nLa cadena de entrada no tiene el formato correcto." }, mensajes);
         }
 
         [Fact]

@@ -88,13 +88,18 @@ namespace GeneradorPO.Tests
         /// it (through PreProcessMessage, as a user's key). SendKeys needs an active window, which
         /// Xvfb without a window manager never has.
         /// </summary>
-        internal static void Tecla(Control c, Keys tecla)
+        internal static void Tecla(Control c, Keys tecla) { Publicar(c, 0x100, (IntPtr)tecla); }
+
+        /// <summary>Queues the activation a window manager gives a window again once a dialog over it closes.</summary>
+        internal static void Activar(Form f) { Publicar(f, 0x6, (IntPtr)1); }
+
+        static void Publicar(Control c, int mensaje, IntPtr parametro)
         {
             Assembly swf = typeof(Control).Assembly;
             Type msg = swf.GetType("System.Windows.Forms.Msg");
             swf.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic,
                 null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null)
-                .Invoke(null, new object[] { c.Handle, Enum.ToObject(msg, 0x100), (IntPtr)tecla, IntPtr.Zero });
+                .Invoke(null, new object[] { c.Handle, Enum.ToObject(msg, mensaje), parametro, IntPtr.Zero });
         }
 
         /// <summary>Enters a grid's cell, named by its column's data, and types the text in it as a user does.</summary>
