@@ -14,7 +14,8 @@ namespace GeneradorPO.Utils
     /// - Mono adds a row to the table as soon as the new row is entered, commits it after its first
     ///   cell and shows every committed row twice. This adds the pending row itself once the new row
     ///   is entered, shows the next new row when the pending one is first edited, and settles it
-    ///   when the current row changes, as .NET does: an untouched row is dropped.
+    ///   when the current row changes, as .NET does: an untouched row is dropped, also when its
+    ///   list is filtered again.
     /// - A combo cell starts its edit on the list's first item and commits the text it shows; here
     ///   it starts on the cell's value and commits the chosen item's value, or nothing.
     /// - An amount cell (currency format) commits its formatted text even unchanged, which Mono
@@ -34,6 +35,7 @@ namespace GeneradorPO.Utils
         private bool resolviendoFilaNueva = false;
         private bool sinAgregar = false;
         private bool confirmando = false;
+        private bool siguiendoLista = false;
 
         /// <summary>
         /// Mono never raises DefaultValuesNeeded or NewRowNeeded, nor UserAddedRow once the new row
@@ -50,6 +52,8 @@ namespace GeneradorPO.Utils
             this.filaAgregada = filaAgregada;
             grilla.CellEnter += grilla_CellEnter;
             origen.ListChanged += origen_ListChanged;
+            // The grid's CurrencyManager tells of a change of the list before the grid follows it.
+            origen.CurrencyManager.ItemChanged += (s, e) => siguiendoLista |= e.Index == -1;
             grilla.CellBeginEdit += grilla_CellBeginEdit;
             grilla.RowLeave += grilla_Postergar;
             grilla.DataError += (s, e) => { if ((e.Context & DataGridViewDataErrorContexts.Commit) != 0) grilla_Postergar(s, e); };
@@ -92,9 +96,13 @@ namespace GeneradorPO.Utils
 
         private void origen_ListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
         {
+            siguiendoLista = false;
             permitirAgregar();
+            // A list filtered again (a tab) drops an untouched pending row (no new row shown yet) too,
+            // once the grid has followed the list.
             if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemAdded
-                && !(e.NewIndex < origen.Count && origen[e.NewIndex] == filaNueva))
+                && !(e.NewIndex < origen.Count && origen[e.NewIndex] == filaNueva)
+                || e.ListChangedType == System.ComponentModel.ListChangedType.Reset && !grilla.AllowUserToAddRows)
                 resolverAntesDeAgregar();
         }
 
@@ -226,7 +234,10 @@ namespace GeneradorPO.Utils
 
         private void grilla_CurrentCellChanged(object sender, EventArgs e)
         {
-            if (filaNueva == null || resolviendoFilaNueva)
+            // Mono's grid drops all its rows to follow its list filtered again, the pending row still
+            // in it; settled here, the row would change the rows under that rebuild, so the list's
+            // Reset or the next move settles it.
+            if (filaNueva == null || resolviendoFilaNueva || siguiendoLista && grilla.CurrentRow == null && origen.IndexOf(filaNueva) >= 0)
                 return;
             resolviendoFilaNueva = true;
             if (grilla.CurrentRow == null || grilla.CurrentRow.DataBoundItem != filaNueva)
