@@ -479,6 +479,33 @@ namespace GeneradorPO.Tests
         }
 
         [Fact]
+        public void TrasAbrirCadaPestanaMuestraSusFilasYGenerarEscribe()
+        {
+            string dir = Empresas("Acme");
+            string lote = dir + "/Archivos Guardados/lote1.xml";
+            DataSet ds = Transferencias();
+            ds.Tables[0].Rows.Add("FD", "1", "1", "0000000125", DateTime.Today, 300, null, "01", "", null, "", null, "2");
+            ds.WriteXml(lote);
+            frmPrincipalT w = Ventana();
+            DataGridView g = Campo<DataGridView>(w, "dataGridViewTransfInt");
+            TabControl tab = Campo<TabControl>(w, "tabControl1");
+            using (new Respondedor(f => Respondedor.Elegir(f, lote)))
+                Clic(w, "abrirToolStripMenuItem");
+            // Abrir leaves the current cell on the new row, an untouched pending row once entered.
+            Esperar();
+            Func<string[]> filas = () => g.Rows.Cast<DataGridViewRow>().Where(f => !f.IsNewRow).Select(f => Convert.ToString(f.Cells[4].Value)).ToArray();
+            tab.SelectedIndex = 1;
+            Assert.Equal(new[] { "0000000125" }, filas());
+            tab.SelectedIndex = 0;
+            Assert.Equal(new[] { "0000000123", "0000000124" }, filas());
+            using (new Respondedor(f => { if (f is frmGenerarT) Campo<Button>(f, "btnAceptar").PerformClick(); else if (f is frmLogT) f.Close(); }))
+                Clic(w, "generarArchivoToolStripMenuItem");
+            string[] archivos = Directory.GetFiles(dir + "/Archivos Generados").Select(Path.GetFileName).OrderBy(n => n).ToArray();
+            Assert.Equal(new[] { "TER", "TES", "TES" }, archivos.Select(a => a.Substring(6, 3)));
+            w.Dispose();
+        }
+
+        [Fact]
         public void GuardarEscribeEnElArchivoAbiertoSoloSusFilas()
         {
             string dir = Empresas("Acme");
