@@ -188,7 +188,7 @@ namespace GeneradorPO.Utils
         {
             const int WM_ACTIVATE = 6;
             Form ventana = m.Msg == WM_ACTIVATE && m.WParam != IntPtr.Zero ? grilla.FindForm() : null;
-            if (ventana == null || m.HWnd != ventana.Handle)
+            if (ventana == null || Control.FromHandle(m.HWnd) != ventana)
                 return false;
             Control activa = ventana.ActiveControl;
             while (activa is ContainerControl && ((ContainerControl)activa).ActiveControl != null)
