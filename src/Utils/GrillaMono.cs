@@ -101,11 +101,12 @@ namespace GeneradorPO.Utils
         {
             siguiendoLista = false;
             permitirAgregar();
-            // A list filtered again (a tab) drops an untouched pending row (no new row shown yet) too,
-            // once the grid has followed the list.
+            // A list filtered again (a tab) drops an untouched pending row too, its edit started or
+            // not, once the grid has followed the list.
             if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemAdded
                 && !(e.NewIndex < origen.Count && origen[e.NewIndex] == filaNueva)
-                || e.ListChangedType == System.ComponentModel.ListChangedType.Reset && !grilla.AllowUserToAddRows)
+                || e.ListChangedType == System.ComponentModel.ListChangedType.Reset && filaNueva != null
+                && (!grilla.AllowUserToAddRows || filaNueva.Row.ItemArray.SequenceEqual(valoresFilaNueva)))
                 resolverAntesDeAgregar();
         }
 
@@ -298,9 +299,11 @@ namespace GeneradorPO.Utils
             DataRowView fila = filaNueva;
             filaNueva = null;
             // A row its table has already dropped (Nuevo, Abrir) leaves nothing to settle while the
-            // table is still being cleared.
+            // table is still being cleared; its list announces the clearing, so that the grid follows
+            // the table before a file is read into it.
             if (!fila.IsNew && fila.Row.RowState == DataRowState.Detached)
             {
+                origen.RaiseListChangedEvents = true;
                 grilla.BeginInvoke((MethodInvoker)mostrarLista);
                 return;
             }

@@ -210,6 +210,26 @@ namespace GeneradorPO.Tests
         }
 
         [Fact]
+        public void AbrirTrasVerAutorizadosCargaTodoElArchivo()
+        {
+            string lote = Convenio() + @"\Archivos Guardados\lote.xml";
+            var mensajes = EnVentana(w =>
+            {
+                Llenar(w);
+                DataSet ds = Datos(w);
+                // A second beneficiary, and a second authorised person for the first.
+                ds.Tables[2].Rows.Add(ds.Tables[2].Rows[0].ItemArray.Select((v, i) => i == 1 ? "1002" : v).ToArray());
+                ds.Tables[3].Rows.Add(ds.Tables[3].Rows[0].ItemArray.Select((v, i) => i == 0 ? null : i == 4 ? "LUIS ROJAS" : v).ToArray());
+                ds.WriteXml(lote);
+                ((TabControl)Campo(w, "tabControl1")).SelectedIndex = 2;
+                Esperar();
+                Menu(w, "abrirToolStripMenuItem");
+                Assert.Equal(new[] { 1, 2, 2, 2 }, ds.Tables.Cast<DataTable>().Select(t => t.Rows.Count));
+            }, Archivo(lote));
+            Assert.Equal(new[] { "Se perderán los cambios efectuados" }, mensajes);
+        }
+
+        [Fact]
         public void GuardarPadronEscribeSoloLosBeneficiarios()
         {
             string pb = Convenio() + @"\Archivos Guardados\padron.xml";

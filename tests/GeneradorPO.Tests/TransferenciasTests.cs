@@ -512,6 +512,32 @@ namespace GeneradorPO.Tests
         }
 
         [Fact]
+        public void UnaFilaNuevaSinCambiosNoPasaAOtraPestanaAunqueSeHayaEditado()
+        {
+            string dir = Empresas("Acme");
+            string lote = dir + "/Archivos Guardados/lote1.xml";
+            DataSet ds = Transferencias();
+            ds.Tables[0].Rows.Add("FD", "1", "1", "0000000125", DateTime.Today, 300, null, "01", "", null, "", null, "2");
+            ds.WriteXml(lote);
+            frmPrincipalT w = Ventana();
+            DataGridView g = Campo<DataGridView>(w, "dataGridViewTransfInt");
+            using (new Respondedor(f => Respondedor.Elegir(f, lote)))
+                Clic(w, "abrirToolStripMenuItem");
+            Esperar();
+            g.CurrentCell = g[4, 0];
+            Esperar(200);
+            // The new row clicked, then clicked again: its edit starts and the next new row shows.
+            g.CurrentCell = g[4, g.NewRowIndex];
+            Esperar(200);
+            g.BeginEdit(true);
+            Esperar(200);
+            Campo<TabControl>(w, "tabControl1").SelectedIndex = 1;
+            Esperar(200);
+            Assert.Equal(new[] { "0000000125", "" }, g.Rows.Cast<DataGridViewRow>().Select(f => Convert.ToString(f.Cells[4].Value)));
+            w.Dispose();
+        }
+
+        [Fact]
         public void GuardarEscribeEnElArchivoAbiertoSoloSusFilas()
         {
             string dir = Empresas("Acme");
