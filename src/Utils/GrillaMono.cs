@@ -57,7 +57,14 @@ namespace GeneradorPO.Utils
             origen.CurrencyManager.ItemChanged += (s, e) => siguiendoLista |= e.Index == -1;
             grilla.CellBeginEdit += grilla_CellBeginEdit;
             grilla.RowLeave += grilla_Postergar;
-            grilla.DataError += (s, e) => { if ((e.Context & DataGridViewDataErrorContexts.Commit) != 0) grilla_Postergar(s, e); };
+            grilla.DataError += (s, e) =>
+            {
+                if ((e.Context & DataGridViewDataErrorContexts.Commit) == 0)
+                    return;
+                grilla_Postergar(s, e);
+                // After the window's handler and its message, before the window is activated again.
+                retenerGrilla(grilla.FindForm());
+            };
             grilla.CurrentCellChanged += grilla_CurrentCellChanged;
             grilla.CellValueChanged += grilla_CellValueChanged;
             grilla.EditingControlShowing += grilla_EditingControlShowing;
@@ -183,19 +190,27 @@ namespace GeneradorPO.Utils
         /// container around the grid, and so leaves the grid and commits its edit once more: a
         /// mistyped value gave its message twice. Before the form takes that message, the control
         /// focused inside the grid becomes the form's ActiveControl, which it selects without a leave.
+        /// Mono's X11 driver may also send that activation straight to the form, past this filter,
+        /// when the focus comes back with no control holding it (the message box's button is gone);
+        /// so the grid is kept after a DataError too. Left, a grid inside two split containers lost
+        /// the keyboard to the inner one, whose ActiveControl the leave clears.
         /// </summary>
         public bool PreFilterMessage(ref Message m)
         {
             const int WM_ACTIVATE = 6;
             Form ventana = m.Msg == WM_ACTIVATE && m.WParam != IntPtr.Zero ? grilla.FindForm() : null;
-            if (ventana == null || Control.FromHandle(m.HWnd) != ventana)
-                return false;
+            if (ventana != null && Control.FromHandle(m.HWnd) == ventana)
+                retenerGrilla(ventana);
+            return false;
+        }
+
+        private void retenerGrilla(Form ventana)
+        {
             Control activa = ventana.ActiveControl;
             while (activa is ContainerControl && ((ContainerControl)activa).ActiveControl != null)
                 activa = ((ContainerControl)activa).ActiveControl;
             if (activa != null && (activa == grilla || activa.Parent == grilla))
                 ventana.ActiveControl = activa;
-            return false;
         }
 
         /// <summary>An amount cell (currency format) holding a number; its edit shows the plain number.</summary>

@@ -421,6 +421,25 @@ namespace GeneradorPO.Tests
         }
 
         [Fact]
+        public void TrasElMensajeDeUnImporteMalEscritoElTecladoVuelveALaGrillaDePagosDirectos()
+        {
+            Convenio();
+            var mensajes = EnVentana(w =>
+            {
+                Llenar(Datos(w));
+                Pestaña(w, 2);
+                var g = (DataGridView)Campo(w, "dataGridViewPagDirectos");
+                Teclear(g, 0, "import", "12x");
+                g.EditingControl.Focus();
+                g.EndEdit();
+                // The grid sits inside two split containers.
+                Activar(w, true);
+                Assert.True(g.Focused);
+            });
+            Assert.Single(mensajes);
+        }
+
+        [Fact]
         public void LasFilasCopiadasSePeganConSusValoresYQuedaLaFilaNueva()
         {
             Convenio();

@@ -90,14 +90,18 @@ namespace GeneradorPO.Tests
         /// </summary>
         internal static void Tecla(Control c, Keys tecla) { Publicar(c, 0x100, (IntPtr)tecla); }
 
-        /// <summary>Queues the activation a window manager gives a window again once a dialog over it closes.</summary>
-        internal static void Activar(Form f) { Publicar(f, 0x6, (IntPtr)1); }
+        /// <summary>
+        /// Queues the activation a window manager gives a window again once a dialog over it closes;
+        /// sent, it comes as Mono's X11 driver also gives it when the focus comes back while no control
+        /// holds it (the dialog's button is gone): straight to the window, past the message filters.
+        /// </summary>
+        internal static void Activar(Form f, bool enviada = false) { Publicar(f, 0x6, (IntPtr)1, enviada); }
 
-        static void Publicar(Control c, int mensaje, IntPtr parametro)
+        static void Publicar(Control c, int mensaje, IntPtr parametro, bool enviado = false)
         {
             Assembly swf = typeof(Control).Assembly;
             Type msg = swf.GetType("System.Windows.Forms.Msg");
-            swf.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic,
+            swf.GetType("System.Windows.Forms.XplatUI").GetMethod(enviado ? "SendMessage" : "PostMessage", BindingFlags.Static | BindingFlags.NonPublic,
                 null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null)
                 .Invoke(null, new object[] { c.Handle, Enum.ToObject(msg, mensaje), parametro, IntPtr.Zero });
         }
