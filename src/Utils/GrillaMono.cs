@@ -108,13 +108,18 @@ namespace GeneradorPO.Utils
         {
             siguiendoLista = false;
             permitirAgregar();
-            // A list filtered again (a tab) drops an untouched pending row too, its edit started or
-            // not, once the grid has followed the list.
             if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemAdded
-                && !(e.NewIndex < origen.Count && origen[e.NewIndex] == filaNueva)
-                || e.ListChangedType == System.ComponentModel.ListChangedType.Reset && filaNueva != null
-                && (!grilla.AllowUserToAddRows || filaNueva.Row.ItemArray.SequenceEqual(valoresFilaNueva)))
+                && !(e.NewIndex < origen.Count && origen[e.NewIndex] == filaNueva))
                 resolverAntesDeAgregar();
+            // A list filtered again (a tab) drops an untouched pending row too, its edit started or
+            // not, once the grid has followed the list; the new row below it goes first, or Mono's
+            // grid would enter it as the pending row leaves and lose its current cell.
+            else if (e.ListChangedType == System.ComponentModel.ListChangedType.Reset && filaNueva != null
+                && (!grilla.AllowUserToAddRows || filaNueva.Row.ItemArray.SequenceEqual(valoresFilaNueva)))
+            {
+                grilla.AllowUserToAddRows = false;
+                resolverAntesDeAgregar();
+            }
         }
 
         /// <summary>

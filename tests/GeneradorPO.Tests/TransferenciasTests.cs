@@ -504,36 +504,19 @@ namespace GeneradorPO.Tests
             Assert.Equal(new[] { "0000000125" }, filas());
             tab.SelectedIndex = 0;
             Assert.Equal(new[] { "0000000123", "0000000124" }, filas());
+            // The new row clicked from a row, then clicked again: its edit starts and the next new
+            // row shows; untouched, it is dropped all the same.
+            g.CurrentCell = g[4, 0];
+            Esperar(200);
+            g.CurrentCell = g[4, g.NewRowIndex];
+            Esperar(200);
+            g.BeginEdit(true);
+            tab.SelectedIndex = 1;
+            Assert.Equal(new[] { "0000000125" }, filas());
             using (new Respondedor(f => { if (f is frmGenerarT) Campo<Button>(f, "btnAceptar").PerformClick(); else if (f is frmLogT) f.Close(); }))
                 Clic(w, "generarArchivoToolStripMenuItem");
             string[] archivos = Directory.GetFiles(dir + "/Archivos Generados").Select(Path.GetFileName).OrderBy(n => n).ToArray();
             Assert.Equal(new[] { "TER", "TES", "TES" }, archivos.Select(a => a.Substring(6, 3)));
-            w.Dispose();
-        }
-
-        [Fact]
-        public void UnaFilaNuevaSinCambiosNoPasaAOtraPestanaAunqueSeHayaEditado()
-        {
-            string dir = Empresas("Acme");
-            string lote = dir + "/Archivos Guardados/lote1.xml";
-            DataSet ds = Transferencias();
-            ds.Tables[0].Rows.Add("FD", "1", "1", "0000000125", DateTime.Today, 300, null, "01", "", null, "", null, "2");
-            ds.WriteXml(lote);
-            frmPrincipalT w = Ventana();
-            DataGridView g = Campo<DataGridView>(w, "dataGridViewTransfInt");
-            using (new Respondedor(f => Respondedor.Elegir(f, lote)))
-                Clic(w, "abrirToolStripMenuItem");
-            Esperar();
-            g.CurrentCell = g[4, 0];
-            Esperar(200);
-            // The new row clicked, then clicked again: its edit starts and the next new row shows.
-            g.CurrentCell = g[4, g.NewRowIndex];
-            Esperar(200);
-            g.BeginEdit(true);
-            Esperar(200);
-            Campo<TabControl>(w, "tabControl1").SelectedIndex = 1;
-            Esperar(200);
-            Assert.Equal(new[] { "0000000125", "" }, g.Rows.Cast<DataGridViewRow>().Select(f => Convert.ToString(f.Cells[4].Value)));
             w.Dispose();
         }
 
