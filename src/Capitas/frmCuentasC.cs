@@ -75,7 +75,7 @@ namespace GeneradorPO.Capitas
                 e.Cancel = true;
             }
             else {
-                if (this.verificarTipoCta()) this.guardarToolStripMenuItem_Click(sender, e);
+                if (this.verificarTipoCta()) { this.guardarToolStripMenuItem_Click(sender, e); if (!this.validCuentas()) e.Cancel = true; }
                 else
                 {
                     MessageBox.Show("Hay Tipos de Ctas. que no tienen asociados ningun Nro de Cta.", "Aviso");
@@ -203,14 +203,16 @@ namespace GeneradorPO.Capitas
         }
 
         private void guardarToolStripMenuItem_Click(object sender, EventArgs e) {
+            this.dataGridViewCuentas.EndEdit();
             if (this.validCuentas()) {
                 int i = 0;
-                // Stored accounts are deleted before the rows are re-added, so the stored list
-                // ends up mirroring the table.
-                GeneradorPO.Utils.Parametro.eliminarCuentas();
                 // Moving the current cell to the last row commits any pending edit in the row
                 // being typed before the table is read.
                 this.dataGridViewCuentas.CurrentCell = this.dataGridViewCuentas[this.dataGridViewCuentas.CurrentCell.ColumnIndex, this.dataGridViewCuentas.Rows.Count - 1];
+                if (this.dataSetTCuentas.Tables["Cuentas"].Rows.Count == 0) { MessageBox.Show("Debe ingresar una cuenta.", "Aviso"); return; }
+                // Stored accounts are deleted before the rows are re-added, so the stored list
+                // ends up mirroring the table.
+                GeneradorPO.Utils.Parametro.eliminarCuentas();
                 for (i = 0; i < this.dataSetTCuentas.Tables["Cuentas"].Rows.Count; i++)
                     GeneradorPO.Utils.Parametro.addCuentas(Convert.ToString(this.dataSetTCuentas.Tables["Cuentas"].Rows[i][0].ToString() + "-" + this.dataSetTCuentas.Tables["Cuentas"].Rows[i][1].ToString()));
                 this.Cuent = GeneradorPO.Utils.Parametro.getCuentas();
