@@ -153,6 +153,10 @@ namespace GeneradorPO
                         // only digits.
                         enteros = importe.Split(NumberFormatInfo.CurrentInfo.NumberDecimalSeparator.ToCharArray())[0].Replace(NumberFormatInfo.CurrentInfo.NumberGroupSeparator.ToString(), "");
                     }
+                    else
+                    {
+                        enteros = importe.Replace(NumberFormatInfo.CurrentInfo.NumberGroupSeparator.ToString(), "");
+                    }
 
                     if (enteros.Length > 13 || decimales.Length > 2)
                     {
