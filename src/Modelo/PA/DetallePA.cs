@@ -209,7 +209,7 @@ namespace GeneradorPO.Modelo.PA
 
         /// <summary>
         /// Maps a three-digit document-type code to its abbreviation. An unlisted code returns
-        /// whatever desc held from the previous call, or null if none matched yet.
+        /// an empty string.
         /// </summary>
         public string pasaraLetras(string campo)
         {
@@ -257,6 +257,11 @@ namespace GeneradorPO.Modelo.PA
                 case "998":
                     {
                         desc = "Otr";
+                        break;
+                    }
+                default:
+                    {
+                        desc = "";
                         break;
                     }
             }
