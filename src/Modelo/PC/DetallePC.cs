@@ -47,11 +47,11 @@ namespace GeneradorPO.Modelo.PC
                     switch (j)
                     {
                         case 1:
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadRight(25,' ');
                             break;
                         case 2:
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadRight(25,' ');
                             break;
                         case 3:
@@ -61,19 +61,19 @@ namespace GeneradorPO.Modelo.PC
                             campo = campo.PadLeft(5, '0');
                             break;
                         case 4:
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadLeft(3,'0');
                             break;
                         case 6:
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadRight(3,' ');
                             break;
                         case 7:
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadRight(8,' ');
                             break;
                         case 8:
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadRight(80,' ');
                             break;
                     }
