@@ -27,9 +27,8 @@ namespace GeneradorPO.Modelo.PO
             this.cabecera = new CabeceraPO();
             this.detalle = new DetallePO(detalle);
 
-            // The sum is formatted with the current culture; TotalesPO expects ',' as the decimal
-            // separator.
-            this.suma = suma.ToString();
+            // The sum is formatted with ',' as the decimal separator, as TotalesPO expects.
+            this.suma = suma.ToString(System.Globalization.CultureInfo.InvariantCulture).Replace('.', ',');
             this.cantidad = detalle.Rows.Count.ToString();
 
             this.totales = new TotalesPO(this.suma, this.cantidad);
