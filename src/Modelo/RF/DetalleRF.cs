@@ -40,9 +40,9 @@ namespace GeneradorPO.Modelo.RF
                             // Trim returns a new string and its result is not kept, so leading and
                             // trailing spaces stay in the value.
                             cadenaAux.Trim();
-                            // PadRight never shortens, so a value longer than 25 characters makes
-                            // the line longer and shifts every field after it.
-                            cadenaAux = cadenaAux.PadRight(25, ' ');
+                            // A value longer than 25 characters is cut to 25, so the line keeps
+                            // its length and the fields after it keep their positions.
+                            cadenaAux = cadenaAux.PadRight(25, ' ').Substring(0, 25);
                             break;
                         case 2:
                             cadenaAux.Trim();
