@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using System.Data;
 using System;
 using System.Windows.Forms;
+using System.Globalization;
 using GeneradorPO.Excepciones;
 using GeneradorPO.Utils;
 
@@ -25,14 +26,14 @@ namespace GeneradorPO.ModeloR.AD
         private string S3;
 
         /// <summary>
-        /// The amounts and the count are turned into strings with the current culture's default
-        /// format before CabeceraR receives them.
+        /// The amounts are turned into strings with a comma as decimal separator, and the count
+        /// with the current culture's default format, before CabeceraR receives them.
         /// </summary>
         public ArchivoR(DataTable detalle, decimal imp1, decimal imp2, decimal imp3)
         {
-            this.S1 = imp1.ToString();
-            this.S2 = imp2.ToString();
-            this.S3 = imp3.ToString();
+            this.S1 = imp1.ToString(CultureInfo.InvariantCulture).Replace('.', ',');
+            this.S2 = imp2.ToString(CultureInfo.InvariantCulture).Replace('.', ',');
+            this.S3 = imp3.ToString(CultureInfo.InvariantCulture).Replace('.', ',');
             this.cantidad = detalle.Rows.Count.ToString();
             this.cabecera = new CabeceraR(cantidad, S1, S2, S3);
             this.detalle = new DetalleR(detalle);
