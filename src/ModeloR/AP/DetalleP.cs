@@ -30,7 +30,7 @@ namespace GeneradorPO.ModeloR.AP
 				// Itero por cada columna del datatable.
 				for (int k = 0; k < (dataTableDetalleP.Rows[i].ItemArray.Length); k++)
 				{
-					// Trim calls below discard their result, so the padding applies to the
+					// Most Trim calls below discard their result, so the padding applies to the
 					// untrimmed text; padding never shortens text longer than its width.
 					string linea=dataTableDetalleP.Rows[i][k].ToString();
 					switch(k)
@@ -62,7 +62,7 @@ namespace GeneradorPO.ModeloR.AP
 							}
 							break;
 						case 2:
-							linea.Trim();
+							linea= linea.Trim();
 							linea= linea.PadLeft(5, '0');
 							break;
 						case 3:
