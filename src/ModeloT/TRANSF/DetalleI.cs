@@ -48,25 +48,23 @@ namespace GeneradorPO.ModeloT.TRANSF
                         switch (j)
                         {
                             case 0:
-                                // The result of Trim is not assigned, so surrounding spaces stay
-                                // in the value.
-                                campo.Trim();
+                                campo = campo.Trim();
                                 campo = campo.PadRight(2, ' ');
                                 break;
 
                             case 1:
-                                campo.Trim();
+                                campo = campo.Trim();
                                 // A width of 1 pads only an empty value, making it "0".
                                 campo = campo.PadLeft(1, '0');
                                 break;
 
                             case 2:
-                                campo.Trim();
+                                campo = campo.Trim();
                                 campo = campo.PadLeft(2, '0');
                                 break;
 
                             case 3:
-                                campo.Trim();
+                                campo = campo.Trim();
                                 campo = campo.PadLeft(10, '0');
                                 break;
 
@@ -118,14 +116,14 @@ namespace GeneradorPO.ModeloT.TRANSF
                                 break;
 
                             case 8:
-                                campo.Trim();
+                                campo = campo.Trim();
                                 campo = campo.PadRight(60, ' ');
                                 break;
                             case 9:
                                 campo = "".PadLeft(2, ' ');
                                 break;
                             case 10:
-                                campo.Trim();
+                                campo = campo.Trim();
                                 campo = campo.PadRight(249, ' ');
                                 break;
                             case 11:
