@@ -59,23 +59,21 @@ namespace GeneradorPO.ModeloT.TRANSF
                         {
 
                         case 0://Tipo de Registro
-                            // Trim returns a new string that is discarded here, so the value keeps
-                            // its spaces; padding never truncates, so a longer value widens the
-                            // line.
-                            campo.Trim();
+                            // Padding never truncates, so a longer value widens the line.
+                            campo = campo.Trim();
                             campo = campo.PadRight(2, ' ');
                             break;
                         case 1://Tipo de Archivo
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadLeft(1, '0');
                             break;
                         case 2://CANAL
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadLeft(2, '0');
                             break;
 
                         case 3://CUIT O Codigo de Empresa
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadLeft(10, '0');
                             break;
                         case 4://FECHA DE GENERACION DEL ARCHIVO
@@ -128,7 +126,7 @@ namespace GeneradorPO.ModeloT.TRANSF
                             break;
 
                         case 8:
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadRight(60, ' '); //Cta.Ent.Deb.
                             break;
 
@@ -138,7 +136,7 @@ namespace GeneradorPO.ModeloT.TRANSF
                             break;
 
                         case 10:
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadRight(249, ' ');
                             break;
 
@@ -177,26 +175,26 @@ namespace GeneradorPO.ModeloT.TRANSF
                         switch (col)
                         {
                         case 0://Tipo de Registro
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadRight(2, ' ');
                             break;
                         case 1://Tipo de Archivo
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadLeft(1, '0');
                             break;
                         case 2:
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadLeft(1, '0');
                             break;
 
                         case 3:
-                            campo.Trim();
+                            campo = campo.Trim();
                             // Widths in this layout differ from the internal one: 22 digits here
                             // and 11 in the next column.
                             campo = campo.PadLeft(22, '0');
                             break;
                         case 4:
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadLeft(11, '0');
                             break;
                         case 5://FECHA DE GENERACION DEL ARCHIVO
@@ -234,17 +232,17 @@ namespace GeneradorPO.ModeloT.TRANSF
                             break;
 
                         case 7:
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadRight(1, ' ');
                             break;
 
                         case 8:
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadRight(12, ' ');
                             break;
 
                         case 9:
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadRight(30, ' ');
                             // A literal "1" follows the 30-character field, making it 31 wide.
                             campo = campo + "1";
@@ -255,7 +253,7 @@ namespace GeneradorPO.ModeloT.TRANSF
                             campo = ("01").PadLeft(2, ' ');
                             break;
                         case 11:
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadRight(60, ' '); //Cta.Ent.Deb.
                             break;
 
@@ -264,7 +262,7 @@ namespace GeneradorPO.ModeloT.TRANSF
                             break;
 
                         case 13:
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadRight(249, ' ');
                             break;
 
