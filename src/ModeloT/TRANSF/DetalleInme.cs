@@ -53,27 +53,27 @@ namespace GeneradorPO.ModeloT.TRANSF
                         switch (j)
                         {
                             case 0:
-                                campo.Trim();
+                                campo = campo.Trim();
                                 campo = campo.PadRight(2, ' ');
                                 break;
 
                             case 1:
-                                campo.Trim();
+                                campo = campo.Trim();
                                 campo = campo.PadLeft(1, '0');
                                 break;
 
                             case 2:
-                                campo.Trim();
+                                campo = campo.Trim();
                                 campo = campo.PadLeft(1, '0');
                                 break;
 
                             case 3:
-                                campo.Trim();
+                                campo = campo.Trim();
                                 campo = campo.PadLeft(22, '0');
                                 break;
 
                             case 4:
-                                campo.Trim();
+                                campo = campo.Trim();
                                 campo = campo.PadLeft(11, '0');
                                 break;
 
@@ -112,17 +112,17 @@ namespace GeneradorPO.ModeloT.TRANSF
 
 
                             case 7:
-                                campo.Trim();
+                                campo = campo.Trim();
                                 campo = campo.PadRight(1, ' ');
                                 break;
 
                             case 8:
-                                campo.Trim();
+                                campo = campo.Trim();
                                 campo = campo.PadRight(12, ' ');
                                 break;
                             
                             case 9:
-                                campo.Trim();
+                                campo = campo.Trim();
                                 campo = campo.PadRight(30, ' ');
                                 // A fixed "1" follows the 30-character field, so this column takes
                                 // 31 characters.
@@ -132,14 +132,14 @@ namespace GeneradorPO.ModeloT.TRANSF
                                 campo = "01".PadLeft(2, ' ');
                                 break;
                             case 11:
-                                campo.Trim();
+                                campo = campo.Trim();
                                 campo = campo.PadRight(60, ' ');
                                 break;
                             case 12:
                                 campo = "".PadLeft(2, ' ');
                                 break;
                             case 13:
-                                campo.Trim();
+                                campo = campo.Trim();
                                 campo = campo.PadRight(249, ' ');
                                 break;
                             case 14:
