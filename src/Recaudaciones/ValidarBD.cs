@@ -47,9 +47,10 @@ namespace GeneradorPO.Recaudaciones
             string Mensaje = "\nErrores en el Registro de Control:\n";
             bool matoError = false;
             bool entro = false;                                 //variable que indica que se paso por esta subrutina.
-            // Each case cuts its own fixed slice of the line. Only cases 1, 2, 3, 5, 6, 7, 8 and 9
-            // cut inside a try, so a line too short for cases 0 or 4 throws out of the method
-            // instead of being reported.
+            // Each case cuts its own fixed slice of the line. The line is padded with blanks up to
+            // the end of the last fixed field, so a short record is reported by case 9 instead of
+            // throwing out of the method.
+            sLine = sLine.PadRight(169);
             for (int i = 0; i < 10; i++)
             {
                 switch (i)
