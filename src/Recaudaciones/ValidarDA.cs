@@ -32,6 +32,10 @@ namespace GeneradorPO.Recaudaciones
 				
 				bool error = false;
 
+				// Short lines are padded with spaces up to the last field so every field can be
+				// read; the total length is still checked in the last case.
+				sLine = sLine.PadRight(193);
+
                 // The configured current date comes as AAAAMMDD and is rebuilt as "AAAA/MM/DD" so
                 // Convert.ToDateTime can parse it.
                 DateTime diaActual = Convert.ToDateTime(Parametro.getFechaActual().Substring(0, 4) + "/" + Parametro.getFechaActual().Substring(4, 2) + "/" + Parametro.getFechaActual().Substring(6, 2));
@@ -43,8 +47,7 @@ namespace GeneradorPO.Recaudaciones
 					switch (i)
 					{
 						case 0:
-							// A line shorter than 8 characters throws here outside any try, so the
-							// exception leaves the method.
+							// Short lines were padded above, so this read does not throw.
 							campo = sLine.Substring(0, 8);
 							try
 							{
@@ -372,8 +375,8 @@ namespace GeneradorPO.Recaudaciones
 							break;
 						case 16:
 							campo = sLine.Substring(153, 40);
-							// This field is only read; a line too short to hold it throws outside
-							// any try.
+							// This field is only read; short lines were padded above so it can
+							// always be read.
 							break;
 						case 17:
 							try
