@@ -378,11 +378,11 @@ namespace GeneradorPO.Recaudaciones
                                 campo = sLine.Substring(137, 22);
                                 try
                                 {
-                                    // The 22 digits are parsed as 3 + 19 so that each part fits in
+                                    // The 22 digits are parsed as 11 + 11 so that each part fits in
                                     // Int64. The values are only parsed, to prove the field is
                                     // numeric, and are not compared.
-                                    Int64 p1 = Convert.ToInt64(campo.Substring(0, 3));
-                                    Int64 p2 = Convert.ToInt64(campo.Substring(3, 19));
+                                    Int64 p1 = Convert.ToInt64(campo.Substring(0, 11));
+                                    Int64 p2 = Convert.ToInt64(campo.Substring(11, 11));
                                 }
                                 catch
                                 {
