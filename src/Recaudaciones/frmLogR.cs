@@ -303,6 +303,7 @@ namespace GeneradorPO.Recaudaciones
             if (detalleRec == null && detalleDeb != null && detallePag != null)
             {
                 Parametro.setArchivoDeSalidaPR("MR" + Parametro.getAbrevConvR() + "RECEP" + Parametro.getFechaActual() + Parametro.getHoraActual() + ".txt");
+                Parametro.setArchivoDeSalidaPD("DEBAUT.txt");
                 Parametro.setArchivoDeSalidaPP("EB" + Parametro.getNroEmpP() + "." + Parametro.getFechaActual());
                 log("------ Iniciando el proceso ------");
                 log("------ Generando archivos DA y DD ------");
