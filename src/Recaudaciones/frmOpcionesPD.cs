@@ -59,8 +59,9 @@ namespace GeneradorPO.Recaudaciones
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            // s5 only changes on Validating, so with the loaded value never edited it is still
-            // false and OK refuses to save until the box has been entered and left.
+            // s5 is refreshed here as well, so the loaded value is checked even if the box
+            // has never been entered and left.
+            txtIdentificador_Validating(txtIdentificador, new CancelEventArgs());
             if (s5)
             {
                 Parametro.setIdentificadorP(txtIdentificador.Text.Trim());
