@@ -23,10 +23,11 @@ if(!fechaUltCorridaPA.Equals(fechaActual)){Utils.Parametro.setSecuenciaDiariaPA(
 txtSalidaPO.Text=Utils.Parametro.getDirectorioDeSalidaPO();txtSalidaPC.Text=Utils.Parametro.getDirectorioDeSalidaPC();txtSalidaPA.Text=Utils.Parametro.getDirectorioDeSalidaPA();txtSecDiariaPO.Text=Utils.Parametro.getSecuenciaDiariaPO();txtSecDiariaPC.Text=Utils.Parametro.getSecuenciaDiariaPC();txtSecDiariaPA.Text=Utils.Parametro.getSecuenciaDiariaPA();}catch(Exception){MessageBox.Show("Error al intentar leer archivo de parametros");}}
 /// <summary>
 /// Saves all six texts exactly as typed and then closes. Nothing is checked again here, so the only
-/// guard is whether the button is enabled, which follows the last validation that ran.
+/// guard is whether the button is enabled, which happens only while no field shows an error.
 /// </summary>
 void btnAceptar_Click(object sender,EventArgs e){Utils.Parametro.setDirectorioDeSalidaPO(txtSalidaPO.Text);Utils.Parametro.setDirectorioDeSalidaPC(txtSalidaPC.Text);Utils.Parametro.setDirectorioDeSalidaPA(txtSalidaPA.Text);Utils.Parametro.setSecuenciaDiariaPO(txtSecDiariaPO.Text);Utils.Parametro.setSecuenciaDiariaPC(txtSecDiariaPC.Text);Utils.Parametro.setSecuenciaDiariaPA(txtSecDiariaPA.Text);Close();}
 void txtSalida_TextChanged(object sender,EventArgs e){}
+private void ActualizarAceptar(){btnAceptar.Enabled=errorProvider1.GetError(txtSalidaPO).Length==0&&errorProvider1.GetError(txtSalidaPC).Length==0&&errorProvider1.GetError(txtSalidaPA).Length==0&&errorProvider1.GetError(txtSecDiariaPO).Length==0&&errorProvider1.GetError(txtSecDiariaPC).Length==0&&errorProvider1.GetError(txtSecDiariaPA).Length==0;}
 /// <summary>
 /// Closes without writing any field back. Sequence resets made during load were already passed to
 /// Utils.Parametro before this point.
@@ -35,28 +36,26 @@ void btnCancelar_Click(object sender,EventArgs e){Close();}
 void txtSecDiaria_TextChanged(object sender,EventArgs e){}
 void btnSalida_Click(object sender,EventArgs e){}
 /// <summary>
-/// GetDirectoryName is applied twice, so only the grandparent of the typed path has to exist. For
-/// "C:\a\b\c" the check is on "C:\a", and the folder "b" itself need not exist. A root such as
-/// "C:\" gives null, Directory.Exists(null) is false, and the field is flagged. An empty or
-/// malformed path makes GetDirectoryName throw, which lands in the catch.
+/// The typed path itself must be an existing directory, so a folder directly under a drive root is
+/// accepted and a missing nested folder is flagged. An empty or malformed path fails the check too.
 /// </summary>
-void txtSalidaPO_TextChanged(object sender,EventArgs e){try{if(!Directory.Exists(Path.GetDirectoryName(Path.GetDirectoryName(txtSalidaPO.Text)))){errorProvider1.SetError(txtSalidaPO,"No existe el directorio de salida indicado");btnAceptar.Enabled=false;}else{errorProvider1.SetError(txtSalidaPO,"");btnAceptar.Enabled=true;}}catch(Exception){btnAceptar.Enabled=false;}}
+void txtSalidaPO_TextChanged(object sender,EventArgs e){try{if(!Directory.Exists(txtSalidaPO.Text)){errorProvider1.SetError(txtSalidaPO,"No existe el directorio de salida indicado");btnAceptar.Enabled=false;}else{errorProvider1.SetError(txtSalidaPO,"");ActualizarAceptar();}}catch(Exception){errorProvider1.SetError(txtSalidaPO,"No existe el directorio de salida indicado");btnAceptar.Enabled=false;}}
 /// <summary>
-/// Same grandparent-directory rule as the PO folder. Here the catch also sets the error text, so a
+/// Same existing-directory rule as the PO folder. Here the catch also sets the error text, so a
 /// path that throws is marked on the field as well as disabling the button.
 /// </summary>
-void txtSalidaPC_TextChanged(object sender,EventArgs e){try{if(!Directory.Exists(Path.GetDirectoryName(Path.GetDirectoryName(txtSalidaPC.Text)))){errorProvider1.SetError(txtSalidaPC,"No existe el directorio de salida indicado");btnAceptar.Enabled=false;}else{errorProvider1.SetError(txtSalidaPC,"");btnAceptar.Enabled=true;}}catch(Exception){errorProvider1.SetError(txtSalidaPC,"No existe el directorio de salida indicado");btnAceptar.Enabled=false;}}
+void txtSalidaPC_TextChanged(object sender,EventArgs e){try{if(!Directory.Exists(txtSalidaPC.Text)){errorProvider1.SetError(txtSalidaPC,"No existe el directorio de salida indicado");btnAceptar.Enabled=false;}else{errorProvider1.SetError(txtSalidaPC,"");ActualizarAceptar();}}catch(Exception){errorProvider1.SetError(txtSalidaPC,"No existe el directorio de salida indicado");btnAceptar.Enabled=false;}}
 /// <summary>
 /// Int32.TryParse with default settings also accepts surrounding spaces and a leading sign, so " 7"
 /// and "-5" pass, while empty text or values beyond Int32 fail. Only the PO box has MaxLength 3, so
 /// at most "999" can be typed there.
 /// </summary>
-void txtSecDiariaPO_TextChanged(object sender,EventArgs e){Int32 numero;if(!Int32.TryParse(txtSecDiariaPO.Text,out numero)){errorProvider1.SetError(txtSecDiariaPO,"El valor ingresado debe ser numérico");btnAceptar.Enabled=false;}else{errorProvider1.SetError(txtSecDiariaPO,"");btnAceptar.Enabled=true;}}
+void txtSecDiariaPO_TextChanged(object sender,EventArgs e){Int32 numero;if(!Int32.TryParse(txtSecDiariaPO.Text,out numero)){errorProvider1.SetError(txtSecDiariaPO,"El valor ingresado debe ser numérico");btnAceptar.Enabled=false;}else{errorProvider1.SetError(txtSecDiariaPO,"");ActualizarAceptar();}}
 /// <summary>
 /// Same numeric rule as PO, but this box has no length limit, so any value up to Int32.MaxValue
 /// passes.
 /// </summary>
-void txtSecDiariaPC_TextChanged(object sender,EventArgs e){Int32 numero;if(!Int32.TryParse(txtSecDiariaPC.Text,out numero)){errorProvider1.SetError(txtSecDiariaPC,"El valor ingresado debe ser numérico");btnAceptar.Enabled=false;}else{errorProvider1.SetError(txtSecDiariaPC,"");btnAceptar.Enabled=true;}}
+void txtSecDiariaPC_TextChanged(object sender,EventArgs e){Int32 numero;if(!Int32.TryParse(txtSecDiariaPC.Text,out numero)){errorProvider1.SetError(txtSecDiariaPC,"El valor ingresado debe ser numérico");btnAceptar.Enabled=false;}else{errorProvider1.SetError(txtSecDiariaPC,"");ActualizarAceptar();}}
 /// <summary>
 /// The dialog opens at the current text. Setting Text on OK raises txtSalidaPO_TextChanged, so a
 /// chosen folder is validated the same way as typed input. Choosing cancel leaves the field and its
@@ -72,10 +71,10 @@ void btnSalidaPC_Click(object sender,EventArgs e){FolderBrowserDialog folderBrow
 /// </summary>
 void btnSalidaPA_Click(object sender,EventArgs e){FolderBrowserDialog folderBrowser=new FolderBrowserDialog();folderBrowser.SelectedPath=txtSalidaPA.Text;DialogResult result=folderBrowser.ShowDialog();if(result==DialogResult.OK){txtSalidaPA.Text=folderBrowser.SelectedPath;}}
 /// <summary>
-/// Same grandparent-directory rule and catch behaviour as the PC folder check.
+/// Same existing-directory rule and catch behaviour as the PC folder check.
 /// </summary>
-void txtSalidaPA_TextChanged(object sender,EventArgs e){try{if(!Directory.Exists(Path.GetDirectoryName(Path.GetDirectoryName(txtSalidaPA.Text)))){errorProvider1.SetError(txtSalidaPA,"No existe el directorio de salida indicado");btnAceptar.Enabled=false;}else{errorProvider1.SetError(txtSalidaPA,"");btnAceptar.Enabled=true;}}catch(Exception){errorProvider1.SetError(txtSalidaPA,"No existe el directorio de salida indicado");btnAceptar.Enabled=false;}}
+void txtSalidaPA_TextChanged(object sender,EventArgs e){try{if(!Directory.Exists(txtSalidaPA.Text)){errorProvider1.SetError(txtSalidaPA,"No existe el directorio de salida indicado");btnAceptar.Enabled=false;}else{errorProvider1.SetError(txtSalidaPA,"");ActualizarAceptar();}}catch(Exception){errorProvider1.SetError(txtSalidaPA,"No existe el directorio de salida indicado");btnAceptar.Enabled=false;}}
 /// <summary>
 /// Same numeric rule as PC, with no length limit.
 /// </summary>
-void txtSecDiariaPA_TextChanged(object sender,EventArgs e){Int32 numero;if(!Int32.TryParse(txtSecDiariaPA.Text,out numero)){errorProvider1.SetError(txtSecDiariaPA,"El valor ingresado debe ser numérico");btnAceptar.Enabled=false;}else{errorProvider1.SetError(txtSecDiariaPA,"");btnAceptar.Enabled=true;}}}}
+void txtSecDiariaPA_TextChanged(object sender,EventArgs e){Int32 numero;if(!Int32.TryParse(txtSecDiariaPA.Text,out numero)){errorProvider1.SetError(txtSecDiariaPA,"El valor ingresado debe ser numérico");btnAceptar.Enabled=false;}else{errorProvider1.SetError(txtSecDiariaPA,"");ActualizarAceptar();}}}}
