@@ -390,6 +390,7 @@ namespace GeneradorPO.Recaudaciones
                         s1[a] = s1[a].Substring(0, s1[a].Length - 1);
             }
 
+            if (grid2Paste.CurrentCell == null) return;
             iRow = grid2Paste.CurrentCell.RowIndex;
             iRowIni = iRow;
             iCol = grid2Paste.CurrentCell.ColumnIndex;
@@ -511,7 +512,7 @@ namespace GeneradorPO.Recaudaciones
                                                 {
                                                     // Pasting into that roster column also copies the
                                                     // value into column 1.
-                                                    if (dataGridViewPadrones.Columns[dataGridViewPadrones.CurrentCell.ColumnIndex].Name.Equals("dataGridViewTextBoxColumn3"))
+                                                    if (dataGridViewPadrones.Columns[a].Name.Equals("dataGridViewTextBoxColumn3"))
                                                         dataGridViewPadrones[1, iRow].Value = grid2Paste[a, iRow].Value;
                                                 
                                                 }
