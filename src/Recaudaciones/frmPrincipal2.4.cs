@@ -32,13 +32,13 @@ namespace GeneradorPO.Recaudaciones
 
                     if (celda.Value != null && !celda.Value.ToString().Trim().Equals(""))
                     {
-                        int indice = 0;
+                        int indice = -1;
                         for (int i = 0; i < dataGridViewPadrones.Rows.Count; i++)
                         {
                             // The match compares the trimmed text of register column 1 with the
                             // trimmed text typed in column 16, and stops at the first matching
                             // row.
-                            if (dataGridViewPadrones[1, i].Value.ToString().Trim().Equals(celda.Value.ToString().Trim()))
+                            if (dataGridViewPadrones[1, i].Value != null && dataGridViewPadrones[1, i].Value.ToString().Trim().Equals(celda.Value.ToString().Trim()))
                             {
                                 indice = i;
                                 break;
@@ -49,6 +49,8 @@ namespace GeneradorPO.Recaudaciones
                         // indexes differ (register 27 goes to order 8, register 32 to order 27,
                         // and so on). Reordering columns in either grid or either table means
                         // updating these pairs together.
+                        if (indice >= 0)
+                        {
                         dataGridViewOrdenes[8, e.RowIndex].Value = dataGridViewPadrones[27, indice].Value;
                         dataGridViewOrdenes[17, e.RowIndex].Value = dataGridViewPadrones[5, indice].Value;
                         dataGridViewOrdenes[18, e.RowIndex].Value = dataGridViewPadrones[3, indice].Value;
@@ -61,6 +63,7 @@ namespace GeneradorPO.Recaudaciones
                         dataGridViewOrdenes[32, e.RowIndex].Value = dataGridViewPadrones[29, indice].Value;
                         dataGridViewOrdenes[29, e.RowIndex].Value = dataGridViewPadrones[34, indice].Value;
                         dataGridViewOrdenes[31, e.RowIndex].Value = dataGridViewPadrones[28, indice].Value;
+                        }
 
                     }
                 }
@@ -448,25 +451,33 @@ namespace GeneradorPO.Recaudaciones
                                 // The formatted text must convert to a number, and zero is
                                 // rejected before the format check in validarImporte. Either way
                                 // the total is flagged for recalculation.
-                                if (Convert.ToDouble(celda.FormattedValue) == 0)
+                                double importe12;
+                                if (!double.TryParse(Convert.ToString(celda.FormattedValue), out importe12) || importe12 == 0)
                                 {
                                    dataGridViewPadrones[columna, fila].ErrorText = "El importe no puede ser cero"; 
                                     retorno = false;
                                 }
                                 else
-                                  dataGridViewPadrones[columna, fila].ErrorText = validarImporte(celda.Value.ToString().Trim());
+                                {
+                                  dataGridViewPadrones[columna, fila].ErrorText = validarImporte(Convert.ToString(celda.Value).Trim());
+                                  if (!string.IsNullOrEmpty(dataGridViewPadrones[columna, fila].ErrorText)) retorno = false;
+                                }
                                 modificadoSUMA = true;
 
                                 break;
                               case 13:
                                 // Column 13 follows the same rule as column 12.
-                                if (Convert.ToDouble(celda.FormattedValue) == 0)
+                                double importe13;
+                                if (!double.TryParse(Convert.ToString(celda.FormattedValue), out importe13) || importe13 == 0)
                                 {
                                     dataGridViewPadrones[columna, fila].ErrorText = "El importe no puede ser cero";
                                     retorno = false;
                                 }
                                 else
-                                    dataGridViewPadrones[columna, fila].ErrorText = validarImporte(celda.Value.ToString().Trim());
+                                {
+                                    dataGridViewPadrones[columna, fila].ErrorText = validarImporte(Convert.ToString(celda.Value).Trim());
+                                    if (!string.IsNullOrEmpty(dataGridViewPadrones[columna, fila].ErrorText)) retorno = false;
+                                }
                                 modificadoSUMA = true;
                                 break;
                             case 29: // Sucursal del Banco
@@ -559,8 +570,8 @@ namespace GeneradorPO.Recaudaciones
                 // that column.
                 if (i == 13) { i++; }
                 dataGridViewPadrones.Columns[i].Visible = info2;
-                setearDefaultColumna(i, dataSetPrincipal.Tables[2], info2);
-                setearErrorText(i, dataGridViewPadrones, info2);
+                setearDefaultColumna(i, dataSetPrincipal.Tables[2], info2 || (i == 14 && info3));
+                setearErrorText(i, dataGridViewPadrones, info2 || (i == 14 && info3));
             }
             // Info 3
             for (int i = 14; i < 17; i++)
