@@ -175,10 +175,8 @@ namespace GeneradorPO.Recaudaciones
             }
             catch (Exception) { }
 
-            // && binds tighter than ||, so the warning shows when collections are modified and
-            // non-empty, or whenever the automatic-debit table has rows, modified or not. Direct
-            // payments alone never trigger it.
-            if (dataSetR.Tables[0].Rows.Count != 0 && modificado || dataSetR.Tables[1].Rows.Count != 0)
+            // The warning shows when the data is modified and any of the three tables has rows.
+            if ((dataSetR.Tables[0].Rows.Count != 0 || dataSetR.Tables[1].Rows.Count != 0 || dataSetR.Tables[2].Rows.Count != 0) && modificado)
                 if (MessageBox.Show("Se perderán los registros actuales", "Advertencia:", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.Cancel)
                     return;
 
