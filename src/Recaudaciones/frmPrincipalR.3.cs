@@ -631,9 +631,9 @@ namespace GeneradorPO.Recaudaciones
                 fecha = "";
             }
             // A first amount larger than the second is rejected only when a second amount exists.
-            // For example, 100 against 0 passes and 100 against 50 fails. Equal amounts fall
-            // through to the checks below.
-            if (importe1 > importe2)
+            // For example, 100 against 0 goes on to the checks below and 100 against 50 fails.
+            // Equal amounts also fall through to the checks below.
+            if ((importe1 > importe2) && (importe2 != 0))
             {
                 if (importe2 != 0)
                     respuesta =
@@ -689,7 +689,7 @@ namespace GeneradorPO.Recaudaciones
             {
                 fecha = "";
             }
-            if (importe1 > importe2)
+            if ((importe1 > importe2) && (importe2 != 0))
             {
                 if (importe2 != 0)
                     respuesta =
