@@ -654,11 +654,11 @@ namespace GeneradorPO.Recaudaciones
                 transacc = "051";
             }
 
-            // Every column from 1 is shown first, except 2, 7, 8 and 11, which stay as they are.
+            // Every column from 1 is shown first, except 2, 7 and 8, which stay as they are.
             // Each transaction type then hides its own set. Column 0 is never touched.
             for (int i = 1; i < dataGridViewPagDirectos.Columns.Count; i++)
             {
-                if (i != 2 && i != 7 && i != 8 && i != 11)
+                if (i != 2 && i != 7 && i != 8)
                     dataGridViewPagDirectos.Columns[i].Visible = true;
 
             }
