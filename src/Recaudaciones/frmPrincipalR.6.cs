@@ -265,10 +265,11 @@ namespace GeneradorPO.Recaudaciones
                                             }
                                             catch (Exception ex4)
                                             {
-                                                // The fallback takes its target type from the grid
-                                                // cell at FilaActual, which must already exist for
-                                                // this index.
-                                                dr[j] = System.Convert.ChangeType(split[i], grid2Paste[j, FilaActual].ValueType);
+                                                // The fallback reads the fixed-position form used for
+                                                // existing rows: four digits of year, then two of
+                                                // month, then two of day.
+                                                string textoFecha = split[i].Trim();
+                                                dr[j] = new DateTime(Int32.Parse(textoFecha.Substring(0, 4)), Int32.Parse(textoFecha.Substring(4, 2)), Int32.Parse(textoFecha.Substring(6, 2)));
                                             }
                                         }
                                         else if (aTable.Columns[j].DataType.Equals(System.Type.GetType("System.Double")))
