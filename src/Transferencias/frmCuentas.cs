@@ -225,10 +225,13 @@ namespace GeneradorPO.Transferencias
                 Cuent = Parametro.getCuentas();
                 // All four of these parameters take the first saved account, without its type
                 // suffix.
-                Parametro.setCuentaTES(Cuent[0].ToString().Substring(0, 10));
-                Parametro.setCuentaTER(Cuent[0].ToString().Substring(0, 10));
-                Parametro.setCuentaSCO(Cuent[0].ToString().Substring(0, 10));
-                Parametro.setCuentaSOB(Cuent[0].ToString().Substring(0, 10));
+                if (dataSetTCuentas.Tables["Cuentas"].Rows.Count > 0)
+                {
+                    Parametro.setCuentaTES(Cuent[0].ToString().Substring(0, 10));
+                    Parametro.setCuentaTER(Cuent[0].ToString().Substring(0, 10));
+                    Parametro.setCuentaSCO(Cuent[0].ToString().Substring(0, 10));
+                    Parametro.setCuentaSOB(Cuent[0].ToString().Substring(0, 10));
+                }
                 if (!cuentaexiste())
                 MessageBox.Show("Datos guardados de forma correcta.", "Mensaje");
             }
@@ -380,7 +383,11 @@ namespace GeneradorPO.Transferencias
             else
             {
                 if (verificarTipoCta())
+                {
                     guardarToolStripMenuItem_Click(sender, e);
+                    if (!validCuentas())
+                        e.Cancel = true;
+                }
                 else
                 {
                     MessageBox.Show("Hay Tipos de Ctas. que no tienen asociados ningun Nro de Cta.", "Aviso");
