@@ -336,17 +336,15 @@ namespace GeneradorPO.Transferencias
         }
 
         /// <summary>
-        /// Checks that the folder two levels above the typed path exists, not the typed path
-        /// itself. For example, "C:\out\teso\x" is reduced to "C:\out\teso" and then to "C:\out".
-        /// Any exception from the path calls, such as an empty text or invalid characters, leaves
-        /// the flag false. A root like "C:\" reduces to null, which Directory.Exists reports as
-        /// missing.
+        /// Checks that the typed folder itself exists. For example, "C:\out\teso" must exist.
+        /// Any exception leaves the flag false. An empty text or invalid characters are reported
+        /// as missing.
         /// </summary>
         private void valTeso()
         {
             try
             {
-                if (!System.IO.Directory.Exists(Path.GetDirectoryName(Path.GetDirectoryName(txtdirSalTeso.Text))))
+                if (!System.IO.Directory.Exists(txtdirSalTeso.Text))
                 {
                     errorProvider1.SetError(txtdirSalTeso, "No existe el directorio de salida indicado");
                     s1 = false;
@@ -367,14 +365,14 @@ namespace GeneradorPO.Transferencias
         }
 
         /// <summary>
-        /// Uses the same grandparent check as valTeso, applied to the third-party field and flag
+        /// Uses the same check as valTeso, applied to the third-party field and flag
         /// s2.
         /// </summary>
         private void valTerc()
         {
             try
             {
-                if (!System.IO.Directory.Exists(Path.GetDirectoryName(Path.GetDirectoryName(txtdirSalTerc.Text))))
+                if (!System.IO.Directory.Exists(txtdirSalTerc.Text))
                 {
                     errorProvider1.SetError(txtdirSalTerc, "No existe el directorio de salida indicado");
                     s2 = false;
@@ -393,14 +391,14 @@ namespace GeneradorPO.Transferencias
         }
 
         /// <summary>
-        /// Uses the same grandparent check as valTeso, applied to the PRIVAFEN salaries field and
+        /// Uses the same check as valTeso, applied to the PRIVAFEN salaries field and
         /// flag s3.
         /// </summary>
         private void valSueldCom()
         {
             try
             {
-                if (!System.IO.Directory.Exists(Path.GetDirectoryName(Path.GetDirectoryName(txtdirSalSueldCom.Text))))
+                if (!System.IO.Directory.Exists(txtdirSalSueldCom.Text))
                 {
                     errorProvider1.SetError(txtdirSalSueldCom, "No existe el directorio de salida indicado");
                     s3 = false;
@@ -419,14 +417,14 @@ namespace GeneradorPO.Transferencias
         }
 
         /// <summary>
-        /// Uses the same grandparent check as valTeso, applied to the other-banks salaries field
+        /// Uses the same check as valTeso, applied to the other-banks salaries field
         /// and flag s4.
         /// </summary>
         private void valSueldOtrBanc()
         {
             try
             {
-                if (!System.IO.Directory.Exists(Path.GetDirectoryName(Path.GetDirectoryName(txtdirSalSueldOtrBanc.Text))))
+                if (!System.IO.Directory.Exists(txtdirSalSueldOtrBanc.Text))
                 {
                     errorProvider1.SetError(txtdirSalSueldOtrBanc, "No existe el directorio de salida indicado");
                     s4 = false;
@@ -453,8 +451,8 @@ namespace GeneradorPO.Transferencias
         }
 
         /// <summary>
-        /// Setting Text from code does not raise Validating. The flag for this field changes only
-        /// when the box itself validates, or on load.
+        /// Setting Text from code does not raise Validating, so the field is validated here after
+        /// a folder is picked.
         /// </summary>
         private void btndirSalTeso_Click(object sender, EventArgs e)
         {
@@ -466,6 +464,7 @@ namespace GeneradorPO.Transferencias
             if (path.ShowDialog() == DialogResult.OK)
             {
                 txtdirSalTeso.Text = path.SelectedPath;
+                valTeso();
             }
         }
         
@@ -478,6 +477,7 @@ namespace GeneradorPO.Transferencias
             if (path.ShowDialog() == DialogResult.OK)
             {
                 txtdirSalTerc.Text = path.SelectedPath;
+                valTerc();
             }
         }
         
@@ -490,6 +490,7 @@ namespace GeneradorPO.Transferencias
             if (path.ShowDialog() == DialogResult.OK)
             {
                 txtdirSalSueldCom.Text = path.SelectedPath;
+                valSueldCom();
             }
         }
 
@@ -502,6 +503,7 @@ namespace GeneradorPO.Transferencias
             if (path.ShowDialog() == DialogResult.OK)
             {
                 txtdirSalSueldOtrBanc.Text = path.SelectedPath;
+                valSueldOtrBanc();
             }
         }
 
