@@ -201,9 +201,9 @@ namespace GeneradorPO.Transferencias
                 dataGridViewTransfExt.CurrentCell = dataGridViewTransfExt[dataGridViewTransfExt.CurrentCell.ColumnIndex, dataGridViewTransfExt.Rows.Count - 1];
             if (dataGridViewTransfExtInme.CurrentCell != null)
                 dataGridViewTransfExtInme.CurrentCell = dataGridViewTransfExtInme[dataGridViewTransfExtInme.CurrentCell.ColumnIndex, dataGridViewTransfExtInme.Rows.Count - 1];
-            // Only tables 0 and 1 count toward the one-record minimum and the confirmation
-            // message. Rows in table 2 alone do not pass this check.
-            if (dataSetT.Tables[0].Rows.Count == 0 && dataSetT.Tables[1].Rows.Count == 0)
+            // Tables 0, 1 and 2 count toward the one-record minimum and the confirmation
+            // message.
+            if (dataSetT.Tables[0].Rows.Count == 0 && dataSetT.Tables[1].Rows.Count == 0 && dataSetT.Tables[2].Rows.Count == 0)
             {
                 MessageBox.Show("Debe ingresar al menos un registro en los archivos", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -214,7 +214,8 @@ namespace GeneradorPO.Transferencias
                 return;
             }
             DialogResult result = MessageBox.Show("La cantidad de Transferencias Banco Privafen a grabar en el archivo es: " + dataSetT.Tables[0].Rows.Count +
-                "\nLa cantidad de Transferencias Otros Bancos a grabar en el archivo es: " + dataSetT.Tables[1].Rows.Count, "Advertencia", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
+                "\nLa cantidad de Transferencias Otros Bancos a grabar en el archivo es: " + dataSetT.Tables[1].Rows.Count +
+                "\nLa cantidad de Transferencias Inmediatas a grabar en el archivo es: " + dataSetT.Tables[2].Rows.Count, "Advertencia", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
             if (result == DialogResult.Cancel) return;
             SaveFileDialog dialog = new SaveFileDialog();
             dialog.Title = "Exportar como";
@@ -405,7 +406,8 @@ namespace GeneradorPO.Transferencias
 
         /// <summary>
         /// For combo cells the data column is the grid column minus one. The bad value is
-        /// overwritten with 2, and the message goes to listaErrores instead of a dialog.
+        /// overwritten with 2, or in the account-type column with its computed default, and the
+        /// message goes to listaErrores instead of a dialog.
         /// </summary>
         private void dataGridViewTransfExtInme_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
@@ -456,6 +458,7 @@ namespace GeneradorPO.Transferencias
                                 llenarCboDestFondos("TES");
                                 break;
                         }
+                        dataSetT.Tables[2].Rows[fila][index] = valor;
                         listaErrores.Add("Fila " + (fila + 1) + ": No está permitido el valor '" + texto + "' en la columna " + dataSetT.Tables[2].Columns[index].ColumnName + ", será reemplazado por su valor por defecto (" + texto2 + ")\r\n");
                         dataSetT.Tables[2].Columns[index].DefaultValue = valor;
                     }
