@@ -319,6 +319,7 @@ namespace GeneradorPO.Transferencias
 						if (!validarTodoTransfInt() || !validarTodoTransfExt() || !validarTodoTransfExtInme())
 						{
 							e.Cancel = true;
+							return;
 						}
 						string archdeEnt = "";
 						try
@@ -366,6 +367,7 @@ namespace GeneradorPO.Transferencias
 				{
 					// If the user stays, the same empty-agreement flow used at startup runs again,
 					// so an agreement must still be added.
+					e.Cancel = true;
 					Activated(sender, e);
 				}
 			}
