@@ -140,6 +140,7 @@ namespace GeneradorPO.Vista
 			if(detallePadron != null)
 			{
 				string fechaUltCorri = Parametro.getFechaUltCorriPB();
+				string fechaUltCorriOriginal = fechaUltCorri;
 				string secuenciaDiaria = Parametro.getSecuenciaDiariaPB();
 				string secuenciaGeneral = Parametro.getSecuenciaGeneralPB();
 
@@ -206,21 +207,21 @@ namespace GeneradorPO.Vista
 					// Restores the values saved at the start, including the run date if it was
 					// moved to today.
 					Parametro.setSecuenciaDiariaPB(secuenciaDiaria);
-					Parametro.setFechaUltCorriPB(fechaUltCorri);
+					Parametro.setFechaUltCorriPB(fechaUltCorriOriginal);
 					Parametro.setSecuenciaGeneralPB(secuenciaGeneral);
 					log("Error de escritura del archivo PB - " + excepEscrituraArch.Message);
 				}
 				catch (ExcepcionClienteIncorrecto)
 				{
 					Parametro.setSecuenciaDiariaPB(secuenciaDiaria);
-					Parametro.setFechaUltCorriPB(fechaUltCorri);
+					Parametro.setFechaUltCorriPB(fechaUltCorriOriginal);
 					Parametro.setSecuenciaGeneralPB(secuenciaGeneral);
 					log("El cliente especificado en los parametros ("+ Parametro.getConvenioActual() + ".xml) es incorrecto");
 				}
 				catch(ExcepcionErrorDeRegistro excepRegistro)
 				{
 					Parametro.setSecuenciaDiariaPB(secuenciaDiaria);
-					Parametro.setFechaUltCorriPB(fechaUltCorri);
+					Parametro.setFechaUltCorriPB(fechaUltCorriOriginal);
 					Parametro.setSecuenciaGeneralPB(secuenciaGeneral);
 					log("Error: " + excepRegistro.Message);
 				}
@@ -230,6 +231,7 @@ namespace GeneradorPO.Vista
 			if(detalleOrdenes != null)
 			{
 				string fechaUltCorri = Parametro.getFechaUltCorriPO();
+				string fechaUltCorriOriginal = fechaUltCorri;
 				string secuenciaDiaria = Parametro.getSecuenciaDiariaPO();
 				string secuenciaGeneral = Parametro.getSecuenciaGeneralPO();
 
@@ -283,21 +285,21 @@ namespace GeneradorPO.Vista
 				catch(ExcepcionDeEscritura excepEscrituraArch)
 				{
 					Parametro.setSecuenciaDiariaPO(secuenciaDiaria);
-					Parametro.setFechaUltCorriPO(fechaUltCorri);
+					Parametro.setFechaUltCorriPO(fechaUltCorriOriginal);
 					Parametro.setSecuenciaGeneralPO(secuenciaGeneral);
 					log("Error de escritura del archivo PO - " + excepEscrituraArch.Message);
 				}
 				catch (ExcepcionClienteIncorrecto)
 				{
 					Parametro.setSecuenciaDiariaPO(secuenciaDiaria);
-					Parametro.setFechaUltCorriPO(fechaUltCorri);
+					Parametro.setFechaUltCorriPO(fechaUltCorriOriginal);
 					Parametro.setSecuenciaGeneralPO(secuenciaGeneral);
 					log("El cliente especificado en los parametros ("+ Parametro.getConvenioActual() + ".xml) es incorrecto");
 				}
 				catch(ExcepcionErrorDeRegistro excepRegistro)
 				{
 					Parametro.setSecuenciaDiariaPO(secuenciaDiaria);
-					Parametro.setFechaUltCorriPO(fechaUltCorri);
+					Parametro.setFechaUltCorriPO(fechaUltCorriOriginal);
 					Parametro.setSecuenciaGeneralPO(secuenciaGeneral);
 					log("Error: " + excepRegistro.Message);
 				}
@@ -308,6 +310,7 @@ namespace GeneradorPO.Vista
 			if(detalleComprobantes != null && detalleComprobantes.Rows.Count > 0)
 			{
 				string fechaUltCorri = Parametro.getFechaUltCorriPC();
+				string fechaUltCorriOriginal = fechaUltCorri;
 				string secuenciaDiaria = Parametro.getSecuenciaDiariaPC();
 				string secuenciaGeneral = Parametro.getSecuenciaGeneralPC();
 
@@ -360,21 +363,21 @@ namespace GeneradorPO.Vista
 				catch(ExcepcionDeEscritura excepEscrituraArch)
 				{
 					Parametro.setSecuenciaDiariaPC(secuenciaDiaria);
-					Parametro.setFechaUltCorriPC(fechaUltCorri);
+					Parametro.setFechaUltCorriPC(fechaUltCorriOriginal);
 					Parametro.setSecuenciaGeneralPC(secuenciaGeneral);
 					log("Error de escritura del archivo PC - " + excepEscrituraArch.Message);
 				}
 				catch (ExcepcionClienteIncorrecto)
 				{
 					Parametro.setSecuenciaDiariaPC(secuenciaDiaria);
-					Parametro.setFechaUltCorriPC(fechaUltCorri);
+					Parametro.setFechaUltCorriPC(fechaUltCorriOriginal);
 					Parametro.setSecuenciaGeneralPC(secuenciaGeneral);
 					log("El cliente especificado en los parametros ("+ Parametro.getConvenioActual() + ".xml) es incorrecto");
 				}
 				catch(ExcepcionErrorDeRegistro excepRegistro)
 				{
 					Parametro.setSecuenciaDiariaPC(secuenciaDiaria);
-					Parametro.setFechaUltCorriPC(fechaUltCorri);
+					Parametro.setFechaUltCorriPC(fechaUltCorriOriginal);
 					Parametro.setSecuenciaGeneralPC(secuenciaGeneral);
 					log("Error: " + excepRegistro.Message);
 				}
