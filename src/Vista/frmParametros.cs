@@ -82,14 +82,13 @@ namespace GeneradorPO.Vista
         }
 
         /// <summary>
-        /// Checks the grandparent of the typed path, e.g. for C:\A\B\C it checks that C:\A exists,
-        /// not the folder itself.
+        /// Checks the typed path itself, e.g. for C:\A\B\C it checks that C:\A\B\C exists.
         /// </summary>
         private void txtSalida_TextChanged(object sender, EventArgs e)
         {
             try
             {
-                if (!Directory.Exists(Path.GetDirectoryName(Path.GetDirectoryName(this.txtSalidaPB.Text))))
+                if (!Directory.Exists(this.txtSalidaPB.Text))
                 {
                     this.errorProvider1.SetError(this.txtSalidaPB, "No existe el directorio de salida indicado");
                     // Each field handler sets the Accept button alone, so the last edited field
@@ -149,7 +148,7 @@ namespace GeneradorPO.Vista
         {
             try
             {
-                if (!Directory.Exists(Path.GetDirectoryName(Path.GetDirectoryName(this.txtSalidaPO.Text))))
+                if (!Directory.Exists(this.txtSalidaPO.Text))
                 {
                     this.errorProvider1.SetError(this.txtSalidaPO, "No existe el directorio de salida indicado");
                     this.btnAceptar.Enabled = false;
@@ -171,7 +170,7 @@ namespace GeneradorPO.Vista
         {
             try
             {
-                if (!Directory.Exists(Path.GetDirectoryName(Path.GetDirectoryName(this.txtSalidaPC.Text))))
+                if (!Directory.Exists(this.txtSalidaPC.Text))
                 {
                     this.errorProvider1.SetError(this.txtSalidaPC, "No existe el directorio de salida indicado");
                     this.btnAceptar.Enabled = false;
