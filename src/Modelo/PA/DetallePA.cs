@@ -73,39 +73,39 @@ namespace GeneradorPO.Modelo.PA
                         {
                             case 0:
                                 {
-                                    aux2.Trim();
+                                    aux2 = aux2.Trim();
                                     aux2 = "H1".PadRight(2, ' '); break;
                                 }
                             case 1:
                                 {
-                                    aux2.Trim();
+                                    aux2 = aux2.Trim();
                                     aux2 = aux2.PadRight(25, ' '); break;
                                 }
                             case 2:
                                 {
-                                    aux2.Trim();
+                                    aux2 = aux2.Trim();
                                     // A null adds nothing when concatenated, so this column is
                                     // left out of the line.
                                     aux2 = null; break;
                                 }
                             case 3:
                                 {
-                                    aux2.Trim();
+                                    aux2 = aux2.Trim();
                                     aux2 = aux2.PadRight(3, ' '); break;
                                 }
                             case 4:
                                 {
-                                    aux2.Trim();
+                                    aux2 = aux2.Trim();
                                     aux2 = aux2.PadRight(11, ' '); break;
                                 }
                             case 5:
                                 {
-                                    aux2.Trim();
+                                    aux2 = aux2.Trim();
                                     aux2 = aux2.PadRight(60, ' '); break;
                                 }
                             case 6:
                                 {
-                                    aux2.Trim();
+                                    aux2 = aux2.Trim();
                                     // Output is always 80 spaces, whatever the column holds.
                                     aux2 = "".PadRight(80, ' '); break;
                                 }
@@ -129,17 +129,17 @@ namespace GeneradorPO.Modelo.PA
                                 {
                                     case 0:
                                         {
-                                            aux2.Trim();
+                                            aux2 = aux2.Trim();
                                             aux2 = aux2.PadRight(2, ' '); break;
                                         }
                                     case 1:
                                         {
-                                            aux2.Trim();
+                                            aux2 = aux2.Trim();
                                             aux2 = aux2.PadRight(25, ' '); break;
                                         }
                                     case 2:
                                         {
-                                            aux2.Trim();
+                                            aux2 = aux2.Trim();
                                             // Turns the numeric document-type code into its
                                             // abbreviation before padding it to 5.
                                             aux2 = pasaraLetras(aux2);
@@ -147,27 +147,27 @@ namespace GeneradorPO.Modelo.PA
                                         }
                                     case 3:
                                         {
-                                            aux2.Trim();
+                                            aux2 = aux2.Trim();
                                             aux2 = aux2.PadRight(17, ' '); break;
                                         }
                                     case 4:
                                         {
-                                            aux2.Trim();
+                                            aux2 = aux2.Trim();
                                             aux2 = null; break;
                                         }
                                     case 5:
                                         {
-                                            aux2.Trim();
+                                            aux2 = aux2.Trim();
                                             aux2 = aux2.PadRight(60, ' '); break;
                                         }
                                     case 6:
                                         {
-                                            aux2.Trim();
+                                            aux2 = aux2.Trim();
                                             aux2 = "".PadRight(3, ' '); break;
                                         }
                                     case 7:
                                         {
-                                            aux2.Trim();
+                                            aux2 = aux2.Trim();
                                             aux2 = "".PadRight(80, ' '); break;
                                         }
                                 }

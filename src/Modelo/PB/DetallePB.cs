@@ -38,47 +38,47 @@ namespace GeneradorPO.Modelo.PB
                     switch (j)
                     {
                         case 1:
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadRight(25, ' ');
                             break;
                         case 2:
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadRight(3, ' ');
                             break;
                         case 3:
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadRight(60, ' ');
                             break;
                         case 4:
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadRight(3, '0');
                             break;
                         case 5:
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadLeft(11, '0');
                             break;
                         case 6:
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadRight(120, ' ');
                             break;
                         case 7:
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadRight(15, ' ');
                             break;
                         case 8:
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadRight(25, ' ');
                             break;
                         case 9:
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadRight(25, ' ');
                             break;
                         case 10:
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadRight(70, ' ');
                             break;
                         case 11:
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadRight(3, ' ');
                             break;
                         case 12:
@@ -125,83 +125,83 @@ namespace GeneradorPO.Modelo.PB
 
                             break;
                         case 14:
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadRight(3, ' ');
                             break;
                         case 15:
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadRight(3, ' ');
                             break;
                         case 16:
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadLeft(60, ' ');
                             break;
                         case 17:
                             // PadRight(1) never shortens, so this column keeps its full length.
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadRight(1, ' ');
                             break;
                         case 18:
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadLeft(22,' ');
                             break;
                         case 19:
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadLeft(60, ' ');
                             break;
                         case 20:
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadRight(3, ' ');
                             break;
                         case 21:
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadLeft(22,' ');
                             break;
                         case 22:
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadLeft(60,' ');
                             break;
                         case 23:
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadRight(3, ' ');
                             break;
                         case 24:
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadLeft(22, ' ');
                             break;
                         case 25:
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadLeft(60, ' ');
                             break;
                         case 26:
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadRight(3, ' ');
                             break;
                         case 27:
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadRight(1, ' ');
                             break;
                         case 28:
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadRight(3, ' ');
                             break;
                         case 29:
                             // A value such as "7" becomes "007  ": zero-filled to 3, then
                             // space-filled to 5.
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadLeft(3,'0');
                             campo = campo.PadRight(5, ' ');
                             break;
                         case 30:
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadLeft(8, ' ');
                             break;
                         case 31:
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadLeft(5,'0');
                             break;
                         case 32:
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadLeft(22, '0');
                             // The account number is kept in column 32 only when its first 3 digits
                             // match the configured bank number. Otherwise it is moved to column 35
@@ -217,7 +217,7 @@ namespace GeneradorPO.Modelo.PB
                                 break;
                             }
                         case 33:
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadRight(2, ' ');
                             // The account type follows the number: it moves to column 36 only when
                             // the number was moved. This relies on column 32 being processed
@@ -233,7 +233,7 @@ namespace GeneradorPO.Modelo.PB
                                 break;
                             }
                         case 34:
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadRight(3, ' ');
                             break;
                         case 35:
@@ -245,11 +245,11 @@ namespace GeneradorPO.Modelo.PB
                             campo = tipoCBU;
                             break;
                         case 37:
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadRight(3, ' ');
                             break;
                         case 38:  
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadLeft(80, ' ');
                             break;
 

@@ -137,7 +137,7 @@ namespace GeneradorPO.Modelo.PC
                             contenido += cantidadTotalRegistros.ToString().Trim().PadLeft(10, '0');
                             break;
                         case 12:
-                            campo.Trim();
+                            campo = campo.Trim();
                             campo = campo.PadRight(40,' ');
                             //guardo el campo del totales
                             contenido += campo;

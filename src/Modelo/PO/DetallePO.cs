@@ -54,9 +54,7 @@ namespace GeneradorPO.Modelo.PO
                     {
                         case 1:
 
-                            // Trim returns a new string and its result is not kept, so spaces stay
-                            // in the value.
-                            cadenaAux.Trim();
+                            cadenaAux = cadenaAux.Trim();
                             // Padding never shortens, so a longer value lengthens the line and
                             // shifts every later field.
                             cadenaAux = cadenaAux.PadRight(25, ' ');
@@ -65,7 +63,7 @@ namespace GeneradorPO.Modelo.PO
                         case 2:
 
 
-                        cadenaAux.Trim();
+                        cadenaAux = cadenaAux.Trim();
                             cadenaAux = cadenaAux.PadRight(105, ' ');
 
 
@@ -130,7 +128,7 @@ namespace GeneradorPO.Modelo.PO
                             // layout the reference block from column 48 fills their place.
                             if (this.dataTableDetallePO.Rows[i][39].ToString() != "2")
                             {
-                                cadenaAux.Trim();
+                                cadenaAux = cadenaAux.Trim();
                                 cadenaAux = cadenaAux.PadRight(80, ' ');
                             }
 
@@ -139,7 +137,7 @@ namespace GeneradorPO.Modelo.PO
 
                             if (this.dataTableDetallePO.Rows[i][39].ToString() != "2")
                             {
-                                cadenaAux.Trim();
+                                cadenaAux = cadenaAux.Trim();
                                 cadenaAux = cadenaAux.PadRight(80, ' ');
                             }
 
@@ -148,7 +146,7 @@ namespace GeneradorPO.Modelo.PO
 
                             if (this.dataTableDetallePO.Rows[i][39].ToString() != "2")
                             {
-                                cadenaAux.Trim();
+                                cadenaAux = cadenaAux.Trim();
                                 cadenaAux = cadenaAux.PadRight(80, ' ');
                             }
 
@@ -157,83 +155,83 @@ namespace GeneradorPO.Modelo.PO
 
                             if (this.dataTableDetallePO.Rows[i][39].ToString() != "2")
                             {
-                                cadenaAux.Trim();
+                                cadenaAux = cadenaAux.Trim();
                                 cadenaAux = cadenaAux.PadLeft(160, ' ');
                             }
 
                             break;
                         case 16:
 
-                            cadenaAux.Trim();
+                            cadenaAux = cadenaAux.Trim();
                             cadenaAux = cadenaAux.PadRight(25, ' ');
 
                             break;
                         case 17:
 
-                            cadenaAux.Trim();
+                            cadenaAux = cadenaAux.Trim();
                             cadenaAux = cadenaAux.PadRight(60, ' ');
 
                             break;
                         case 19:
 
 
-                            cadenaAux.Trim();
+                            cadenaAux = cadenaAux.Trim();
                             cadenaAux = cadenaAux.PadLeft(11, '0');
 
                             break;
                         case 20:
 
-                            cadenaAux.Trim();
+                            cadenaAux = cadenaAux.Trim();
                             cadenaAux = cadenaAux.PadRight(120, ' ');
 
                             break;
                         case 21:
 
-                            cadenaAux.Trim();
+                            cadenaAux = cadenaAux.Trim();
                             cadenaAux = cadenaAux.PadRight(15, ' ');
 
                             break;
                         case 22:
 
-                            cadenaAux.Trim();
+                            cadenaAux = cadenaAux.Trim();
                             cadenaAux = cadenaAux.PadRight(70, ' ');
 
                             break;
                         case 23:
-                            cadenaAux.Trim();
+                            cadenaAux = cadenaAux.Trim();
                             cadenaAux = cadenaAux.PadRight(25, ' ');
                             break;
                         case 25:
-                            cadenaAux.Trim();
+                            cadenaAux = cadenaAux.Trim();
                             cadenaAux = cadenaAux.PadLeft(5, '0');
                             break;
 
                         case 26:
-                            cadenaAux.Trim();
+                            cadenaAux = cadenaAux.Trim();
                             cadenaAux = cadenaAux.PadLeft(35, ' ');
                             break;
                         case 27:
-                            cadenaAux.Trim();
+                            cadenaAux = cadenaAux.Trim();
                             cadenaAux = cadenaAux.PadLeft(22, '0');
                             break;
                         case 30:
-                            cadenaAux.Trim();
+                            cadenaAux = cadenaAux.Trim();
                             cadenaAux = cadenaAux.PadLeft(35, ' ');
                             break;
                         case 32:
-                            cadenaAux.Trim();
+                            cadenaAux = cadenaAux.Trim();
                             cadenaAux = cadenaAux.PadLeft(3, '0');
                             cadenaAux = cadenaAux.PadRight(8, ' ');
                             break;
 
                         case 33:
-                            cadenaAux.Trim();
+                            cadenaAux = cadenaAux.Trim();
                             cadenaAux = cadenaAux.PadLeft(5, '0');
 
                             break;
 
                         case 34:
-                            cadenaAux.Trim();
+                            cadenaAux = cadenaAux.Trim();
                             // An empty value in column 34 is replaced by the CBU from the
                             // parameters before padding to 22 digits.
                             if (cadenaAux == "")
@@ -243,11 +241,11 @@ namespace GeneradorPO.Modelo.PO
                             cadenaAux = cadenaAux.PadLeft(22, '0');
                             break;
                         case 35:
-                            cadenaAux.Trim();
+                            cadenaAux = cadenaAux.Trim();
                             cadenaAux = cadenaAux.PadLeft(2, ' ');
                             break;
                         case 36:
-                            cadenaAux.Trim();
+                            cadenaAux = cadenaAux.Trim();
                             // Column 36 is blanked when column 34 is empty, checked on the raw
                             // cell, before any CBU is filled in.
                             if (this.dataTableDetallePO.Rows[i][34].ToString() == "" ||
@@ -258,7 +256,7 @@ namespace GeneradorPO.Modelo.PO
                             cadenaAux = cadenaAux.PadLeft(3, ' ');
                             break;
                         case 37:
-                            cadenaAux.Trim();
+                            cadenaAux = cadenaAux.Trim();
                             if (this.dataTableDetallePO.Rows[i][37].ToString() == "" ||
                                 this.dataTableDetallePO.Rows[i][37].ToString() == null)
                             {
@@ -270,7 +268,7 @@ namespace GeneradorPO.Modelo.PO
                             cadenaAux = cadenaAux.PadLeft(1, ' ');
                             break;
                         case 38:
-                            cadenaAux.Trim();
+                            cadenaAux = cadenaAux.Trim();
                             if (this.dataTableDetallePO.Rows[i][38].ToString() == "" ||
                                 this.dataTableDetallePO.Rows[i][38].ToString() == null)
                             {
@@ -279,44 +277,44 @@ namespace GeneradorPO.Modelo.PO
                             cadenaAux = cadenaAux.PadLeft(1, ' ');
                             break;
                         case 39:
-                            cadenaAux.Trim();
+                            cadenaAux = cadenaAux.Trim();
                             cadenaAux = cadenaAux.PadLeft(25, ' ');
                             break;
 
                         case 41:
-                            cadenaAux.Trim();
+                            cadenaAux = cadenaAux.Trim();
                             // Column 41 is right-aligned in 20 places while the other reference
                             // parts are left-aligned.
                             referencia1 += cadenaAux.PadLeft(20, ' ');
                             break;
                         case 42:
-                            cadenaAux.Trim();
+                            cadenaAux = cadenaAux.Trim();
                             referencia1 += cadenaAux.PadRight(20, ' ');
                             break;
                         case 43:
-                            cadenaAux.Trim();
+                            cadenaAux = cadenaAux.Trim();
                             referencia1 += cadenaAux.PadRight(2, ' ');
                             break;
                         case 44:
-                            cadenaAux.Trim();
+                            cadenaAux = cadenaAux.Trim();
                             referencia1 += cadenaAux.PadRight(10, ' ');
                             break;
                         case 45:
-                            cadenaAux.Trim();
+                            cadenaAux = cadenaAux.Trim();
                             referencia1 += cadenaAux.PadRight(20, ' ');
                             break;
 
                         case 46:
-                            cadenaAux.Trim();
+                            cadenaAux = cadenaAux.Trim();
                             referencia2 += cadenaAux.PadRight(76, ' ');
                             break;
                         case 47:
-                            cadenaAux.Trim();
+                            cadenaAux = cadenaAux.Trim();
                             referencia3 += cadenaAux.PadRight(76, ' ');
                             break;
                         case 48:
 
-                            cadenaAux.Trim();
+                            cadenaAux = cadenaAux.Trim();
                             // In layout "2" the block is three 80-character references plus the
                             // value of column 48 right-aligned to 20 and left-aligned to 160, 400
                             // characters in all.
@@ -333,12 +331,12 @@ namespace GeneradorPO.Modelo.PO
                             break;
 
                         case 49:
-                            cadenaAux.Trim();
+                            cadenaAux = cadenaAux.Trim();
                             cadenaAux = cadenaAux.PadLeft(15, ' ');
                             break;
 
                         case 50:
-                            cadenaAux.Trim();
+                            cadenaAux = cadenaAux.Trim();
                             cadenaAux = cadenaAux.PadLeft(29, ' ');
                             cadenaAux = cadenaAux.PadRight(38, ' ');
                             break;

@@ -37,43 +37,41 @@ namespace GeneradorPO.Modelo.RF
                     switch (j)
                     {
                         case 1:
-                            // Trim returns a new string and its result is not kept, so leading and
-                            // trailing spaces stay in the value.
-                            cadenaAux.Trim();
+                            cadenaAux = cadenaAux.Trim();
                             // A value longer than 25 characters is cut to 25, so the line keeps
                             // its length and the fields after it keep their positions.
                             cadenaAux = cadenaAux.PadRight(25, ' ').Substring(0, 25);
                             break;
                         case 2:
-                            cadenaAux.Trim();
+                            cadenaAux = cadenaAux.Trim();
                             cadenaAux = cadenaAux.PadRight(25, ' ');
                             break;
                         case 3:
-                            cadenaAux.Trim();
+                            cadenaAux = cadenaAux.Trim();
                             cadenaAux = cadenaAux.PadRight(60, ' ');
                             break;
                         case 5:
-                            cadenaAux.Trim();
+                            cadenaAux = cadenaAux.Trim();
                             cadenaAux = cadenaAux.PadLeft(11, '0');
                             break;
                         case 6:
-                            cadenaAux.Trim();
+                            cadenaAux = cadenaAux.Trim();
                             cadenaAux = cadenaAux.PadRight(25, ' ');
                             break;
                         case 7:
-                            cadenaAux.Trim();
+                            cadenaAux = cadenaAux.Trim();
                             cadenaAux = cadenaAux.PadRight(25, ' ');
                             break;
                         case 8:
-                            cadenaAux.Trim();
+                            cadenaAux = cadenaAux.Trim();
                             cadenaAux = cadenaAux.PadRight(25, ' ');
                             break;
                         case 9:
-                            cadenaAux.Trim();
+                            cadenaAux = cadenaAux.Trim();
                             cadenaAux = cadenaAux.PadRight(25, ' ');
                             break;
                         case 10:
-                            cadenaAux.Trim();
+                            cadenaAux = cadenaAux.Trim();
                             cadenaAux = cadenaAux.PadRight(25, ' ');
                             break;
                         case 11:
@@ -115,7 +113,7 @@ namespace GeneradorPO.Modelo.RF
                             }
                             break;
                         case 15:
-                            cadenaAux.Trim();
+                            cadenaAux = cadenaAux.Trim();
                             cadenaAux = cadenaAux.PadLeft(25, ' ');
                             break;
                         case 17:
@@ -240,31 +238,31 @@ namespace GeneradorPO.Modelo.RF
                             }
                             break;
                         case 25:
-                            cadenaAux.Trim();
+                            cadenaAux = cadenaAux.Trim();
                             cadenaAux = cadenaAux.PadLeft(25, ' ');
                             break;
                         case 26:
-                            cadenaAux.Trim();
+                            cadenaAux = cadenaAux.Trim();
                             cadenaAux = cadenaAux.PadLeft(25, ' ');
                             break;
                         case 27:
-                            cadenaAux.Trim();
+                            cadenaAux = cadenaAux.Trim();
                             cadenaAux = cadenaAux.PadLeft(60, ' ');
                             break;
                         case 28:
-                            cadenaAux.Trim();
+                            cadenaAux = cadenaAux.Trim();
                             cadenaAux = cadenaAux.PadLeft(35, ' ');
                             break;
                         case 29:
-                            cadenaAux.Trim();
+                            cadenaAux = cadenaAux.Trim();
                             cadenaAux = cadenaAux.PadLeft(80, ' ');
                             break;
                         case 30:
-                            cadenaAux.Trim();
+                            cadenaAux = cadenaAux.Trim();
                             cadenaAux = cadenaAux.PadLeft(3, ' ');
                             break;
                         case 31:
-                            cadenaAux.Trim();
+                            cadenaAux = cadenaAux.Trim();
                             cadenaAux = cadenaAux.PadLeft(80, ' ');
                             break;
                     }

@@ -49,14 +49,14 @@ namespace GeneradorPO.ModeloR.AD
                             break;
                         case 1:
                             //Nro de Factura
-                            dato.Trim();
+                            dato = dato.Trim();
                             // PadLeft only adds characters and never cuts them, so a value longer
                             // than the width widens this field and shifts every field after it.
                             dato = dato.PadLeft(17, '0');
                             break;
                         case 2:
                             //Tipo de Voucher
-                            dato.Trim();
+                            dato = dato.Trim();
                             dato = dato.PadLeft(3, '0');
                             break;
                         case 3:
@@ -94,69 +94,69 @@ namespace GeneradorPO.ModeloR.AD
                             break;
                         case 5:
                             //Secuencia de Domicilio
-                            dato.Trim();
+                            dato = dato.Trim();
                             dato = dato.PadLeft(5, '0');
                             break;
                         case 6:
                             // Cobrador 
-                            dato.Trim();
+                            dato = dato.Trim();
                             dato = dato.PadLeft(11, '0');
                             break;
                         case 7:
                             // Sector Fiscal 
-                            dato.Trim();
+                            dato = dato.Trim();
                             dato = dato.PadLeft(9, '0');
                             break;
                         case 8:
                             //Tipo de Tarjeta
-                            dato.Trim();
+                            dato = dato.Trim();
                             dato = dato.PadLeft(2, '0');
                             break;
                         case 9:
                             //Nro Empresa
-                            dato.Trim();
+                            dato = dato.Trim();
                             // The row value is ignored here, and every line takes the same
                             // configured number.
                             dato = GeneradorPO.Utils.Parametro.getNroEmpresaD().Trim().PadLeft(4, '0');
                             break;
                         case 10:
                             //Nro Convenio
-                            dato.Trim();
+                            dato = dato.Trim();
                             dato = GeneradorPO.Utils.Parametro.getNroConvD().Trim().PadLeft(3, '0');
                             break;
                         case 11:
                             //Nro SubConvenio
-                            dato.Trim();
+                            dato = dato.Trim();
                             dato = GeneradorPO.Utils.Parametro.getNroSubConvD().Trim().PadLeft(4, '0');
                             break;
                         case 12:
                             // Nro Contribuyente PO
-                            dato.Trim();
+                            dato = dato.Trim();
                             dato = dato.PadLeft(12, '0');
                             break;
                         case 13:
                             // Blancos
-                            dato.Trim();
+                            dato = dato.Trim();
                             dato = dato.PadRight(7, ' ');
                             break;
                         case 14:
                             // Apellido y Nombre PO
-                            dato.Trim();
+                            dato = dato.Trim();
                             dato = dato.PadRight(30, ' ');
                             break;
                         case 15:
                             // Blancos x 18
-                            dato.Trim();
+                            dato = dato.Trim();
                             dato = dato.PadRight(18, ' ');
                             break;
                         case 16:
                             // Blancos x 40
-                            dato.Trim();
+                            dato = dato.Trim();
                             dato = dato.PadRight(40, ' ');
                             break;
                         case 17:
                             //Relleno x 22
-                            dato.Trim();
+                            dato = dato.Trim();
                             // This filler is padded with zeros on the left, unlike the blank
                             // fields before it, which are padded with spaces on the right.
                             dato = dato.PadLeft(22, '0');

@@ -30,8 +30,7 @@ namespace GeneradorPO.ModeloR.AP
 				// Itero por cada columna del datatable.
 				for (int k = 0; k < (dataTableDetalleP.Rows[i].ItemArray.Length); k++)
 				{
-					// Most Trim calls below discard their result, so the padding applies to the
-					// untrimmed text; padding never shortens text longer than its width.
+					// Padding never shortens text longer than its width.
 					string linea=dataTableDetalleP.Rows[i][k].ToString();
 					switch(k)
 					{
@@ -44,7 +43,7 @@ namespace GeneradorPO.ModeloR.AP
 							}
 							else
 							{
-								linea.Trim();
+								linea= linea.Trim();
 								linea= linea.PadLeft(3, '0');
 							}
 							break;
@@ -66,15 +65,15 @@ namespace GeneradorPO.ModeloR.AP
 							linea= linea.PadLeft(5, '0');
 							break;
 						case 3:
-							linea.Trim();
+							linea= linea.Trim();
 							linea= linea.PadRight(22, ' ');
 							break;
 						case 4:
-							linea.Trim();
+							linea= linea.Trim();
 							linea= linea.PadLeft(1, '0');
 							break;
 						case 5:
-							linea.Trim();
+							linea= linea.Trim();
 							linea= linea.PadLeft(22, '0');
 							break;
 						case 6:
@@ -93,31 +92,31 @@ namespace GeneradorPO.ModeloR.AP
 							linea= Entero.PadLeft(8, '0')+Decimal.PadRight(2, '0');
 							break;
 						case 7:
-							linea.Trim();
+							linea= linea.Trim();
 							linea= linea.PadLeft(11, '0');
 							break;
 						case 8:
-							linea.Trim();
+							linea= linea.Trim();
 							linea= linea.PadRight(10, ' ');
 							break;
 						case 9:
-							linea.Trim();
+							linea= linea.Trim();
 							linea= linea.PadRight(15, ' ');
 							break;
 						case 10:
-							linea.Trim();
+							linea= linea.Trim();
 							linea= linea.PadRight(15, ' ');
 							break;
 						case 11:
-							linea.Trim();
+							linea= linea.Trim();
 							linea= linea.PadLeft(15, '0');
 							break;
 						case 12:
-							linea.Trim();
+							linea= linea.Trim();
 							linea= linea.PadRight(22, ' ');
 							break;
 						case 13:
-							linea.Trim();
+							linea= linea.Trim();
 							linea= linea.PadRight(3, ' ');
 							break;
 					}
