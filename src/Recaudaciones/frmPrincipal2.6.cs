@@ -44,6 +44,7 @@ namespace GeneradorPO.Recaudaciones
                         if ((validarTodoPadrones() == false) || (validarTodoOrdenes() == false))
                         {
                             e.Cancel = true;
+                            return;
                         }
                         String nombreArchivo = "";
                         // If reading the input file name fails, the name stays empty, which leads

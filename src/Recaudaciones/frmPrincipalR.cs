@@ -45,7 +45,7 @@ namespace GeneradorPO.Recaudaciones
 					if (dialogResult == DialogResult.Cancel) e.Cancel = true;
 					if (dialogResult == DialogResult.Yes)
 					{
-						if (!validarTodoRecaudaciones() || !validarTodoDebAutomaticos() || !validarTodoPagDirectos()) e.Cancel = true;
+						if (!validarTodoRecaudaciones() || !validarTodoDebAutomaticos() || !validarTodoPagDirectos()) { e.Cancel = true; return; }
 						var text = "";
 						try
 						{
