@@ -197,9 +197,9 @@ namespace GeneradorPO.Transferencias
 				{
 				}
 			}
-			// The user is asked to confirm only when data would be lost: internal rows with
-			// unsaved changes, or any external rows.
-			if ((dataSetT.Tables[0].Rows.Count != 0 && modificado) || dataSetT.Tables[1].Rows.Count != 0)
+			// The user is asked to confirm only when data would be lost: rows in any table with
+			// unsaved changes.
+			if ((dataSetT.Tables[0].Rows.Count != 0 || dataSetT.Tables[1].Rows.Count != 0 || dataSetT.Tables[2].Rows.Count != 0) && modificado)
 			{
 				if (
 					MessageBox.Show("Se perderán los registros actuales", "Advertencia:", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) ==
