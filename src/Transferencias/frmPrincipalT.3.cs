@@ -527,7 +527,7 @@ namespace GeneradorPO.Transferencias
                     dataSetT.Tables[1].Rows[fila][var] = 2;
                     // Data column 2 holds DestFondos. An invalid account type is swapped to the
                     // opposite ownership group (TER for 1 and 3, TES for 2 and 4). The combo list
-                    // is refilled and the column default is changed to match.
+                    // is refilled, and the row and the column default are changed to match.
                     if (var == 2) 
                     {
                         switch (Convert.ToInt16(valor))
@@ -557,6 +557,7 @@ namespace GeneradorPO.Transferencias
                                 llenarCboDestFondos("TES");
                                 break;
                         }
+                        dataSetT.Tables[1].Rows[fila][var] = tipo;
                         // Messages are only collected here and shown later, so the grid event does
                         // not pop a dialog for every bad row.
                         listaErrores.Add("Fila " + (fila + 1) + ": No está permitido el valor '" + tipoant + "' en la columna " + dataSetT.Tables[1].Columns[var].ColumnName + ", será reemplazado por su valor por defecto (" + tiponuevo + ")\r\n");
