@@ -206,8 +206,7 @@ namespace GeneradorPO.Transferencias
 
         private void guardarToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
-
-
+            dataGridViewCuentas.EndEdit();
             if (validCuentas())
             {
                 // The stored list is cleared first, and then every row in the table is written
