@@ -30,6 +30,7 @@ namespace GeneradorPO.Recaudaciones
                     if (aptPE[i].EndsWith("\r"))
                         aptPE[i] = aptPE[i].Substring(0, aptPE[i].Length - 1);
             }
+            if (grid2Paste.CurrentCell == null) return;
             currentRow = grid2Paste.CurrentCell.RowIndex;
             FilaActual = currentRow;
             currentColumn = grid2Paste.CurrentCell.ColumnIndex;

@@ -230,7 +230,8 @@ namespace GeneradorPO.Transferencias
                             filas[k] = filas[k].Substring(0, filas[k].Length - 1);
 
 
-                // CurrentCell must not be null here. The paste always starts at the selected cell.
+                // The paste always starts at the selected cell.
+                if (grid2Paste.CurrentCell == null) return;
                 nFilaI = grid2Paste.CurrentCell.RowIndex;
                 nFilaF = nFilaI;
                 nColI = grid2Paste.CurrentCell.ColumnIndex;
