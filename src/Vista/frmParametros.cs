@@ -91,14 +91,12 @@ namespace GeneradorPO.Vista
                 if (!Directory.Exists(this.txtSalidaPB.Text))
                 {
                     this.errorProvider1.SetError(this.txtSalidaPB, "No existe el directorio de salida indicado");
-                    // Each field handler sets the Accept button alone, so the last edited field
-                    // decides it even if another field still shows an error.
                     this.btnAceptar.Enabled = false;
                 }
                 else
                 {
                     this.errorProvider1.SetError(this.txtSalidaPB, "");
-                    this.btnAceptar.Enabled = true;
+                    this.actualizarAceptar();
                 }
             }
             catch (Exception)
@@ -106,6 +104,15 @@ namespace GeneradorPO.Vista
                 this.errorProvider1.SetError(this.txtSalidaPB, "No existe el directorio de salida indicado");
                 this.btnAceptar.Enabled = false;
             }
+        }
+
+        /// <summary>
+        /// Aceptar is enabled only while no field shows an error.
+        /// </summary>
+        private void actualizarAceptar()
+        {
+            this.btnAceptar.Enabled = this.errorProvider1.GetError(this.txtSalidaPB).Length == 0 && this.errorProvider1.GetError(this.txtSalidaPO).Length == 0 && this.errorProvider1.GetError(this.txtSalidaPC).Length == 0
+                && this.errorProvider1.GetError(this.txtSecDiariaPB).Length == 0 && this.errorProvider1.GetError(this.txtSecDiariaPO).Length == 0 && this.errorProvider1.GetError(this.txtSecDiariaPC).Length == 0;
         }
 
         private void btnCancelar_Click(object sender, EventArgs e)
@@ -126,7 +133,7 @@ namespace GeneradorPO.Vista
             else
             {
                 this.errorProvider1.SetError(this.txtSecDiariaPB, "");
-                this.btnAceptar.Enabled = true;
+                this.actualizarAceptar();
             }
         }
 
@@ -156,7 +163,7 @@ namespace GeneradorPO.Vista
                 else
                 {
                     this.errorProvider1.SetError(this.txtSalidaPO, "");
-                    this.btnAceptar.Enabled = true;
+                    this.actualizarAceptar();
                 }
             }
             catch (Exception)
@@ -178,7 +185,7 @@ namespace GeneradorPO.Vista
                 else
                 {
                     this.errorProvider1.SetError(this.txtSalidaPC, "");
-                    this.btnAceptar.Enabled = true;
+                    this.actualizarAceptar();
                 }
             }
             catch (Exception)
@@ -199,7 +206,7 @@ namespace GeneradorPO.Vista
             else
             {
                 this.errorProvider1.SetError(this.txtSecDiariaPO, "");
-                this.btnAceptar.Enabled = true;
+                this.actualizarAceptar();
             }
         }
 
@@ -214,7 +221,7 @@ namespace GeneradorPO.Vista
             else
             {
                 this.errorProvider1.SetError(this.txtSecDiariaPC, "");
-                this.btnAceptar.Enabled = true;
+                this.actualizarAceptar();
             }
         }
 
