@@ -128,11 +128,16 @@ namespace GeneradorPO.Tests
         {
             string dir = Convenio();
             string nueva = Directory.CreateDirectory(dir + "/Ordenes").FullName;
+            bool aceptaInexistente = true;
             EnVentana(w => Menu(w, "parámetrosToolStripMenuItem1"), f =>
             {
-                Textos(f, "txtSalidaPO", nueva, "txtSecDiariaPA", "007");
+                // A folder that does not exist keeps Aceptar off, also once the fields after it are right.
+                Textos(f, "txtSalidaPA", dir + "/PA/no existe", "txtSalidaPO", nueva, "txtSecDiariaPA", "007");
+                aceptaInexistente = ((Button)Campo(f, "btnAceptar")).Enabled;
+                Textos(f, "txtSalidaPA", dir + "/PA");
                 Boton(f, "btnAceptar");
             });
+            Assert.False(aceptaInexistente);
             Assert.Equal(nueva, Parametro.getDirectorioDeSalidaPO());
             Assert.Equal("007", Parametro.getSecuenciaDiariaPA());
             Assert.Equal(dir + "/PC", Parametro.getDirectorioDeSalidaPC());

@@ -256,7 +256,6 @@ namespace GeneradorPO.Tests
             EnVentana(w => { Pestaña(w, 2); Menu(w, "toolStripMenuItem15"); }, f =>
             {
                 Textos(f, "txtIdentificador", "8");
-                Llamar(f, "txtIdentificador_Validating", Campo(f, "txtIdentificador"), new System.ComponentModel.CancelEventArgs());
                 Boton(f, "btnOK");
             });
             Assert.Equal("8", Parametro.getIdentificadorP());
@@ -288,11 +287,14 @@ namespace GeneradorPO.Tests
                 DataSet ds = Datos(w).Clone();
                 Llenar(ds);
                 ds.Tables[0].Rows.Add("D", "NC", "B", 2, 124, 0, "1", 0, "1234", 20123456786UL, 30123456781UL, "ANA GOMEZ", "", Habil(), 0, null, 0, null, "", "");
+                ds.Tables[0].Rows.Add("D", "FC", "A", 3, 125, 12345678901234, "1", 12345678901234, "1234", 20123456786UL, 30123456781UL, "ANA GOMEZ", "", Habil(), 0, null, 0, null, "", "");
                 ds.WriteXml(lote);
                 Menu(w, "toolStripMenuItem4");
                 var g = (DataGridView)Campo(w, "dataGridViewRecaudaciones");
                 Assert.Equal("", g[5, 0].ErrorText);
                 Assert.Equal("El Importe de Moneda Origen no puede ser cero", g[5, 1].ErrorText);
+                // Fourteen whole digits do not fit, with or without decimals.
+                Assert.Equal("El valor ingresado no cumple con el formato de 13 dígitos + 2 decimales", g[5, 2].ErrorText);
             }, Archivo(lote));
         }
 
@@ -477,7 +479,7 @@ namespace GeneradorPO.Tests
         public void GuardarComoNuevoAbrirYGuardar()
         {
             string lote = Convenio() + @"\Archivos Guardados\lote.xml";
-            EnVentana(w =>
+            var mensajes = EnVentana(w =>
             {
                 Llenar(Datos(w));
                 Menu(w, "toolStripMenuItem7");
@@ -492,7 +494,14 @@ namespace GeneradorPO.Tests
                 Assert.Equal(250.75, debito["importe"]);
                 debito["importe"] = 99.5;
                 Menu(w, "toolStripMenuItem6");
+                // Nuevo asks only before unsaved rows are lost, also when they are only direct payments.
+                object[] pago = Datos(w).Tables[2].Rows[0].ItemArray;
+                Menu(w, "toolStripMenuItem3");
+                Datos(w).Tables[2].Rows.Add(pago);
+                Modificado(w);
+                Menu(w, "toolStripMenuItem3");
             }, Archivo(lote));
+            Assert.Single(mensajes, m => m == "Se perderán los registros actuales");
             var leido = new DataSet();
             leido.ReadXml(lote);
             Assert.Equal("99.5", leido.Tables["r Acme-DebAutomaticos"].Rows[0]["importe"]);
@@ -552,7 +561,13 @@ namespace GeneradorPO.Tests
             string dir = Convenio();
             Parametro.setDirectorioDeSalidaPD(Directory.CreateDirectory(dir + "/PD").FullName);
             Parametro.setDirectorioDeSalidaPP(Directory.CreateDirectory(dir + "/PP").FullName);
-            EnVentana(w => { Llenar(Datos(w)); Menu(w, "toolStripMenuItem9"); });
+            EnVentana(w =>
+            {
+                Llenar(Datos(w));
+                // The CBU comes with a blank after it, as copied from a spreadsheet.
+                Datos(w).Tables[2].Rows[0]["cbu"] += " ";
+                Menu(w, "toolStripMenuItem9");
+            });
             string fecha = DateTime.Today.ToString("yyyyMMdd");
             string mr = Directory.GetFiles(dir + "/Archivos Generados").Single();
             Assert.Matches("^MRACMRECEP" + fecha + "[0-9]{6}\\.txt$", Path.GetFileName(mr));
@@ -584,6 +599,9 @@ namespace GeneradorPO.Tests
             string da = File.ReadAllLines(dir + "/Archivos Generados/DEBAUT.txt").Single();
             Assert.Equal("", new ValidarDA().ValRegDet(da, 0));
             Assert.Contains("Clase de cuenta(74,75) - No es compatible", new ValidarDA().ValRegDet(da.Substring(0, 73) + "01" + da.Substring(75), 0));
+            // A line cut short is told as of the wrong length.
+            Assert.Contains("La longitud total del registro es incorrecta", new ValidarBD().ValRegCabec(bd[0].Substring(0, 100), 0, 1));
+            Assert.Contains("La longitud total del registro es incorrecta", new ValidarDA().ValRegDet(da.Substring(0, 100), 0));
 
             string pd = File.ReadAllLines(Directory.GetFiles(dir + "/Archivos Generados", "EB77.*").Single()).Single();
             Assert.Equal("", new ValidarPD().ValRegDet(pd, 0));
@@ -611,6 +629,16 @@ namespace GeneradorPO.Tests
                 Boton(validador, "btnValidar");
                 Assert.StartsWith("Línea 2:", ((TextBox)Campo(validador, "txtResultado")).Text);
             }
+        }
+
+        [Fact]
+        public void SinBaseDeDeudaSeEscribenLosDebitosYLosPagosDirectos()
+        {
+            string dir = Convenio();
+            Parametro.setOperaConRec("N");
+            EnVentana(w => { Llenar(Datos(w)); Menu(w, "toolStripMenuItem9"); });
+            Assert.Equal(new[] { "DEBAUT.txt", "EB77." + DateTime.Today.ToString("yyyyMMdd") },
+                Directory.GetFiles(dir + "/Archivos Generados").Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal));
         }
 
         [Fact]

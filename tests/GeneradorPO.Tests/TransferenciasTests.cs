@@ -448,11 +448,15 @@ namespace GeneradorPO.Tests
         {
             string dir = Empresas("Acme");
             Respaldo(dir);
-            using (new Respondedor(f => { }))
+            using (Respondedor r = new Respondedor(f => { }))
             {
                 frmPrincipalT w = Ventana();
+                // The restored backup counts as unsaved work, here only its immediate transfer.
+                Campo<DataSet>(w, "dataSetT").Tables[0].Clear();
+                Campo<DataSet>(w, "dataSetT").Tables[1].Clear();
                 Clic(w, "nuevoToolStripMenuItem");
 
+                Assert.Contains("Se perderán los registros actuales", r.Mensajes);
                 Assert.All(Campo<DataSet>(w, "dataSetT").Tables.Cast<DataTable>(), t => Assert.Empty(t.Rows));
                 Assert.Equal("", Parametro.getArchivoDeEntradaT());
                 Assert.False(Campo<ToolStripMenuItem>(w, "guardarToolStripMenuItem").Enabled);
@@ -595,12 +599,18 @@ namespace GeneradorPO.Tests
             {
                 frmPrincipalT w = Ventana();
                 Clic(w, "exportarAExcelToolStripMenuItem");
-                w.Dispose();
                 Assert.DoesNotContain(r.Mensajes, m => m.Contains("inválidos"));
+                string planilla = File.ReadAllText(xls);
+                Assert.Contains("0110599520000001234567", planilla);
+                Assert.Contains("0000000124", planilla);
+                // Immediate transfers alone are exported too.
+                Campo<DataSet>(w, "dataSetT").Tables[0].Clear();
+                Campo<DataSet>(w, "dataSetT").Tables[1].Clear();
+                File.Delete(xls);
+                Clic(w, "exportarAExcelToolStripMenuItem");
+                w.Dispose();
             }
-            string planilla = File.ReadAllText(xls);
-            Assert.Contains("0110599520000001234567", planilla);
-            Assert.Contains("0000000124", planilla);
+            Assert.Contains("2850590940090418135201", File.ReadAllText(xls));
         }
 
         [Fact]
