@@ -635,9 +635,8 @@ namespace GeneradorPO.Recaudaciones
             // Equal amounts also fall through to the checks below.
             if ((importe1 > importe2) && (importe2 != 0))
             {
-                if (importe2 != 0)
-                    respuesta =
-                        "El Importe de Moneda Cobro 1er Venc. debe ser menor al Importe de Moneda Cobro 2do Venc..";
+                respuesta =
+                    "El Importe de Moneda Cobro 1er Venc. debe ser menor al Importe de Moneda Cobro 2do Venc..";
             }
             else if ((importe2 == 0) && (fecha != ""))
             {
@@ -691,9 +690,8 @@ namespace GeneradorPO.Recaudaciones
             }
             if ((importe1 > importe2) && (importe2 != 0))
             {
-                if (importe2 != 0)
-                    respuesta =
-                        "El Importe de Moneda Cobro 2do Venc. debe ser menor al Importe de Moneda Cobro 3er Venc..";
+                respuesta =
+                    "El Importe de Moneda Cobro 2do Venc. debe ser menor al Importe de Moneda Cobro 3er Venc..";
             }
             else if ((importe2 == 0) && (fecha != ""))
             {
