@@ -214,7 +214,7 @@ namespace GeneradorPO.Capitas
                 // ends up mirroring the table.
                 GeneradorPO.Utils.Parametro.eliminarCuentas();
                 for (i = 0; i < this.dataSetTCuentas.Tables["Cuentas"].Rows.Count; i++)
-                    GeneradorPO.Utils.Parametro.addCuentas(Convert.ToString(this.dataSetTCuentas.Tables["Cuentas"].Rows[i][0].ToString() + "-" + this.dataSetTCuentas.Tables["Cuentas"].Rows[i][1].ToString()));
+                    GeneradorPO.Utils.Parametro.addCuentas(this.dataSetTCuentas.Tables["Cuentas"].Rows[i][0].ToString() + "-" + this.dataSetTCuentas.Tables["Cuentas"].Rows[i][1].ToString());
                 this.Cuent = GeneradorPO.Utils.Parametro.getCuentas();
                 // The first ten characters of the first stored entry are the padded account
                 // number, because validCuentas pads every number to ten digits.

@@ -154,7 +154,7 @@ namespace GeneradorPO.Recaudaciones
                     // first. The date comparison below still runs and overwrites that name.
                     if (Parametro.getArchivoDeSalidaPA().ToString() == "")
                     {
-                        Parametro.setSecuenciaDiariaPA((Convert.ToInt32("1")).ToString().PadLeft(3, '0'));
+                        Parametro.setSecuenciaDiariaPA("001");
                         Parametro.setArchivoDeSalidaPA("PA" + Parametro.sacarletraConvenioP(Parametro.getConvenioActual()) + Parametro.getAdherente() + Parametro.getFechaActual() + Parametro.getSecuenciaDiariaPA().PadLeft(3, '0') + ".txt");
                     }
                     if (fechaUltCorri.Equals(fechaActual))
@@ -240,7 +240,7 @@ namespace GeneradorPO.Recaudaciones
                     string secGral = Parametro.getSecuenciaGeneralPO();
                     if (Parametro.getArchivoDeSalidaPO().ToString() == "")
                     {
-                        Parametro.setSecuenciaDiariaPO((Convert.ToInt32("1")).ToString().PadLeft(3, '0'));
+                        Parametro.setSecuenciaDiariaPO("001");
                         Parametro.setArchivoDeSalidaPO("PO" + Parametro.sacarletraConvenioP(Parametro.getConvenioActual()) + Parametro.getAdherente() + Parametro.getFechaActual() + Parametro.getSecuenciaDiariaPO().PadLeft(3, '0') + ".txt");
                     }
                     // Same day: the name uses the stored sequence and one more is stored. New day:
@@ -308,7 +308,7 @@ namespace GeneradorPO.Recaudaciones
                     string secGral = Parametro.getSecuenciaGeneralPC();
                     if (Parametro.getArchivoDeSalidaPC().ToString() == "")
                     {
-                        Parametro.setSecuenciaDiariaPC((Convert.ToInt32("1")).ToString().PadLeft(3, '0'));
+                        Parametro.setSecuenciaDiariaPC("001");
                         Parametro.setArchivoDeSalidaPC("PC" + Parametro.sacarletraConvenioP(Parametro.getConvenioActual()) + Parametro.getAdherente() + Parametro.getFechaActual() + Parametro.getSecuenciaDiariaPC().PadLeft(3, '0') + ".txt");
                     }
                     // Same day: the name uses the stored sequence and one more is stored. New day:

@@ -35,7 +35,7 @@ namespace GeneradorPO.Recaudaciones
                     {
                         // MaxLength is 2, so the value is at most two digits; negative input such
                         // as "-5" still parses and passes the < 23 test.
-                        int numero = System.Convert.ToInt32(txtIdentificador.Text.Trim().ToString());
+                        int numero = System.Convert.ToInt32(txtIdentificador.Text.Trim());
                         // Allowed lengths are up to 22, matching the message below; 0 and
                         // negatives are accepted too.
                         if (numero < 23)

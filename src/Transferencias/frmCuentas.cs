@@ -220,7 +220,7 @@ namespace GeneradorPO.Transferencias
                     dataGridViewCuentas.CurrentCell = dataGridViewCuentas[dataGridViewCuentas.CurrentCell.ColumnIndex, dataGridViewCuentas.Rows.Count-1];
 
                 for (int i = 0; i < dataSetTCuentas.Tables["Cuentas"].Rows.Count; i++)
-                    Parametro.addCuentas(System.Convert.ToString(dataSetTCuentas.Tables["Cuentas"].Rows[i][0].ToString() + "-" + dataSetTCuentas.Tables["Cuentas"].Rows[i][1].ToString()));
+                    Parametro.addCuentas(dataSetTCuentas.Tables["Cuentas"].Rows[i][0].ToString() + "-" + dataSetTCuentas.Tables["Cuentas"].Rows[i][1].ToString());
                 Cuent = Parametro.getCuentas();
                 // All four of these parameters take the first saved account, without its type
                 // suffix.
