@@ -517,18 +517,18 @@ namespace GeneradorPO.Transferencias
             {
                 try
                 {
-                    int var = col - 1;
+                    int index = col - 1;
                     
                     // The grid's combo column sits one position after the matching DataTable
                     // column, so col - 1 addresses the data column. The stored value is
                     // overwritten with 2 before the old value is reported.
-                    object valor = dataSetT.Tables[1].Rows[fila][var];
+                    object valor = dataSetT.Tables[1].Rows[fila][index];
 
-                    dataSetT.Tables[1].Rows[fila][var] = 2;
+                    dataSetT.Tables[1].Rows[fila][index] = 2;
                     // Data column 2 holds DestFondos. An invalid account type is swapped to the
                     // opposite ownership group (TER for 1 and 3, TES for 2 and 4). The combo list
                     // is refilled, and the row and the column default are changed to match.
-                    if (var == 2) 
+                    if (index == 2) 
                     {
                         switch (Convert.ToInt16(valor))
                         {
@@ -557,14 +557,14 @@ namespace GeneradorPO.Transferencias
                                 llenarCboDestFondos("TES");
                                 break;
                         }
-                        dataSetT.Tables[1].Rows[fila][var] = tipo;
+                        dataSetT.Tables[1].Rows[fila][index] = tipo;
                         // Messages are only collected here and shown later, so the grid event does
                         // not pop a dialog for every bad row.
-                        listaErrores.Add("Fila " + (fila + 1) + ": No está permitido el valor '" + tipoant + "' en la columna " + dataSetT.Tables[1].Columns[var].ColumnName + ", será reemplazado por su valor por defecto (" + tiponuevo + ")\r\n");
-                        dataSetT.Tables[1].Columns[var].DefaultValue = tipo;
+                        listaErrores.Add("Fila " + (fila + 1) + ": No está permitido el valor '" + tipoant + "' en la columna " + dataSetT.Tables[1].Columns[index].ColumnName + ", será reemplazado por su valor por defecto (" + tiponuevo + ")\r\n");
+                        dataSetT.Tables[1].Columns[index].DefaultValue = tipo;
                     }
                     else 
-                        listaErrores.Add("Fila " + (fila + 1) + ": No está permitido el valor " + valor.ToString() + " en la columna " + dataSetT.Tables[1].Columns[var].ColumnName + ", será reemplazado por su valor por defecto (" + dataSetT.Tables[1].Columns[var].DefaultValue.ToString() + ")\r\n");
+                        listaErrores.Add("Fila " + (fila + 1) + ": No está permitido el valor " + valor.ToString() + " en la columna " + dataSetT.Tables[1].Columns[index].ColumnName + ", será reemplazado por su valor por defecto (" + dataSetT.Tables[1].Columns[index].DefaultValue.ToString() + ")\r\n");
                     return;
                 }
                 catch
