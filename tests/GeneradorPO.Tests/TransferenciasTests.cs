@@ -345,7 +345,7 @@ namespace GeneradorPO.Tests
             Parametro.eliminarCuentas();
             Parametro.addCuentas(cuentas[0]);
             frmPrincipalT w = Ventana();
-            string[] guardadas = null;
+            string[] guardadas = null, ninguna = null;
             using (new Respondedor(f =>
             {
                 // Chosen with the mouse, the type leaves the grid with no current cell.
@@ -355,13 +355,18 @@ namespace GeneradorPO.Tests
                 Esperar(100);
                 Campo<ToolStripMenuItem>(f, "guardarToolStripMenuItem").PerformClick();
                 guardadas = Parametro.getCuentas();
+                // With every account deleted, Guardar stores none.
+                Campo<DataSet>(f, "dataSetTCuentas").Tables["Cuentas"].Clear();
+                Campo<ToolStripMenuItem>(f, "guardarToolStripMenuItem").PerformClick();
+                ninguna = Parametro.getCuentas();
                 // The dialog closes once each type has an account.
-                foreach (string c in cuentas.Skip(1))
+                foreach (string c in cuentas)
                     Teclear(f, c.Substring(11), c.Substring(0, 10));
                 f.Close();
             }))
                 Campo<Button>(w, "button1").PerformClick();
             Assert.Equal(new[] { cuentas[0] }, guardadas);
+            Assert.Empty(ninguna);
             w.Dispose();
         }
 
