@@ -145,18 +145,13 @@ namespace GeneradorPO
                 try
                 {
                     string decimales = "";
-                    string enteros = "";
                     if (importe.Split(NumberFormatInfo.CurrentInfo.NumberDecimalSeparator.ToCharArray()).Length > 1)
                     {
                         decimales = importe.Split(NumberFormatInfo.CurrentInfo.NumberDecimalSeparator.ToCharArray())[1];
-                        // Group separators are removed so that 1.234.567 style whole parts count
-                        // only digits.
-                        enteros = importe.Split(NumberFormatInfo.CurrentInfo.NumberDecimalSeparator.ToCharArray())[0].Replace(NumberFormatInfo.CurrentInfo.NumberGroupSeparator.ToString(), "");
                     }
-                    else
-                    {
-                        enteros = importe.Replace(NumberFormatInfo.CurrentInfo.NumberGroupSeparator.ToString(), "");
-                    }
+                    // Group separators are removed so that 1.234.567 style whole parts count
+                    // only digits; an amount with no decimal separator is all whole part.
+                    string enteros = importe.Split(NumberFormatInfo.CurrentInfo.NumberDecimalSeparator.ToCharArray())[0].Replace(NumberFormatInfo.CurrentInfo.NumberGroupSeparator.ToString(), "");
 
                     if (enteros.Length > 13 || decimales.Length > 2)
                     {
