@@ -332,8 +332,10 @@ namespace GeneradorPO.Recaudaciones
                 {
                     try
                     {
-                        Object valorErroneo = this.dataSetPrincipal.Tables[3].Rows[fila][columna];
-                        this.dataSetPrincipal.Tables[3].Rows[fila][columna] = this.dataSetPrincipal.Tables[3].Columns[columna].DefaultValue;
+                        // The grid shows one beneficiary's authorised people: its row's own data row.
+                        DataRow dataRow = ((DataRowView)this.dataGridViewAutorizados.Rows[fila].DataBoundItem).Row;
+                        Object valorErroneo = dataRow[columna];
+                        dataRow[columna] = this.dataSetPrincipal.Tables[3].Columns[columna].DefaultValue;
                         listaErrores.Add("Fila " + (fila + 1) + ": No está permitido el valor " + valorErroneo.ToString() + " en la columna " + dataSetPrincipal.Tables[3].Columns[columna].ColumnName + ", será reemplazado por su valor por defecto (" + this.dataSetPrincipal.Tables[3].Columns[columna].DefaultValue.ToString() + ")\r\n");
 
                         return;
@@ -370,7 +372,7 @@ namespace GeneradorPO.Recaudaciones
         {
             // The new row's index minus one is validated, which is the row just committed above
             // the new-row placeholder.
-            for (int n = 1; n < this.dataGridViewOrdenes.Columns.Count; n++)
+            for (int n = 1; n < this.dataGridViewAutorizados.Columns.Count; n++)
                 this.validarCeldaAutorizados(e.Row.Index - 1, n);
         }
 
@@ -482,10 +484,11 @@ namespace GeneradorPO.Recaudaciones
                 #region Doc Benef - TipoNroDoc
                 String TipoDoc = this.dataGridViewAutorizados.CurrentRow.Cells["tipoDocBenefA"].Value.ToString();
 
-                // Only document type codes 010, 011 and 014 are mapped here. For any other code,
-                // Detall keeps whatever value it held before.
+                // Document type codes 001, 010, 011 and 014 are mapped here, as in AgregarDefaults.
+                // For any other code, Detall keeps whatever value it held before.
                 switch (TipoDoc)
                 {
+                    case ("001"): Detall = "DNI"; break;
                     case ("010"): Detall = "CUIL"; break;
                     case ("011"): Detall = "CUIT"; break;
                     case ("014"): Detall = "CDI"; break;

@@ -118,8 +118,8 @@ namespace GeneradorPO.Recaudaciones
                             break;
                         case 5: //IMPORTE
                             // Only the literal text "0" is rejected here. Any other text goes to
-                            // validarImporte, whose return value becomes the error text, and
-                            // valido is left unchanged in that branch.
+                            // validarImporte, whose return value becomes the error text; a
+                            // message there makes the row invalid too.
                             if (celda.Value.ToString().Trim() == "0")
                             {
                                 this.dataGridViewOrdenes[columna, fila].ErrorText = "El importe no puede ser cero";
@@ -129,6 +129,7 @@ namespace GeneradorPO.Recaudaciones
                             {
                                 this.dataGridViewOrdenes[columna, fila].ErrorText =
                                     validarImporte(celda.Value.ToString().Trim());
+                                if (!string.IsNullOrEmpty(this.dataGridViewOrdenes[columna, fila].ErrorText)) valido = false;
                             }
 
                             // Every check of this column marks the total as needing to be
@@ -585,15 +586,18 @@ namespace GeneradorPO.Recaudaciones
                                 }
                                 else
                                 {
+                                    bool tieneComprobantes = false;
                                     for (int i = 0; i < this.dataSetPrincipal.Tables[1].Rows.Count; i++)
                                     {
                                         // A voucher belonging to this order that is missing any of
                                         // columns 1, 4, 7 or 10 raises Advertencia and stops the
                                         // scan. A complete one clears it, so the last matching
-                                        // voucher examined decides the flag.
+                                        // voucher examined decides the flag. An order none of
+                                        // whose vouchers is found by the last one is invalid.
                                         if (this.dataSetPrincipal.Tables[1].Rows[i][2].Equals(
                                             this.dataGridViewOrdenes[1, fila].Value))
                                         {
+                                            tieneComprobantes = true;
                                             if (this.dataSetPrincipal.Tables[1].Rows[i][1].ToString().Trim().Equals("") ||
                                                 this.dataSetPrincipal.Tables[1].Rows[i][4].ToString().Trim().Equals("") ||
                                                 this.dataSetPrincipal.Tables[1].Rows[i][7].ToString().Trim().Equals("") ||
@@ -605,7 +609,7 @@ namespace GeneradorPO.Recaudaciones
                                             else
                                                 Advertencia = false;
                                         }
-                                        else if (i == this.dataSetPrincipal.Tables[1].Rows.Count)
+                                        else if (i == this.dataSetPrincipal.Tables[1].Rows.Count - 1 && !tieneComprobantes)
                                         {
                                             Advertencia = false;
                                             valido = false;
@@ -658,9 +662,11 @@ namespace GeneradorPO.Recaudaciones
 
             // The first padron row with the same number decides. Medium "EML" means the mail is
             // required and any other medium means it is not. With no matching padron row the
-            // method returns true, so the mail is required.
+            // method returns true, so the mail is required. The new-row placeholder holds no
+            // beneficiary.
             for (int i = 0; i < this.dataGridViewPadrones.Rows.Count; i++)
             {
+                if (this.dataGridViewPadrones.Rows[i].IsNewRow) continue;
                 long? numDocPadron;
                 try
                 {

@@ -92,8 +92,11 @@ namespace GeneradorPO.Recaudaciones
                 if (dataGridViewOrdenes[columna, fila].GetType() == typeof(DataGridViewComboBoxCell))
                 {
                     // The old value is read before it is overwritten so the message can quote it.
-                    object valor = dataSetPrincipal.Tables[0].Rows[fila][columna];
-                    dataSetPrincipal.Tables[0].Rows[fila][columna] = dataSetPrincipal.Tables[0].Columns[columna].DefaultValue;
+                    // The grid shows the orders of one payment type and medium, so its row's own
+                    // data row is the one changed.
+                    DataRow dataRow = ((DataRowView)dataGridViewOrdenes.Rows[fila].DataBoundItem).Row;
+                    object valor = dataRow[columna];
+                    dataRow[columna] = dataSetPrincipal.Tables[0].Columns[columna].DefaultValue;
                     listaErrores.Add("Fila " + (fila + 1) + ": No está permitido el valor " + valor.ToString() + " en la " +
                         "columna " + dataSetPrincipal.Tables[0].Columns[columna].ColumnName +
                         ", será reemplazado por su valor por defecto (" + dataSetPrincipal.Tables[0].Columns[columna].DefaultValue.ToString() + ")\r\n");

@@ -386,11 +386,12 @@ namespace GeneradorPO.Recaudaciones
             try
             {
 
-                // After pasting, an empty current cell leads to removing the row just above the
-                // grid's new-row placeholder (Count - 2). Any exception here is ignored.
+                // After pasting, an empty current cell in a row still being added (the empty row
+                // that binding can leave behind) leads to removing that row. A row of data keeps
+                // its place. Any exception here, such as no current row, is ignored.
                 object aCell = grid2Paste[grid2Paste.CurrentCell.ColumnIndex, grid2Paste.CurrentRow.Index].Value;
-                if (aCell == System.DBNull.Value)
-                    grid2Paste.Rows.RemoveAt(grid2Paste.Rows.Count - 2);
+                if (aCell == System.DBNull.Value && ((DataRowView)grid2Paste.CurrentRow.DataBoundItem).IsNew)
+                    grid2Paste.Rows.RemoveAt(grid2Paste.CurrentRow.Index);
             }
             catch
             {

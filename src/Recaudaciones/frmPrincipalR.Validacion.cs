@@ -89,6 +89,7 @@ namespace GeneradorPO.Recaudaciones
                                     else
                                     {
                                         dataGridViewRecaudaciones[columna, fila].ErrorText = Funciones.validarImporte(cell.Value.ToString().Trim());
+                                        if (dataGridViewRecaudaciones[columna, fila].ErrorText != "") estado = false;
                                     }
                                     // The flag is raised every time an editable amount cell is
                                     // checked, even when the value has not changed.

@@ -85,8 +85,9 @@ namespace GeneradorPO.Recaudaciones
 				}
 				else
 				{
-					// Declining to exit reruns the activation check, which asks again for an
-					// agreement to be added.
+					// Declining to exit keeps the window and reruns the activation check, which asks
+					// again for an agreement to be added.
+					e.Cancel = true;
 					frmPrincipalR_Activated(sender, e);
 				}
 			}

@@ -185,6 +185,8 @@ namespace GeneradorPO.Recaudaciones
 
         private void btnAceptar_Click(object sender, EventArgs e)
         {
+            // With no convenio highlighted nothing is chosen and the dialog stays open.
+            if (cmbConvenio.SelectedIndex == -1) return;
             string[] conveniosTemp = Parametro.getConveniosR();
             // Commits the highlighted convenio and clears the input file setting, so the next run
             // starts without a previous file.

@@ -422,8 +422,10 @@ namespace GeneradorPO.Transferencias
                 try
                 {
                     int index = colum - 1;
-                    object o = dataSetT.Tables[2].Rows[fila][index];
-                    dataSetT.Tables[2].Rows[fila][index] = 2;
+                    // The grid shows the rows of the tab's file type only: its row's own data row.
+                    DataRow dataRow = ((DataRowView)dataGridViewTransfExtInme.Rows[fila].DataBoundItem).Row;
+                    object o = dataRow[index];
+                    dataRow[index] = 2;
 
                     // For the account-type column, the rejected code decides which default
                     // replaces it: 1 and 3 switch to 2 with the TER destinations, 2 and 4 switch
@@ -458,7 +460,7 @@ namespace GeneradorPO.Transferencias
                                 llenarCboDestFondos("TES");
                                 break;
                         }
-                        dataSetT.Tables[2].Rows[fila][index] = valor;
+                        dataRow[index] = valor;
                         listaErrores.Add("Fila " + (fila + 1) + ": No está permitido el valor '" + texto + "' en la columna " + dataSetT.Tables[2].Columns[index].ColumnName + ", será reemplazado por su valor por defecto (" + texto2 + ")\r\n");
                         dataSetT.Tables[2].Columns[index].DefaultValue = valor;
                     }

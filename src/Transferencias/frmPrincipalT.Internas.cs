@@ -518,14 +518,14 @@ namespace GeneradorPO.Transferencias
                     }
 
                 }
-                // After pasting, if the current cell is still empty, the row just above the
-                // new-row placeholder is removed. This takes out an empty row that binding can
-                // leave behind. Errors here, such as no current row, are ignored.
+                // After pasting, if the current cell is still empty in a row still being added,
+                // that row is removed. This takes out an empty row that binding can leave behind;
+                // a row of data keeps its place. Errors here, such as no current row, are ignored.
                 try
                 {
                     object hola = grid2Paste[grid2Paste.CurrentCell.ColumnIndex, grid2Paste.CurrentRow.Index].Value;
-                    if (hola == DBNull.Value)
-                        grid2Paste.Rows.RemoveAt(grid2Paste.Rows.Count - 2);
+                    if (hola == DBNull.Value && ((DataRowView)grid2Paste.CurrentRow.DataBoundItem).IsNew)
+                        grid2Paste.Rows.RemoveAt(grid2Paste.CurrentRow.Index);
                 }
                 catch { }
             }
@@ -1005,13 +1005,15 @@ namespace GeneradorPO.Transferencias
 
                 // An invalid value in a combo cell is replaced by the column default in table 0
                 // and added to listaErrores, without a dialog. The grid column sits one position
-                // after the matching table column.
+                // after the matching table column. The grid shows the rows of the tab's file type
+                // only, so the grid row's own data row is changed.
                 if (dataGridViewTransfInt[column, row].GetType() == typeof(DataGridViewComboBoxCell))
                 {
                     try
                     {
-                        object value = this.dataSetT.Tables[0].Rows[row][column - 1];
-                        this.dataSetT.Tables[0].Rows[row][column - 1] = this.dataSetT.Tables[0].Columns[column - 1].DefaultValue;
+                        DataRow dataRow = ((DataRowView)this.dataGridViewTransfInt.Rows[row].DataBoundItem).Row;
+                        object value = dataRow[column - 1];
+                        dataRow[column - 1] = this.dataSetT.Tables[0].Columns[column - 1].DefaultValue;
                         this.listaErrores.Add("Fila " + (row + 1) + ": No está permitido el valor " + value.ToString() + " en la columna " +
                         this.dataSetT.Tables[0].Columns[column - 1].ColumnName + ", será reemplazado por su valor por defecto (" +
                         this.dataSetT.Tables[0].Columns[column - 1].DefaultValue.ToString() + ")\r\n");

@@ -518,13 +518,16 @@ namespace GeneradorPO.Transferencias
                 try
                 {
                     int index = col - 1;
+                    // The grid shows the rows of the tab's file type only, so its row is found
+                    // through the row it is bound to.
+                    System.Data.DataRow dataRow = ((System.Data.DataRowView)dataGridViewTransfExt.Rows[fila].DataBoundItem).Row;
                     
                     // The grid's combo column sits one position after the matching DataTable
                     // column, so col - 1 addresses the data column. The stored value is
                     // overwritten with 2 before the old value is reported.
-                    object valor = dataSetT.Tables[1].Rows[fila][index];
+                    object valor = dataRow[index];
 
-                    dataSetT.Tables[1].Rows[fila][index] = 2;
+                    dataRow[index] = 2;
                     // Data column 2 holds DestFondos. An invalid account type is swapped to the
                     // opposite ownership group (TER for 1 and 3, TES for 2 and 4). The combo list
                     // is refilled, and the row and the column default are changed to match.
@@ -557,7 +560,7 @@ namespace GeneradorPO.Transferencias
                                 llenarCboDestFondos("TES");
                                 break;
                         }
-                        dataSetT.Tables[1].Rows[fila][index] = tipo;
+                        dataRow[index] = tipo;
                         // Messages are only collected here and shown later, so the grid event does
                         // not pop a dialog for every bad row.
                         listaErrores.Add("Fila " + (fila + 1) + ": No está permitido el valor '" + tipoant + "' en la columna " + dataSetT.Tables[1].Columns[index].ColumnName + ", será reemplazado por su valor por defecto (" + tiponuevo + ")\r\n");
@@ -867,7 +870,9 @@ namespace GeneradorPO.Transferencias
                         {
 
                             string texto = "";
-                            texto = Line.Substring(0, 3);
+                            // A blank or short line is padded, so it is ignored like any other
+                            // line that does not start with a record code.
+                            texto = Line.PadRight(3).Substring(0, 3);
 
                             try
                             {
@@ -887,9 +892,10 @@ namespace GeneradorPO.Transferencias
                             }
                             catch (Exception)
                             {
-                                // The first faulty line stops the import. Rows added before it
-                                // stay in the grid.
+                                // The first faulty line stops the import and closes the file.
+                                // Rows added before it stay in the grid.
                                 MessageBox.Show("", "Error en el archivo", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                strRead.Close();
                                 return;
                             }
                         }

@@ -136,10 +136,11 @@ namespace GeneradorPO.Transferencias
         }
 
         /// <summary>
-        /// SelectedIndex must be valid here; with no selection (-1) the array access throws.
+        /// With no selection (-1) nothing is chosen and the dialog stays open.
         /// </summary>
         private void btnAceptar_Click(object sender, System.EventArgs e)
         {
+            if (cmbConvenio.SelectedIndex == -1) return;
             string[] convenio = Parametro.getConveniosT();
             Parametro.setConvenioActualT(convenio[cmbConvenio.SelectedIndex]);
             Parametro.setMostrarConveniosInicioT(chkMostrar.Checked);

@@ -58,28 +58,33 @@ namespace GeneradorPO.Utils
         /// Looks for an agreement whose Convenio number and ModeloFactura both equal the given
         /// values, compared as integers so that leading zeros are ignored. It does this by writing
         /// each agreement in turn as ConvenioActual in convenios.xml. The original is written back
-        /// on both return paths. An exception, such as a non-numeric value in Int64.Parse, leaves a
-        /// different agreement selected.
+        /// on every way out, also when an exception, such as a non-numeric value in Int64.Parse,
+        /// goes on to the caller.
         /// </summary>
         public static bool existeConvenio(string convenio, string modelo)
         {
             string convenioActual = Parametro.getConvenioActual();
             string[] convenios = Parametro.getConvenios();
-            for (int j = 0; j < convenios.Length; j++)
+            try
             {
-                // Blank entries are the placeholder that eliminarConvenio leaves when the last
-                // agreement is removed. They have no XML file of their own and are skipped.
-                if (convenios[j].Trim().Equals("") != true)
+                for (int j = 0; j < convenios.Length; j++)
                 {
-                    Parametro.setConvenioActual(convenios[j]);
-                    if ((Int64.Parse(Parametro.getNroConvenio()) == Int64.Parse(convenio)) && (Int64.Parse(Parametro.getModeloFactura()) == Int64.Parse(modelo)))
+                    // Blank entries are the placeholder that eliminarConvenio leaves when the last
+                    // agreement is removed. They have no XML file of their own and are skipped.
+                    if (convenios[j].Trim().Equals("") != true)
                     {
-                        Parametro.setConvenioActual(convenioActual);
-                        return true;
+                        Parametro.setConvenioActual(convenios[j]);
+                        if ((Int64.Parse(Parametro.getNroConvenio()) == Int64.Parse(convenio)) && (Int64.Parse(Parametro.getModeloFactura()) == Int64.Parse(modelo)))
+                        {
+                            return true;
+                        }
                     }
                 }
             }
-            Parametro.setConvenioActual(convenioActual);
+            finally
+            {
+                Parametro.setConvenioActual(convenioActual);
+            }
             return false;
         }
 
@@ -95,6 +100,9 @@ namespace GeneradorPO.Utils
             int digit;
 
             int indexSep1 = cuit.LastIndexOf("-");
+            // Without two dashes there are no three parts to take.
+            if (indexSep1 <= cuit.IndexOf("-"))
+                return false;
 
             xy = cuit.Substring(0, 2);
             dni = cuit.Substring(cuit.IndexOf("-") + 1, (indexSep1) - (cuit.IndexOf("-") + 1));
@@ -163,8 +171,9 @@ namespace GeneradorPO.Utils
             factor = (int)(11 - (acum % 11));
             // A result of 10 cannot be a single digit. The prefix is therefore switched to 23 or
             // 33 and the digit is recomputed. This rewrites the shared xyStc, which validarCUIT
-            // compares afterwards.
-            if (factor == 10)
+            // compares afterwards. Under 33 there is no prefix left to switch to, so a 10 stays
+            // as the digit, which no single digit matches.
+            if (factor == 10 && xyStc != 33)
             {
                 if (xyStc == 20 || xyStc == 27 || xyStc == 24)
                 {
@@ -174,8 +183,7 @@ namespace GeneradorPO.Utils
                 {
                     xyStc = 33;
                 }
-                // The recursion ends after one extra level at most in practice, because the new
-                // prefix gives a new sum.
+                // The recursion ends at 33, after two extra levels at most.
                 calcular();
                 return;
             }

@@ -95,7 +95,6 @@ namespace GeneradorPO.Vista
 					// those names embed getConvenioActual.
 					Parametro.addConvenio(txtNombre.Text.Trim());
 					Parametro.setConvenioActual(txtNombre.Text.Trim());
-					convActual = Parametro.getConvenioActual();
 
 					// Left padding gives a seven-digit number, e.g. "123" becomes "0000123".
 					Parametro.setAdherente(txtAdherente.Text.Trim().PadLeft(7, '0'));
@@ -119,8 +118,7 @@ namespace GeneradorPO.Vista
 					Parametro.setDirectorioDeSalidaPC(frmPrincipal.getDirectorioInstalacion() + "\\Archivos Generados");
 					
 
-					// convActual was re-read after setConvenioActual above, so this restores the
-					// new agreement itself.
+					// The agreement that was current before the new one was added is current again.
 					if( convActual != null && !convActual.Trim().Equals(""))
 					{
 						Parametro.setConvenioActual(convActual);

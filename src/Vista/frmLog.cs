@@ -128,10 +128,10 @@ namespace GeneradorPO.Vista
 
 		/// <summary>
 		/// Each file follows the same steps: save the stored run date and both sequences, move the
-		/// run date to today, advance the general sequence, write the file, then advance the daily
-		/// sequence. On the three caught exceptions the saved values are written back, so a failed
-		/// file leaves the counters as they were. Any other exception leaves Load without that
-		/// restore.
+		/// run date to today and restart the daily sequence at 001 on a new day, advance the
+		/// general sequence, write the file, then advance the daily sequence the name took. On the
+		/// three caught exceptions the saved values are written back, so a failed file leaves the
+		/// counters as they were. Any other exception leaves Load without that restore.
 		/// </summary>
 		private void frmLog_Load(object sender, System.EventArgs e)
 		{
@@ -144,11 +144,13 @@ namespace GeneradorPO.Vista
 				string secuenciaDiaria = Parametro.getSecuenciaDiariaPB();
 				string secuenciaGeneral = Parametro.getSecuenciaGeneralPB();
 
-				// On a new day the stored run date becomes today before the file name is built.
+				// On a new day the stored run date becomes today and the daily sequence starts
+				// again at 001 before the file name is built.
 				if(!fechaUltCorri.Equals(fechaActual))
 				{
 					Parametro.setFechaUltCorriPB(fechaActual);
 					fechaUltCorri = Parametro.getFechaUltCorriPB();
+					Parametro.setSecuenciaDiariaPB("001");
 				}
 
 				// The general sequence is raised before writing, e.g. "0000041" becomes "0000042".
@@ -194,10 +196,10 @@ namespace GeneradorPO.Vista
 					int.Parse(Parametro.getSecuenciaDiariaPB());
 
 					// The daily sequence advances only after a successful write, starting from the
-					// value read before the run, e.g. "004" becomes "005".
+					// value the name took, e.g. "004" becomes "005".
 					if(fechaUltCorri.Equals(fechaActual))
 					{
-						int secDia = int.Parse(secuenciaDiaria);
+						int secDia = int.Parse(Parametro.getSecuenciaDiariaPB());
 						secDia++;
 						Parametro.setSecuenciaDiariaPB(secDia.ToString().PadLeft(3, '0'));						
 					}
@@ -239,6 +241,7 @@ namespace GeneradorPO.Vista
 				{
 					Parametro.setFechaUltCorriPO(fechaActual);
 					fechaUltCorri = Parametro.getFechaUltCorriPO();
+					Parametro.setSecuenciaDiariaPO("001");
 				}
 
 				int secGeneralInt = int.Parse(secuenciaGeneral);
@@ -277,7 +280,7 @@ namespace GeneradorPO.Vista
 
 					if(fechaUltCorri.Equals(fechaActual))
 					{
-						int secDia = int.Parse(secuenciaDiaria);
+						int secDia = int.Parse(Parametro.getSecuenciaDiariaPO());
 						secDia++;
 						Parametro.setSecuenciaDiariaPO(secDia.ToString().PadLeft(3, '0'));						
 					}
@@ -318,6 +321,7 @@ namespace GeneradorPO.Vista
 				{
 					Parametro.setFechaUltCorriPC(fechaActual);
 					fechaUltCorri = Parametro.getFechaUltCorriPC();
+					Parametro.setSecuenciaDiariaPC("001");
 				}
 
 				int secGeneralInt = int.Parse(secuenciaGeneral);
@@ -355,7 +359,7 @@ namespace GeneradorPO.Vista
 
 					if(fechaUltCorri.Equals(fechaActual))
 					{
-						int secDia = int.Parse(secuenciaDiaria);
+						int secDia = int.Parse(Parametro.getSecuenciaDiariaPC());
 						secDia++;
 						Parametro.setSecuenciaDiariaPC(secDia.ToString().PadLeft(3, '0'));						
 					}

@@ -603,6 +603,91 @@ namespace GeneradorPO.Tests
         }
 
         [Fact]
+        public void UnCUITQueNoSePuedeComprobarNoEsValido()
+        {
+            Convenio();
+            EnVentana(w =>
+            {
+                Llenar(w);
+                // Its digit under 33 would be 10, and 33 has no other prefix to take.
+                DataRow p = Datos(w).Tables[2].Rows[0];
+                p["TipoDocumentoBeneficiario"] = "011";
+                p["NroDocumentoBeneficiario"] = 33123456739L;
+                Assert.False((bool)Llamar(w, "validarCeldaPadrones", 0, 4));
+            });
+            // Written without dashes there are no parts to check.
+            Assert.False(Parametro.validarCUIT("20123456786"));
+        }
+
+        [Fact]
+        public void GuardarComoRechazaOrdenesSinSusComprobantesSinMailOConImporteDeMasDe13Digitos()
+        {
+            string lote = Convenio() + @"\Archivos Guardados\lote.xml";
+            const string invalidos = "Hay datos inválidos ingresados, verifique que todos los datos sean válidos antes de guardar el/los archivos.";
+            var mensajes = EnVentana(w =>
+            {
+                Llenar(w);
+                DataTable t = Datos(w).Tables[0];
+                ((TabControl)Campo(w, "tabControl1")).SelectedIndex = 1;
+                Esperar();
+                Action<Action<DataRow>> guardarCon = cambio =>
+                {
+                    DataRow o = t.NewRow();
+                    o.ItemArray = t.Rows[0].ItemArray;
+                    o["ReferenciaCliente"] = "REF2";
+                    cambio(o);
+                    t.Rows.Add(o);
+                    Menu(w, "guardarComoToolStripMenuItem");
+                    o.Delete();
+                };
+                // Vouchers asked for, and the two there are REF1's.
+                guardarCon(o => { });
+                guardarCon(o => { o["Importe"] = 12345678901234.5; o["Comprobantes"] = "NEC"; });
+                // A beneficiary the padrón does not have, with no mail.
+                guardarCon(o => { o["NroBeneficiario"] = "1002"; o["EmailBeneficiario"] = ""; o["Comprobantes"] = "NEC"; });
+                Assert.False(File.Exists(lote));
+                guardarCon(o => o["Comprobantes"] = "NEC");
+                Assert.True(File.Exists(lote));
+            }, Archivo(lote));
+            Assert.Equal(3, mensajes.Count(m => m == invalidos));
+        }
+
+        [Fact]
+        public void UnValorNoPermitidoSeCorrigeEnLaFilaQueSeVeYUnDNISeRotulaDNI()
+        {
+            Convenio();
+            EnVentana(w =>
+            {
+                Llenar(w);
+                DataSet ds = Datos(w);
+                // REF1 goes to another payment type; REF2, first in the grid, has a currency not listed.
+                DataRow ref2 = ds.Tables[0].NewRow();
+                ref2.ItemArray = ds.Tables[0].Rows[0].ItemArray;
+                ref2["ReferenciaCliente"] = "REF2"; ref2["Moneda"] = "XXX";
+                ds.Tables[0].Rows.Add(ref2);
+                ds.Tables[0].Rows[0]["TipoPago"] = "009"; ds.Tables[0].Rows[0]["Moneda"] = "USD";
+                // ANA GOMEZ goes to a second beneficiary; JUAN PEREZ gets one with a type not listed.
+                ds.Tables[2].Rows.Add(ds.Tables[2].Rows[0].ItemArray.Select((v, i) => i == 1 ? "1002" : i == 5 ? "ZOE ZETA" : v).ToArray());
+                ds.Tables[3].Rows[0]["NroBenef"] = "1002"; ds.Tables[3].Rows[0]["TipoDocBenef"] = "011";
+                ds.Tables[3].Rows.Add(ds.Tables[3].Rows[0].ItemArray.Select((v, i) => i == 0 ? null : i == 1 ? "1001" : i == 2 ? "999" : i == 5 ? "LUIS ROJAS" : v).ToArray());
+                var tab = (TabControl)Campo(w, "tabControl1");
+                tab.SelectedIndex = 1;
+                Esperar();
+                var ordenes = (DataGridView)Campo(w, "dataGridViewOrdenes");
+                Llamar(w, "dataGridViewOrdenes_DataError", ordenes, new DataGridViewDataErrorEventArgs(new FormatException(), 6, 0, DataGridViewDataErrorContexts.Formatting));
+                Assert.Equal(new object[] { "USD", "ARS" }, ds.Tables[0].Rows.Cast<DataRow>().Select(r => r["Moneda"]));
+                tab.SelectedIndex = 2;
+                Esperar();
+                var g = (DataGridView)Campo(w, "dataGridViewAutorizados");
+                Llamar(w, "dataGridViewAutorizados_DataError", g, new DataGridViewDataErrorEventArgs(new FormatException(), 2, 0, DataGridViewDataErrorContexts.Formatting));
+                Assert.Equal(new object[] { "011", "001" }, ds.Tables[3].Rows.Cast<DataRow>().Select(r => r["TipoDocBenef"]));
+                Teclear(g, 0, "NbreApe1erAutoriz", "LUIS B ROJAS");
+                g.EndEdit();
+                Assert.Equal("DNI 20123456786", ds.Tables[3].Rows[1]["TipoNroDoc"]);
+            });
+        }
+
+        [Fact]
         public void AboutMuestraLaVersionDelPrograma()
         {
             Convenio();

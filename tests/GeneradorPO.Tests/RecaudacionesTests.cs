@@ -176,6 +176,49 @@ namespace GeneradorPO.Tests
         }
 
         [Fact]
+        public void CerrarSinConvenioYNoSalirDejaLaVentanaParaAgregarlo()
+        {
+            Instalar();
+            bool primera = true;
+            using (var d = new Dialogos(f =>
+            {
+                if (f is frmSeleccionarConvenioR) Boton(f, "btnAceptar");
+                // The first time the agreement is not added, which closes the window.
+                else if (primera) { primera = false; f.DialogResult = DialogResult.Cancel; }
+                else
+                {
+                    Textos(f, "txtNombre", "Nuevo", "txtCUIT", "20123456786", "txtRazSoc", "NUEVA SA", "txtNroConvenio", "555", "txtAbrevConv", "NUE");
+                    ((CheckBox)Campo(f, "chkRec")).Checked = true;
+                    Boton(f, "btnAgregar");
+                }
+            }) { Cancelar = "¿Desea salir de la aplicación?" })
+            using (var w = new frmPrincipalR())
+            {
+                w.Show();
+                Esperar();
+                Assert.Contains("¿Desea salir de la aplicación?", d.Mensajes);
+                Assert.True(w.Visible);
+            }
+            Assert.Equal(new[] { "r Nuevo" }, Parametro.getConveniosR());
+        }
+
+        [Fact]
+        public void AceptarSinConvenioElegidoNoEligeNinguno()
+        {
+            Convenio();
+            // A current agreement that the list does not have leaves nothing chosen.
+            Parametro.setConvenioActualR("r Nadie");
+            using (var d = new Dialogos(Aceptar))
+            using (var f = new frmSeleccionarConvenioR())
+            {
+                f.Show();
+                Boton(f, "btnAceptar");
+                Assert.True(f.Visible);
+            }
+            Assert.Equal("r Nadie", Parametro.getConvenioActualR());
+        }
+
+        [Fact]
         public void EliminarUnConvenioBorraSuArchivo()
         {
             string dir = Convenio();
@@ -295,6 +338,7 @@ namespace GeneradorPO.Tests
                 Assert.Equal("El Importe de Moneda Origen no puede ser cero", g[5, 1].ErrorText);
                 // Fourteen whole digits do not fit, with or without decimals.
                 Assert.Equal("El valor ingresado no cumple con el formato de 13 dígitos + 2 decimales", g[5, 2].ErrorText);
+                Assert.False((bool)Llamar(w, "validarCeldaRecaudaciones", 2, 5));
             }, Archivo(lote));
         }
 
@@ -313,6 +357,26 @@ namespace GeneradorPO.Tests
                 Assert.Equal("CUOTA", fila("0000134567")["conceptdeb"]);
             });
             Assert.Empty(mensajes);
+        }
+
+        [Fact]
+        public void PegarDesdeUnComboVacioNoQuitaOtraFila()
+        {
+            Convenio();
+            EnVentana(w =>
+            {
+                DataTable t = Datos(w).Tables[2];
+                Llenar(Datos(w));
+                t.Rows.Add(t.Rows[0].ItemArray.Select((v, i) => i == 3 ? "CLI002" : v).ToArray());
+                // As a file with no currency in its first payment is opened.
+                t.Rows[0]["moned"] = DBNull.Value;
+                Celda(w, "dataGridViewPagDirectos", 2, 4);
+                Clipboard.SetText("0\r\n");
+                Menu(w, "toolStripMenuItem19");
+                var g = (DataGridView)Campo(w, "dataGridViewPagDirectos");
+                Assert.Equal(new[] { "CLI001", "CLI002" }, g.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[3].Value));
+                Assert.Equal(2, t.Rows.Count);
+            });
         }
 
         [Fact]

@@ -433,19 +433,49 @@ namespace GeneradorPO.Tests
         {
             Empresas("Acme");
             frmPrincipalT w = Ventana();
-            DataTable tabla = Campo<DataSet>(w, "dataSetT").Tables[0];
-            tabla.Rows.Add("FD", "1", "9", "0000000123", DateTime.Today, 100.5, null, "01", "", null, "", null, "1");
+            DataSet ds = Campo<DataSet>(w, "dataSetT");
+            DataTable tabla = ds.Tables[0];
+            // A TES transfer, then a TER one with the type 9, first in the TER tab's grid.
+            tabla.Rows.Add("FD", "1", "2", "0000000122", DateTime.Today, 100.5, null, "01", "", null, "", null, "1");
+            tabla.Rows.Add("FD", "1", "9", "0000000123", DateTime.Today, 100.5, null, "01", "", null, "", null, "2");
+            // The same in the other two tables, with a destination they do not list.
+            foreach (int t in new[] { 1, 2 })
+            {
+                ds.Tables[t].Rows.Add("FD", "2", "3", "0110599520000001234567", 20123456786, DateTime.Today, 50.25, "", "", "", "01", "", null, "", null, "1");
+                ds.Tables[t].Rows.Add("FD", "2", "5", "0110599520000001234567", 20123456786, DateTime.Today, 50.25, "", "", "", "01", "", null, "", null, "2");
+            }
+            Campo<TabControl>(w, "tabControl1").SelectedIndex = 1;
+            Esperar();
             using (Respondedor r = new Respondedor(f => { }))
             {
                 // As the grid raises it when it cannot show the value 9 in the Tipo de Cuenta combo.
-                Llamar(w, "dataGridViewTransfInt_DataError", Campo<DataGridView>(w, "dataGridViewTransfInt"),
-                    new DataGridViewDataErrorEventArgs(new FormatException(), 3, 0, DataGridViewDataErrorContexts.Formatting));
+                foreach (string g in new[] { "dataGridViewTransfInt", "dataGridViewTransfExt", "dataGridViewTransfExtInme" })
+                    Llamar(w, g + "_DataError", Campo<DataGridView>(w, g),
+                        new DataGridViewDataErrorEventArgs(new FormatException(), 3, 0, DataGridViewDataErrorContexts.Formatting));
                 Esperar(1500);
                 Assert.Contains("Fila 1: No está permitido el valor 9 en la columna TipoCuenta", string.Join("", r.Mensajes));
             }
-            Assert.Equal("1", tabla.Rows[0]["TipoCuenta"]);
-            Assert.Equal("0000000123", tabla.Rows[0]["NroCuenta"]);
+            Assert.Equal(new[] { "2", "1" }, tabla.Rows.Cast<DataRow>().Select(f => f["TipoCuenta"]));
+            Assert.Equal("0000000123", tabla.Rows[1]["NroCuenta"]);
+            foreach (int t in new[] { 1, 2 })
+                Assert.Equal(new[] { "3", "1" }, ds.Tables[t].Rows.Cast<DataRow>().Select(f => f["DestFondos"]));
             w.Dispose();
+        }
+
+        [Fact]
+        public void AceptarSinEmpresaElegidaNoEligeNinguna()
+        {
+            Empresas("Acme");
+            // A current company that the list does not have leaves nothing chosen.
+            Parametro.setConvenioActualT("t Nadie");
+            using (frmSeleccionarConvenioT sel = new frmSeleccionarConvenioT())
+            using (new Respondedor(f => { }))
+            {
+                sel.Show();
+                Campo<Button>(sel, "btnAceptar").PerformClick();
+                Assert.True(sel.Visible);
+            }
+            Assert.Equal("t Nadie", Parametro.getConvenioActualT());
         }
 
         [Fact]
@@ -579,8 +609,9 @@ namespace GeneradorPO.Tests
         {
             string dir = Empresas("Acme");
             string txt = dir + "/Archivos Guardados/sueldos.txt";
+            // A blank line is passed over.
             File.WriteAllLines(txt, new[] {
-                "*U*   02" + "0000077777".PadLeft(17) + " " + hoy,
+                "*U*   02" + "0000077777".PadLeft(17) + " " + hoy, "",
                 "*M*   01" + "0000000123".PadLeft(17) + "000000000001234" + "50" });
             frmPrincipalT w = Ventana();
             using (new Respondedor(f => { if (f is frmCuentas2) f.Close(); else Respondedor.Elegir(f, txt); }))

@@ -23,6 +23,8 @@ namespace GeneradorPO.Tests
             readonly Timer timer = new Timer { Interval = 50 };
             readonly Dictionary<Form, DateTime> vistos = new Dictionary<Form, DateTime>();
             public readonly List<string> Mensajes = new List<string>();
+            /// <summary>A message box with this text gets Cancel instead.</summary>
+            public string Cancelar;
             Exception error;
 
             public Dialogos(Action<Form> responder)
@@ -39,7 +41,8 @@ namespace GeneradorPO.Tests
                     {
                         Mensajes.Add((string)Campo(f, "msgbox_text"));
                         MessageBoxButtons b = (MessageBoxButtons)Campo(f, "msgbox_buttons");
-                        f.DialogResult = b == MessageBoxButtons.YesNo || b == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
+                        f.DialogResult = Mensajes.Last() == Cancelar ? DialogResult.Cancel
+                            : b == MessageBoxButtons.YesNo || b == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
                     }
                     else
                         // Posted, so this tick returns and the timer keeps ticking inside any
