@@ -104,6 +104,10 @@ namespace GeneradorPO.Tests
             });
             Assert.Contains("p Otro", Parametro.getConvenios());
             Assert.True(File.Exists(dir + "/cfg/p Otro.xml"));
+            // Looking up an agreement by number leaves the current one, also when the number is not one.
+            Parametro.setConvenioActual("p Otro");
+            Assert.Throws<FormatException>(() => Parametro.existeConvenio("x", "1"));
+            Assert.Equal("p Otro", Parametro.getConvenioActual());
         }
 
         [Fact]
