@@ -592,8 +592,8 @@ namespace GeneradorPO.Recaudaciones
                                         // A voucher belonging to this order that is missing any of
                                         // columns 1, 4, 7 or 10 raises Advertencia and stops the
                                         // scan. A complete one clears it, so the last matching
-                                        // voucher examined decides the flag. An order none of
-                                        // whose vouchers is found by the last one is invalid.
+                                        // voucher examined decides the flag. An order with no
+                                        // voucher of its own is invalid once the last is passed.
                                         if (this.dataSetPrincipal.Tables[1].Rows[i][2].Equals(
                                             this.dataGridViewOrdenes[1, fila].Value))
                                         {
